@@ -1,0 +1,1 @@
+-- Brings a CRM database to version 6012.
