@@ -16,7 +16,6 @@ using CRMManager.Wizards;
 using DevExpress.XtraNavBar;
 using System.Data;
 using System.Data.SqlClient;
-using Microsoft.SqlServer.Management.Smo.Agent;
 using Microsoft.SqlServer.Management.Common;
 
 namespace CRMManager

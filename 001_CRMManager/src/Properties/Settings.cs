@@ -25,18 +25,25 @@ namespace CRMManager.Properties
         {
             this["BRAREVAN2ConnectionString"] = ConnectionString(FMain.Alias);
             this["CASHNET2ConnectionString"] = ConnectionString(FMain.Alias);
+            this["ImportConnectionString"] = ConnectionString(FMain.AliasImport);
         }
 
+        /// <summary>A connection to the database on the server that FMain's logon fields name.</summary>
         internal static string ConnectionString(string database)
         {
+            return ConnectionString(FMain.ServerAndInstance, FMain.UseIntegratedSec, FMain.UserName, FMain.pv, database);
+        }
+
+        internal static string ConnectionString(string server, bool integratedSecurity, string userName, string password, string database)
+        {
             SqlConnectionStringBuilder b = new SqlConnectionStringBuilder();
-            b.DataSource = FMain.ServerAndInstance;
+            b.DataSource = server;
             b.InitialCatalog = database;
-            b.IntegratedSecurity = FMain.UseIntegratedSec;
-            if (!FMain.UseIntegratedSec)
+            b.IntegratedSecurity = integratedSecurity;
+            if (!integratedSecurity)
             {
-                b.UserID = FMain.UserName;
-                b.Password = FMain.pv;
+                b.UserID = userName;
+                b.Password = password;
             }
             return b.ConnectionString;
         }
@@ -55,6 +62,15 @@ namespace CRMManager.Properties
         public string CASHNET2ConnectionString
         {
             get { return (string)this["CASHNET2ConnectionString"]; }
+        }
+
+        /// <summary>The merge source, FMain.AliasImport.</summary>
+        [ApplicationScopedSetting]
+        [SpecialSetting(SpecialSetting.ConnectionString)]
+        [DefaultSettingValue("")]
+        public string ImportConnectionString
+        {
+            get { return (string)this["ImportConnectionString"]; }
         }
     }
 }
