@@ -35,18 +35,3 @@ namespace CRMManager.Wizards
     public class WizCreatePersonalDatabase : XtraForm { }
     public class fMergeExternal : XtraForm { }
 }
-
-namespace CRMManager.ModuleManagement
-{
-    public class FullTextMgmtcs : XtraForm { }
-}
-
-namespace CRMManager.ModuleManagement.C5File
-{
-    public class C5File : XtraForm { }
-}
-
-namespace CRMManager.ModuleManagement.C5SQL
-{
-    public class C5SQL : XtraForm { }
-}

@@ -41,6 +41,7 @@ namespace CRMManager.Properties
         internal static string DDLHighScorePriority { get { return Script("DDLHighScorePriority"); } }
         internal static string DDLFullText { get { return Script("DDLFullText"); } }
         internal static string DDLFullTextRemove { get { return Script("DDLFullTextRemove"); } }
+        internal static string DDLServiceScheduleTable { get { return Script("DDLServiceScheduleTable"); } }
 
         internal static Bitmap Exit { get { return Image(); } }
         internal static Bitmap Table_Find_In_Field { get { return Image(); } }

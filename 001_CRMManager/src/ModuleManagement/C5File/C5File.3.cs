@@ -366,17 +366,17 @@ namespace CRMManager.ModuleManagement.C5File
                 foreach (DataRow pRow in pr.Rows)
                 {
 
-                    head = "";
+                    string head = "";
                     //ReferenceId
                     if (hasReferenceId)
                         head = StringOrEmpty(pRow[((HashIndexData)prm["ReferenceId"]).SourceIndex]);
 
-                    unitprice = 0;
+                    decimal unitprice = 0;
                     //unitprice
                     if (hasUnitPrice)
                         unitprice = System.Convert.ToDecimal(pRow[((HashIndexData)prm["UnitPrice"]).SourceIndex], nprovider);
 
-                    productgroup = "";
+                    string productgroup = "";
                     //ProductGroup
                     if (hasProductGroup)
                         productgroup = StringOrEmpty(pRow[((HashIndexData)prm["ProductGroup"]).SourceIndex]);

@@ -634,8 +634,8 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
                                     CleanText(CustTableState), CleanText(CustCountryCode),
                                     CleanText(CustTablePhone), CleanText(CustTableFax),
                                     CleanText(CustTableEMail), CleanText(CustTableURL),
-                                    PrimRelationId, Priority, CleanText(CustTableSalesRep),
-                                    CleanText(CustTablePhoneCode), PotentialId,
+                                    PrimRelationId, PotentialId, CleanText(CustTableSalesRep),
+                                    CleanText(CustTablePhoneCode), Priority,
                                     CleanText(CustTableVATNumber), "", CleanText(CustTableAccount),
                                     CleanText(CustTableDepartment), CleanText(CustTableGroup));
                                     myAdapter.Update(differentDataTable);
