@@ -21,7 +21,7 @@ namespace CRMManager.ModuleManagement
 
         public FullTextMgmtcs()
         {
-            barManager1 = new DevExpress.XtraBars.BarManager();
+            barManager1 = new DevExpress.XtraBars.BarManager(new System.ComponentModel.Container());
             bar2 = new DevExpress.XtraBars.Bar();
             barSubItem1 = new DevExpress.XtraBars.BarSubItem { Caption = "File", Id = 0 };
             barButtonItemSave = new DevExpress.XtraBars.BarButtonItem { Caption = "Save", Id = 1 };

@@ -1,0 +1,122 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CRMManager.ModuleManagement.C5File;
+using Xunit;
+
+namespace C5.Tests
+{
+    public class C5FileTests : IClassFixture<Db>
+    {
+        readonly Db db;
+        readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "c5files-" + Guid.NewGuid().ToString("N"))).FullName;
+        public C5FileTests(Db db) { this.db = db; }
+
+        internal static T Open<T>() where T : Form, new() { T f = new T(); f.Show(); return f; }
+
+        internal static string Run(Form f, string method, params object[] args)
+        {
+            DevExpress.XtraEditors.MemoEdit log = Db.Field<DevExpress.XtraEditors.MemoEdit>(f, "memoEdit1");
+            log.Text = "";
+            Db.Call(f, method, args);
+            return log.Text;
+        }
+
+        /// <summary>One mapping row per target, at the source column of its position; "Target=default" gives a default value.</summary>
+        static void Map(DataTable t, params string[] targets)
+        {
+            t.Clear();
+            for (int i = 0; i < targets.Length; i++)
+                if (targets[i] != "") t.Rows.Add(i, targets[i].Split('=')[0], targets[i].Contains("=") ? targets[i].Split('=')[1] : "");
+        }
+
+        internal static string Row(Db db, string sql)
+        {
+            DataTable t = new DataTable();
+            new System.Data.SqlClient.SqlDataAdapter(sql, db.Conn("C5CRM")).Fill(t);
+            return string.Join("|", t.Rows[0].ItemArray.Select(v => v is decimal d ? d.ToString("0.##", CultureInfo.InvariantCulture)
+                : v is DateTime dt ? dt.ToString("yyyy-MM-dd") : Convert.ToString(v, CultureInfo.InvariantCulture)));
+        }
+
+        string Write(string name, string text) { File.WriteAllText(Path.Combine(dir, name), text); return Path.Combine(dir, name); }
+
+        [Fact]
+        public void ImportsInsertThenUpdate()
+        {
+            C5File f = Open<C5File>();
+            C5DS ds = Db.Field<C5DS>(f, "c5DS");
+            C5DS.FormatsRow fmt = ds.Formats[0];
+            fmt.FieldDelimiter = ";"; fmt.DecimalSymbol = ","; fmt.DateTimeFormat = "dd-MM-yyyy"; fmt.DateSeparator = "-"; fmt.Encoding = "UTF8";
+            ds.DebtorConfig[0].HasHeader = true;
+            ds.DebtorConfig[0].SourceFile = Write("debtors.txt", "Konto;Navn;Post;By;Land;Telefon\nF1;Alpha A/S;1000;København;DK;12 34 56 78\nF2;Beta ApS;2000;Frederiksberg;;\n");
+            Map(ds.DebtorColumns, "CustomerKey", "Name", "Zip", "City", "Country=SWE", "Phone", "Owner=ADM");
+            ds.InvoiceConfig[0].HasHeader = true;
+            ds.InvoiceConfig[0].SourceFile = Write("invoices.txt", "Nr;Debitor;Dato;Netto\n7001;F1;15-01-2025;1250,50\n");
+            Map(ds.InvoiceColumns, "InvoiceId", "DebtorId", "Date", "NetAmount");
+            ds.InvoiceLineConfig[0].SourceFile = Write("lines.txt", "7001;1;A-1;2;10,50\n");
+            Map(ds.InvoiceLinesColumns, "InvoiceId", "InvoiceLineId", "ProductId", "Quantity", "UnitGrossPrice");
+            ds.ProductConfig[0].SourceFile = Write("products.txt", "P-1;Skrue;12,50\nP-2;Hammer;99,00\n");
+            Map(ds.ProductColumns, "ReferenceId", "Name", "UnitPrice");
+            ds.PriceConfig[0].SourceFile = Write("prices.txt", "P-1;11,00\n");
+            Map(ds.PriceColumns, "ReferenceId", "UnitPrice");
+
+            Assert.Contains("2 inserted. 0 updated.", Run(f, "RunImportDebtors"));
+            Assert.Contains("1 inserted. 0 updated.", Run(f, "RunImportHeaders"));
+            Assert.Contains("1 inserted. 0 updated.", Run(f, "RunImportLines"));
+            Assert.Contains("2 inserted. 0 updated.", Run(f, "RunImportPricebook"));
+            // header line skipped, 2-letter country converted; an inserted debtor's defaults
+            Assert.Equal("Alpha A/S|1000|København|DNK", Row(db, "SELECT Name, Zip, City, Country FROM ccrm.Company WHERE CustomerKey = 'F1'"));
+            Assert.Equal("SWE|ADM|45|1|1|0", Row(db, "SELECT Country, Owner, PhoneCode, PrimRelationId, Priority, PotentialId FROM ccrm.Company WHERE CustomerKey = 'F2'"));
+            // date and decimal formats from the settings
+            Assert.Equal("2025-01-15|1250.5", Row(db, "SELECT [Date], NetAmount FROM ccrm.FinC5Invoice WHERE InvoiceId = 7001"));
+            Assert.Equal("A-1|2|10.5", Row(db, "SELECT ProductId, Quantity, UnitGrossPrice FROM ccrm.FinC5InvoiceLine WHERE InvoiceId = 7001"));
+            Assert.Equal("11|False", Row(db, "SELECT UnitPrice, Discontinued FROM ccrm.Product WHERE ReferenceId = 'P-1'"));
+
+            Write("debtors.txt", "Konto;Navn\nF1;Alpha Holding A/S\nF2;Beta ApS\n");
+            Write("invoices.txt", "Nr;Debitor;Dato;Netto\n7001;F1;16-01-2025;1300,00\n");
+            string log = Run(f, "simpleButton9_Click", null, EventArgs.Empty);
+            Assert.Contains("0 inserted. 2 updated.", log);
+            Assert.Contains("0 inserted. 1 updated.", log);
+            Assert.Contains("Product import finished. 0 inserted. 2 updated.", log);
+            Assert.Equal("Alpha Holding A/S|DNK|1300", Row(db, "SELECT c.Name, c.Country, i.NetAmount FROM ccrm.Company c JOIN ccrm.FinC5Invoice i ON i.DebtorId = c.CustomerKey WHERE c.CustomerKey = 'F1'"));
+
+            // a missing file is reported and the target is not flushed
+            ds.InvoiceConfig[0].FlushTarget = true;
+            ds.InvoiceConfig[0].SourceFile = Path.Combine(dir, "missing.txt");
+            Assert.Contains("missing.txt", Run(f, "RunImportHeaders"));
+            Assert.Equal("1", Row(db, "SELECT COUNT(*) FROM ccrm.FinC5Invoice WHERE InvoiceId = 7001"));
+            f.Close();
+        }
+
+        [Fact]
+        public void SettingsAndScheduleKeptOverReopen()
+        {
+            C5File f = Open<C5File>();
+            Db.Field<C5DS>(f, "c5DS").DebtorConfig[0].SourceFile = "/data/debitorer.txt";
+            Db.Field<CRMManager.ModuleClasses.ucServiceSchedule>(f, "ucServiceScheduleInvoices").Controls[0].Controls.OfType<CheckBox>().First().Checked ^= true;
+            string weekdays = Db.Field<CRMManager.ModuleClasses.ucServiceSchedule>(f, "ucServiceScheduleInvoices").GetWeekDays();
+            Db.Call(f, "barButtonItemSave_ItemClick", null, null);
+            f.Close();
+            f = Open<C5File>();
+            Assert.Equal("/data/debitorer.txt", Db.Field<C5DS>(f, "c5DS").DebtorConfig[0].SourceFile);
+            Assert.Equal(weekdays, Db.Field<CRMManager.ModuleClasses.ucServiceSchedule>(f, "ucServiceScheduleInvoices").GetWeekDays());
+            f.Close();
+        }
+
+        [Fact]
+        public void KpiRecalculatedFromInvoiceSums()
+        {
+            DateTime ys = DateTime.Today.AddDays(-100);
+            db.Script("C5CRM", $"INSERT INTO ccrm.Calendar (PeriodId, [Start], [End], IsYearStart) VALUES (1, '{ys:yyyyMMdd}', '{ys.AddYears(1):yyyyMMdd}', 1)\n"
+                + "INSERT INTO ccrm.Company (Name, CustomerKey) VALUES ('Kpi', 'KPI1')\n"
+                + string.Concat(new[] { 1, -30, -300 }.Select((d, i) => $"INSERT INTO ccrm.FinC5Invoice (InvoiceId, DebtorId, [Date], NetAmount) VALUES ({9001 + i}, 'KPI1', '{ys.AddDays(d):yyyyMMdd}', {100 + 100 * i})\n")));
+            C5File f = Open<C5File>();
+            Db.Call(f, "barButtonItem4_ItemClick", null, null);
+            f.Close();
+            Assert.Equal("500|100|300", Row(db, "SELECT KPI_LastYear, KPI_YTD, KPI_YTD_LastYear FROM ccrm.Company WHERE CustomerKey = 'KPI1'"));
+        }
+    }
+}
