@@ -236,6 +236,7 @@ namespace DevExpress.XtraBars
         internal override void AddLink(ToolStripItemCollection items, bool menu, int width)
         {
             if (Caption != null) items.Add(Link(new ToolStripLabel()));
+            int w = width > 0 ? width : Width;
             ToolStripItem ed;
             if (Edit is RepositoryItemComboBox cb)
             {
@@ -256,7 +257,7 @@ namespace DevExpress.XtraBars
             }
             else if (Edit is RepositoryItemRadioGroup rg)
             {
-                var p = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, BackColor = Color.Transparent };
+                var p = new FlowLayoutPanel { WrapContents = false, Size = new Size(w > 0 ? w : 160, 24) };
                 foreach (var i in rg.Items)
                 {
                     var r = new RadioButton { Text = i.Description, AutoSize = true };
@@ -273,8 +274,8 @@ namespace DevExpress.XtraBars
                 shows.Add(() => t.Text = Convert.ToString(value));
                 ed = t;
             }
-            int w = width > 0 ? width : Width;
-            if (w > 0) ed.Width = w;
+            if (w > 0) { ed.AutoSize = false; ed.Width = w; }
+            GC.SuppressFinalize(ed); // Mono's finalizer of a control host disposes the control, failing after the display is gone
             items.Add(ed);
             foreach (var s in shows) s();
         }

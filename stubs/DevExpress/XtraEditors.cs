@@ -103,37 +103,36 @@ namespace DevExpress.XtraEditors
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); caption.SendToBack(); }
     }
 
-    public class SplitContainerControl : Control, ISupportInitialize
+    public class SplitContainerControl : SplitContainer, ISupportInitialize
     {
-        readonly SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1 };
         int position;
         bool placed;
 
         public SplitContainerControl()
         {
-            split.Panel1.Controls.Add(Panel1);
-            split.Panel2.Controls.Add(Panel2);
-            Controls.Add(split);
+            FixedPanel = FixedPanel.Panel1;
+            base.Panel1.Controls.Add(Panel1);
+            base.Panel2.Controls.Add(Panel2);
         }
-        public SplitGroupPanel Panel1 { get; } = new SplitGroupPanel();
-        public SplitGroupPanel Panel2 { get; } = new SplitGroupPanel();
+        public new SplitGroupPanel Panel1 { get; } = new SplitGroupPanel();
+        public new SplitGroupPanel Panel2 { get; } = new SplitGroupPanel();
         // false: Panel1 above Panel2.
         public bool Horizontal
         {
-            get => split.Orientation == Orientation.Vertical;
-            set => split.Orientation = value ? Orientation.Vertical : Orientation.Horizontal;
+            get => Orientation == Orientation.Vertical;
+            set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal;
         }
         public int SplitterPosition { get => position; set { position = value; placed = false; Place(); } }
-        public void BeginInit() { }
-        public void EndInit() => Place();
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() => Place();
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); Place(); }
 
         // Panel1 gets SplitterPosition once the control is big enough for it.
         void Place()
         {
-            int room = (Horizontal ? split.Width : split.Height) - split.SplitterWidth - split.Panel2MinSize;
-            if (placed || position < split.Panel1MinSize || position > room) return;
-            split.SplitterDistance = position;
+            int room = (Horizontal ? Width : Height) - SplitterWidth - Panel2MinSize;
+            if (placed || position < Panel1MinSize || position > room) return;
+            SplitterDistance = position;
             placed = true;
         }
     }

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
@@ -22,6 +23,7 @@ namespace DevExpress.XtraGrid
         {
             AutoGenerateColumns = false;
             AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
             BindingContext = new BindingContext();
             DataError += (s, e) => { }; // a value missing from a lookup list is shown as it is
             MainView = new GridView();
@@ -121,12 +123,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CellValueChangedEventHandler CellValueChanged;
         public int FocusedRowHandle => GridControl.Bound.Position;
 
-        // Adds a row to the bound list and focuses it.
+        // Adds a row to the bound DataTable and focuses it.
         public void AddNewRow()
         {
-            var list = GridControl.Bound;
-            list.AddNew();
-            list.EndCurrentEdit();
+            var bound = GridControl.Bound;
+            var view = (DataView)(bound.List is BindingSource s ? s.List : bound.List);
+            var row = view.Table.Rows.Add();
+            for (int i = 0; i < view.Count; i++)
+                if (view[i].Row == row) bound.Position = i;
         }
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)

@@ -14,7 +14,7 @@ namespace DevExpress.XtraVerticalGrid
         readonly DataGridView grid = new DataGridView
         {
             Dock = DockStyle.Fill, ColumnCount = 2, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-            RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
+            RowHeadersVisible = false, ColumnHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
         };
         BindingSource source;
         object dataSource;
@@ -35,9 +35,9 @@ namespace DevExpress.XtraVerticalGrid
 
         void Bind()
         {
-            if (source != null) source.CurrentItemChanged -= Load;
+            if (source != null) { source.CurrentChanged -= Load; source.ListChanged -= Load; }
             source = dataSource as BindingSource ?? (dataSource == null ? null : new BindingSource(dataSource, ""));
-            if (source != null) source.CurrentItemChanged += Load;
+            if (source != null) { source.CurrentChanged += Load; source.ListChanged += Load; }
             Load(null, EventArgs.Empty);
         }
 
@@ -63,6 +63,7 @@ namespace DevExpress.XtraVerticalGrid
             if (busy || e.ColumnIndex != 1 || source == null || source.Count == 0) return;
             busy = true;
             (grid.Rows[e.RowIndex].Tag as PropertyDescriptor)?.SetValue(source.Current, grid[1, e.RowIndex].Value ?? DBNull.Value);
+            source.EndEdit();
             busy = false;
         }
     }
