@@ -5,34 +5,10 @@ using DevExpress.XtraEditors;
 namespace CRMManager
 {
     public class FormImport : XtraForm { }
-    public class fUserMgmt : XtraForm { }
-    public class FUtilities : XtraForm { }
-    public class fPhoneCodeEdit : XtraForm { }
-    public class fBackup : XtraForm { }
-    public class test : XtraForm { }
-
-    public class DBDirect
-    {
-        public class ContactDataTable : System.Data.DataTable { }
-        public class ContactRow { public string Mail; public int ContactId; }
-    }
-}
-
-namespace CRMManager.DBDirectTableAdapters
-{
-    public class QueriesTableAdapter { public void UpdateOccupationMail(string mail, int contactId) { } }
-    public class ContactTableAdapter { public void Fill(DBDirect.ContactDataTable t) { } public void Update(DBDirect.ContactDataTable t) { } }
-}
-
-namespace CRMManager.MainDSTableAdapters
-{
-    public class QueriesTableAdapter { public void UpdateNumEmployees(int id, int n) { } public void UpdateTurnOver(decimal t, int id) { } }
 }
 
 namespace CRMManager.Wizards
 {
-    public class WizCreateDatabase : XtraForm { }
-    public class WizCreatePersonalDatabase : XtraForm { }
     public class fMergeExternal : XtraForm { }
 }
 

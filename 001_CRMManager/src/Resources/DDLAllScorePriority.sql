@@ -1,1 +1,8 @@
--- DDLAllScorePriority
+-- Forecasts are weighted the normal way: recorded as the SYSTEM default ForecastWeighting.
+IF EXISTS (SELECT * FROM ccrm.Defaults WHERE UserId = N'SYSTEM' AND Param = N'ForecastWeighting')
+    UPDATE ccrm.Defaults SET Val = N'AllScore' WHERE UserId = N'SYSTEM' AND Param = N'ForecastWeighting'
+ELSE
+    INSERT INTO ccrm.Defaults (UserId, Param, Val) VALUES (N'SYSTEM', N'ForecastWeighting', N'AllScore')
+GO
+PRINT N'Forecast weighting: AllScore'
+GO
