@@ -250,8 +250,9 @@ namespace DevExpress.XtraBars
                     show();
                 };
                 c.SelectedIndexChanged += (s, e) => { if (c.SelectedItem != null) EditValue = c.SelectedItem; };
-                c.Leave += (s, e) => { if (c.Text != Convert.ToString(value)) EditValue = c.Text; };
-                c.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter && c.Text != Convert.ToString(value)) EditValue = c.Text; };
+                Action commit = () => { if (c.Text != Convert.ToString(value)) EditValue = c.Text; }; // typed text
+                c.Leave += (s, e) => commit();
+                c.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) commit(); };
                 shows.Add(show);
                 ed = c;
             }
