@@ -1,27 +1,47 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using CRMManager;
 using CRMManager.ModuleManagement.C5File;
+using Db.Tests;
 using Xunit;
 
 namespace C5.Tests
 {
-    public class C5FileTests : IClassFixture<Db>
+    [Collection("server")]
+    public class C5FileTests
     {
-        readonly Db db;
         readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "c5files-" + Guid.NewGuid().ToString("N"))).FullName;
-        public C5FileTests(Db db) { this.db = db; }
+        static bool sample;
 
-        internal static T Open<T>() where T : Form, new() { T f = new T(); f.Show(); return f; }
-
-        internal static string Run(Form f, string method, params object[] args)
+        /// <summary>A new CRM database with user JD, the sample C5 database loaded once, prompts answered Yes.</summary>
+        internal static void NewDb()
         {
-            DevExpress.XtraEditors.MemoEdit log = Db.Field<DevExpress.XtraEditors.MemoEdit>(f, "memoEdit1");
+            T.NewDb();
+            T.Q("INSERT INTO ccrm.[User] (UserId) VALUES ('JD')");
+            T.Boxes(DialogResult.Yes);
+            if (sample) return;
+            using (SqlConnection cn = new SqlConnection(T.ConnectionString("master")))
+            {
+                cn.Open();
+                foreach (string batch in Regex.Split(File.ReadAllText(Server.Root + "/stubs/c5sample.sql"), @"^GO$", RegexOptions.Multiline))
+                    new SqlCommand(batch, cn).ExecuteNonQuery();
+            }
+            sample = true;
+        }
+
+        internal static TForm Open<TForm>() where TForm : Form, new() { TForm f = new TForm(); f.Show(); return f; }
+
+        internal static string Run(Form f, string handler)
+        {
+            TextBoxBase log = (TextBoxBase)T.Get(f, "memoEdit1");
             log.Text = "";
-            Db.Call(f, method, args);
+            T.Call(f, handler);
             return log.Text;
         }
 
@@ -29,14 +49,13 @@ namespace C5.Tests
         static void Map(DataTable t, params string[] targets)
         {
             t.Clear();
-            for (int i = 0; i < targets.Length; i++)
-                if (targets[i] != "") t.Rows.Add(i, targets[i].Split('=')[0], targets[i].Contains("=") ? targets[i].Split('=')[1] : "");
+            for (int i = 0; i < targets.Length; i++) t.Rows.Add(i, targets[i].Split('=')[0], targets[i].Contains("=") ? targets[i].Split('=')[1] : "");
         }
 
-        internal static string Row(Db db, string sql)
+        internal static string Row(string sql)
         {
             DataTable t = new DataTable();
-            new System.Data.SqlClient.SqlDataAdapter(sql, db.Conn("C5CRM")).Fill(t);
+            new SqlDataAdapter(sql, T.ConnectionString(FMain.Alias)).Fill(t);
             return string.Join("|", t.Rows[0].ItemArray.Select(v => v is decimal d ? d.ToString("0.##", CultureInfo.InvariantCulture)
                 : v is DateTime dt ? dt.ToString("yyyy-MM-dd") : Convert.ToString(v, CultureInfo.InvariantCulture)));
         }
@@ -46,8 +65,9 @@ namespace C5.Tests
         [Fact]
         public void ImportsInsertThenUpdate()
         {
+            NewDb();
             C5File f = Open<C5File>();
-            C5DS ds = Db.Field<C5DS>(f, "c5DS");
+            C5DS ds = ((C5DS)T.Get(f, "c5DS"));
             C5DS.FormatsRow fmt = ds.Formats[0];
             fmt.FieldDelimiter = ";"; fmt.DecimalSymbol = ","; fmt.DateTimeFormat = "dd-MM-yyyy"; fmt.DateSeparator = "-"; fmt.Encoding = "UTF8";
             ds.DebtorConfig[0].HasHeader = true;
@@ -63,60 +83,65 @@ namespace C5.Tests
             ds.PriceConfig[0].SourceFile = Write("prices.txt", "P-1;11,00\n");
             Map(ds.PriceColumns, "ReferenceId", "UnitPrice");
 
-            Assert.Contains("2 inserted. 0 updated.", Run(f, "RunImportDebtors"));
-            Assert.Contains("1 inserted. 0 updated.", Run(f, "RunImportHeaders"));
-            Assert.Contains("1 inserted. 0 updated.", Run(f, "RunImportLines"));
-            Assert.Contains("2 inserted. 0 updated.", Run(f, "RunImportPricebook"));
+            Assert.Contains("2 inserted. 0 updated.", Run(f, "simpleButton5_Click"));
+            Assert.Contains("1 inserted. 0 updated.", Run(f, "simpleButton6_Click"));
+            Assert.Contains("1 inserted. 0 updated.", Run(f, "simpleButton7_Click"));
+            Assert.Contains("2 inserted. 0 updated.", Run(f, "simpleButton8_Click"));
             // header line skipped, 2-letter country converted; an inserted debtor's defaults
-            Assert.Equal("Alpha A/S|1000|København|DNK", Row(db, "SELECT Name, Zip, City, Country FROM ccrm.Company WHERE CustomerKey = 'F1'"));
-            Assert.Equal("SWE|ADM|45|1|1|0", Row(db, "SELECT Country, Owner, PhoneCode, PrimRelationId, Priority, PotentialId FROM ccrm.Company WHERE CustomerKey = 'F2'"));
+            Assert.Equal("Alpha A/S|1000|København|DNK", Row("SELECT Name, Zip, City, Country FROM ccrm.Company WHERE CustomerKey = 'F1'"));
+            Assert.Equal("SWE|ADM|45|1|1|0", Row("SELECT Country, Owner, PhoneCode, PrimRelationId, Priority, PotentialId FROM ccrm.Company WHERE CustomerKey = 'F2'"));
             // date and decimal formats from the settings
-            Assert.Equal("2025-01-15|1250.5", Row(db, "SELECT [Date], NetAmount FROM ccrm.FinC5Invoice WHERE InvoiceId = 7001"));
-            Assert.Equal("A-1|2|10.5", Row(db, "SELECT ProductId, Quantity, UnitGrossPrice FROM ccrm.FinC5InvoiceLine WHERE InvoiceId = 7001"));
-            Assert.Equal("11|False", Row(db, "SELECT UnitPrice, Discontinued FROM ccrm.Product WHERE ReferenceId = 'P-1'"));
+            Assert.Equal("2025-01-15|1250.5", Row("SELECT [Date], NetAmount FROM ccrm.FinC5Invoice WHERE InvoiceId = 7001"));
+            Assert.Equal("A-1|2|10.5", Row("SELECT ProductId, Quantity, UnitGrossPrice FROM ccrm.FinC5InvoiceLine WHERE InvoiceId = 7001"));
+            Assert.Equal("11|False", Row("SELECT UnitPrice, Discontinued FROM ccrm.Product WHERE ReferenceId = 'P-1'"));
 
             Write("debtors.txt", "Konto;Navn\nF1;Alpha Holding A/S\nF2;Beta ApS\n");
             Write("invoices.txt", "Nr;Debitor;Dato;Netto\n7001;F1;16-01-2025;1300,00\n");
-            string log = Run(f, "simpleButton9_Click", null, EventArgs.Empty);
+            string log = Run(f, "simpleButton9_Click");
             Assert.Contains("0 inserted. 2 updated.", log);
             Assert.Contains("0 inserted. 1 updated.", log);
             Assert.Contains("Product import finished. 0 inserted. 2 updated.", log);
-            Assert.Equal("Alpha Holding A/S|DNK|1300", Row(db, "SELECT c.Name, c.Country, i.NetAmount FROM ccrm.Company c JOIN ccrm.FinC5Invoice i ON i.DebtorId = c.CustomerKey WHERE c.CustomerKey = 'F1'"));
+            Assert.Equal("Alpha Holding A/S|DNK|1300", Row("SELECT c.Name, c.Country, i.NetAmount FROM ccrm.Company c JOIN ccrm.FinC5Invoice i ON i.DebtorId = c.CustomerKey WHERE c.CustomerKey = 'F1'"));
 
             // a missing file is reported and the target is not flushed
             ds.InvoiceConfig[0].FlushTarget = true;
             ds.InvoiceConfig[0].SourceFile = Path.Combine(dir, "missing.txt");
-            Assert.Contains("missing.txt", Run(f, "RunImportHeaders"));
-            Assert.Equal("1", Row(db, "SELECT COUNT(*) FROM ccrm.FinC5Invoice WHERE InvoiceId = 7001"));
+            Assert.Contains("missing.txt", Run(f, "simpleButton6_Click"));
+            Assert.Equal("1", Row("SELECT COUNT(*) FROM ccrm.FinC5Invoice WHERE InvoiceId = 7001"));
             f.Close();
         }
 
         [Fact]
-        public void SettingsAndScheduleKeptOverReopen()
+        public void SettingsAndSchedulesKeptOverReopen()
         {
+            NewDb();
             C5File f = Open<C5File>();
-            Db.Field<C5DS>(f, "c5DS").DebtorConfig[0].SourceFile = "/data/debitorer.txt";
-            Db.Field<CRMManager.ModuleClasses.ucServiceSchedule>(f, "ucServiceScheduleInvoices").Controls[0].Controls.OfType<CheckBox>().First().Checked ^= true;
-            string weekdays = Db.Field<CRMManager.ModuleClasses.ucServiceSchedule>(f, "ucServiceScheduleInvoices").GetWeekDays();
-            Db.Call(f, "barButtonItemSave_ItemClick", null, null);
+            ((C5DS)T.Get(f, "c5DS")).DebtorConfig[0].SourceFile = "/data/debitorer.txt";
+            var schedule = (CRMManager.ModuleClasses.ucServiceSchedule)T.Get(f, "ucServiceScheduleInvoices");
+            schedule.Controls[0].Controls.OfType<CheckBox>().First().Checked ^= true;
+            string weekdays = schedule.GetWeekDays();
+            T.Call(f, "barButtonItemSave_ItemClick");
             f.Close();
             f = Open<C5File>();
-            Assert.Equal("/data/debitorer.txt", Db.Field<C5DS>(f, "c5DS").DebtorConfig[0].SourceFile);
-            Assert.Equal(weekdays, Db.Field<CRMManager.ModuleClasses.ucServiceSchedule>(f, "ucServiceScheduleInvoices").GetWeekDays());
+            C5DS ds = (C5DS)T.Get(f, "c5DS");
+            Assert.Equal("/data/debitorer.txt", ds.DebtorConfig[0].SourceFile);
+            Assert.Equal(weekdays, T.Q("SELECT Weekdays FROM ccrm_service.ServiceSchedule WHERE ServiceId = 'C5File' AND SubId = 'Invoices'"));
+            Assert.Equal(weekdays, ((CRMManager.ModuleClasses.ucServiceSchedule)T.Get(f, "ucServiceScheduleInvoices")).GetWeekDays());
             f.Close();
         }
 
         [Fact]
         public void KpiRecalculatedFromInvoiceSums()
         {
+            NewDb();
             DateTime ys = DateTime.Today.AddDays(-100);
-            db.Script("C5CRM", $"INSERT INTO ccrm.Calendar (PeriodId, [Start], [End], IsYearStart) VALUES (1, '{ys:yyyyMMdd}', '{ys.AddYears(1):yyyyMMdd}', 1)\n"
+            T.Q($"INSERT INTO ccrm.Calendar (PeriodId, [Start], [End], IsYearStart) VALUES (1, '{ys:yyyy-MM-dd}', '{ys.AddYears(1):yyyy-MM-dd}', 1)\n"
                 + "INSERT INTO ccrm.Company (Name, CustomerKey) VALUES ('Kpi', 'KPI1')\n"
-                + string.Concat(new[] { 1, -30, -300 }.Select((d, i) => $"INSERT INTO ccrm.FinC5Invoice (InvoiceId, DebtorId, [Date], NetAmount) VALUES ({9001 + i}, 'KPI1', '{ys.AddDays(d):yyyyMMdd}', {100 + 100 * i})\n")));
+                + string.Concat(new[] { 1, -30, -300 }.Select((d, i) => $"INSERT INTO ccrm.FinC5Invoice (InvoiceId, DebtorId, [Date], NetAmount) VALUES ({9001 + i}, 'KPI1', '{ys.AddDays(d):yyyy-MM-dd}', {100 + 100 * i})\n")));
             C5File f = Open<C5File>();
-            Db.Call(f, "barButtonItem4_ItemClick", null, null);
+            T.Call(f, "barButtonItem4_ItemClick");
             f.Close();
-            Assert.Equal("500|100|300", Row(db, "SELECT KPI_LastYear, KPI_YTD, KPI_YTD_LastYear FROM ccrm.Company WHERE CustomerKey = 'KPI1'"));
+            Assert.Equal("500|100|300", Row("SELECT KPI_LastYear, KPI_YTD, KPI_YTD_LastYear FROM ccrm.Company WHERE CustomerKey = 'KPI1'"));
         }
     }
 }
