@@ -38,12 +38,14 @@ namespace CRMManager.Tests
         public void LogonWithSqlAuthenticationKeepsTheLogon()
         {
             string server = FMain.ServerAndInstance;
+            var boxes = T.Boxes();
             dlgLogon dlg = Logon(server, "crmuser", "secret");
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
             Assert.Equal("crmuser", FMain.UserName);
             Assert.Equal("secret", FMain.pv);
             Assert.False(FMain.UseIntegratedSec);
             Assert.NotEqual(DialogResult.OK, Logon(server, "", "").DialogResult);
+            Assert.Single(boxes);
             Logon(server, "sa", "secret");
         }
     }

@@ -62,7 +62,7 @@ namespace Db.Tests
 
         public static string ConnectionString(string db)
         {
-            return (string)settings.GetMethod("ConnectionString", new[] { typeof(string) }).Invoke(null, new object[] { db });
+            return (string)settings.GetMethod("ConnectionString", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(string) }, null).Invoke(null, new object[] { db });
         }
 
         public static object Scalar(string db, string sql, params object[] args)
@@ -122,7 +122,7 @@ namespace Db.Tests
         public static List<string> Boxes(DialogResult answer = DialogResult.OK)
         {
             List<string> shown = new List<string>();
-            DevExpress.XtraEditors.XtraMessageBox.TestAnswer = (text, caption) => { shown.Add(text); return answer; };
+            DevExpress.XtraEditors.XtraMessageBox.TestAnswer = (text, caption, buttons) => { shown.Add(text); return answer; };
             return shown;
         }
 
