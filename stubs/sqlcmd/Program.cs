@@ -33,6 +33,9 @@ static class Program
                 case 'Q': case 'q': query = v; break;
             }
         }
+        // Mono's Process.Start drops the backslash of ".\SQLEXPRESS" when it splits an argument string.
+        if (!server.Contains("\\") && server.Length > 10 && server.EndsWith("SQLEXPRESS", StringComparison.OrdinalIgnoreCase))
+            server = server.Substring(0, server.Length - 10) + "\\" + server.Substring(server.Length - 10);
         // SqlClient can't sign in with Windows authentication here, so without -U a SQL login is used.
         var csb = new SqlConnectionStringBuilder
         {
