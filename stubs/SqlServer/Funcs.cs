@@ -87,7 +87,10 @@ static class Conv
                     || DateTime.TryParse(s, IC, DateTimeStyles.AllowWhiteSpaces, out r)) return r;
                 if (s == "") return new DateTime(1900, 1, 1);
                 throw new SqlErr(241, 16, "Conversion failed when converting date and/or time from character string.");
-            case long: case double: return new DateTime(1900, 1, 1).AddDays(ToDbl(v));
+            case long: case double:
+                var days = ToDbl(v);
+                if (days < -53690 || days > 2958463) throw new SqlErr(8115, 16, "Arithmetic overflow error converting expression to data type datetime.");
+                return new DateTime(1900, 1, 1).AddDays(days);
         }
         throw new SqlErr(529, 16, "Explicit conversion to data type datetime is not allowed.");
     }
@@ -286,6 +289,13 @@ static class Funcs
         c.CreateCollation("CI", (a, b) => string.Compare(a.TrimEnd(' '), b.TrimEnd(' '), Conv.IC, CompareOptions.IgnoreCase));
         c.CreateFunction("tsql_add", (object a, object b) => Add(a, b, 1), true);
         c.CreateFunction("tsql_sub", (object a, object b) => Add(a, b, -1), true);
+        c.CreateFunction("tsql_div", (object a, object b, long mod) =>
+        {
+            if (N(a) == null || N(b) == null) return null;
+            if (Conv.ToDbl(b) == 0) throw new SqlErr(8134, 16, "Divide by zero error encountered.");
+            if (a is long x && b is long y) return mod != 0 ? x % y : x / y;
+            return mod != 0 ? Conv.ToDbl(a) % Conv.ToDbl(b) : (object)(Conv.ToDbl(a) / Conv.ToDbl(b));
+        }, true);
         c.CreateFunction("tsql_cast", (object v, string t) => Conv.Coerce(N(v), SqlT.Parse(t, true)), true);
         c.CreateFunction("tsql_convert", (string t, object v, object st) => Conv.Convert3(t, N(v), N(st)), true);
         c.CreateFunction("tsql_dateadd", (object p, object n, object d) => Conv.DateAdd(p, N(n), N(d)), true);

@@ -98,8 +98,9 @@ partial class Session
             else throw new SqlErr(201, 16, $"Procedure or function '{d.Name}' expects parameter '@{p.name}', which was not supplied.");
         }
         if (++NestLevel > 32) { NestLevel--; throw new SqlErr(217, 16, "Maximum stored procedure, function, trigger, or view nesting level exceeded (limit 32)."); }
+        bool nocount = NoCount;
         try { Run(d.Body, fr, d.Toks); }
-        finally { NestLevel--; }
+        finally { NestLevel--; NoCount = nocount; }
         foreach (var p in d.Params.Where(p => p.output))
             if (bound.TryGetValue(p.name, out var x) && x.Output) { x.Value = fr.Get(p.name).V; x.T = p.t; }
         return fr.Return;

@@ -91,7 +91,7 @@ class Tr
                 if ((t[i].O("+") || t[i].O("-")) && prev) { ops.Add(i); prev = false; i++; continue; }
                 int nx = Math.Min(Next(i), b); prev = OperandEnd(t[nx - 1]); i = nx;
             }
-            if (ops.Count == 0) for (int k = s; k < i;) k = Unit(k, i, sb);
+            if (ops.Count == 0) sb.Append(' ').Append(Mul(s, i));
             else
             {
                 string acc = X(s, ops[0]);
@@ -101,6 +101,30 @@ class Tr
             }
         }
         return sb.ToString().TrimStart();
+    }
+
+    /// <summary>A term: "/" and "%" go through a function that raises SQL Server's divide-by-zero error.</summary>
+    string Mul(int a, int b)
+    {
+        var ops = new List<int>(); bool prev = false;
+        for (int i = a; i < b;)
+        {
+            if (prev && (t[i].O("/") || t[i].O("%") || t[i].O("*"))) { ops.Add(i); prev = false; i++; continue; }
+            int nx = Math.Min(Next(i), b); prev = OperandEnd(t[nx - 1]); i = nx;
+        }
+        if (ops.All(o => t[o].O("*")))
+        {
+            var sb = new StringBuilder();
+            for (int k = a; k < b;) k = Unit(k, b, sb);
+            return sb.ToString().TrimStart();
+        }
+        string acc = X(a, ops[0]);
+        for (int o = 0; o < ops.Count; o++)
+        {
+            var r = X(ops[o] + 1, o + 1 < ops.Count ? ops[o + 1] : b);
+            acc = t[ops[o]].O("*") ? $"({acc}) * ({r})" : $"tsql_div({acc}, {r}, {(t[ops[o]].O("%") ? 1 : 0)})";
+        }
+        return acc;
     }
 
     int Unit(int i, int b, StringBuilder sb)
@@ -281,10 +305,10 @@ class Tr
             var (p, q) = items[n];
             if (n > 0) sb.Append(',');
             if (outer && t[p].K == K.Var && p + 1 < q && t[p + 1].O("=")) { Assign.Add(t[p].S.Substring(1).ToLowerInvariant()); sb.Append(' ').Append(X(p + 2, q)); continue; }
-            if ((t[p].Name || t[p].K == K.Str) && p + 2 < q && t[p + 1].O("=")) { sb.Append(' ').Append(X(p + 2, q)).Append(" AS ").Append(B(t[p].S)); Hint(p + 2, q, true); continue; }
-            sb.Append(' ').Append(X(p, q));
-            int asI = FindTop(p, q, "AS"), core = asI < q ? asI : q - p > 1 && (t[q - 1].Name || t[q - 1].K == K.Str) && !t[q - 2].O(".") && !IsKw(t[q - 1]) ? q - 1 : q;
-            Hint(p, core, core < q || Next(p) == q && t[p].Name && !(q > p + 1 && t[p + 1].O("(")));
+            if ((t[p].Name || t[p].K == K.Str) && p + 2 < q && t[p + 1].O("=")) { sb.Append(' ').Append(X(p + 2, q)).Append(" AS ").Append(B(t[p].S)); if (outer) Hint(p + 2, q, true); continue; }
+            int asI = FindTop(p, q, "AS"), core = asI < q ? asI : q - p > 1 && (t[q - 1].Name || t[q - 1].K == K.Str) && !t[q - 2].O(".") && !t[q - 2].Is("COLLATE") && !IsKw(t[q - 1]) ? q - 1 : q;
+            sb.Append(' ').Append(X(p, core)).Append(core < q ? " AS " + B(t[q - 1].S) : "");
+            if (outer) Hint(p, core, core < q || Next(p) == q && t[p].Name && !(q > p + 1 && t[p + 1].O("(")));
         }
         i = end;
         if (outer && i < b && t[i].Is("INTO")) { i++; Into = TableRef(ParseName(ref i)); }
@@ -330,12 +354,26 @@ class Tr
             int j = Match(i); Cols = Split(i + 1, j).Select(r => t[r.b - 1].S).ToList();
             sb.Append(" (").Append(X(i + 1, j)).Append(')'); i = j + 1;
         }
-        if (t[i].Is("VALUES")) sb.Append(" VALUES ").Append(X(i + 1, b));
+        if (t[i].Is("VALUES"))
+        {
+            var def = S.Cat.Target(Target); var cols = Cols ?? def?.Cols.Where(c => !c.Identity).Select(c => c.Name).ToList();
+            sb.Append(" VALUES ").Append(string.Join(", ", Split(i + 1, b).Select(r => !t[r.a].O("(") ? X(r.a, r.b)
+                : "(" + string.Join(", ", Split(r.a + 1, r.b - 1).Select((e, k) => Typed(def, cols != null && k < cols.Count ? cols[k] : null, X(e.a, e.b)))) + ")")));
+        }
         else if (t[i].Is("DEFAULT")) sb.Append(" DEFAULT VALUES");
         else if (t[i].Is("SELECT", "WITH")) sb.Append(' ').Append(Query(i, b));
         else if (t[i].O("(")) sb.Append(' ').Append(Query(i + 1, Match(i)));
         else throw Syntax(i);
         return sb.ToString();
+    }
+
+    /// <summary>A value going into a column: numbers, bits, dates and uniqueidentifiers are converted as SQL Server converts them.</summary>
+    static string Typed(TableDef d, string col, string e)
+    {
+        var c = col == null ? null : d?.Col(col);
+        if (c == null || c.Identity) return e;
+        var st = SqlT.Parse(c.Type);
+        return st.IsDate || st.IsNum || st.Tds == 0x24 ? $"tsql_cast({e}, {Q(st.ToString())})" : e;
     }
 
     /// <summary>UPDATE t SET ... [FROM ...] [WHERE ...]; with FROM, the joined rows are found by rowid.</summary>
@@ -350,15 +388,15 @@ class Tr
         {
             int eq = FindTop(r.a, r.b, "=");
             if (eq >= r.b || t[r.a].K == K.Var) throw new SqlErr(50000, 16, "Only column = expression assignments are supported in UPDATE ... SET by this server.");
-            return (col: B(t[eq - 1].S), e: (eq + 1, r.b));
+            return (col: t[eq - 1].S, e: (eq + 1, r.b));
         }).ToList();
         int whereEnd = stop, fromEnd = Math.Min(where, stop);
         string W() => where < b ? " WHERE " + X(where + 1, whereEnd) : "";
         if (from >= b || !FindRef(from + 1, fromEnd, out var real, out var alias))
-            return "UPDATE " + TableRef(Target) + " SET " + string.Join(", ", sets.Select(s => s.col + " = " + X(s.e.Item1, s.e.Item2)))
+            return "UPDATE " + TableRef(Target) + " SET " + string.Join(", ", sets.Select(s => B(s.col) + " = " + Typed(S.Cat.Target(Target), s.col, X(s.e.Item1, s.e.Item2))))
                 + (from < b ? " FROM " + X(from + 1, fromEnd) : "") + W();
         string f = " FROM " + X(from + 1, fromEnd), cond = where < b ? "(" + X(where + 1, whereEnd) + ") AND " : "";
-        return $"UPDATE {real} AS [__u] SET " + string.Join(", ", sets.Select(s => $"{s.col} = (SELECT {X(s.e.Item1, s.e.Item2)}{f} WHERE {cond}{alias}.rowid = [__u].rowid)"))
+        return $"UPDATE {real} AS [__u] SET " + string.Join(", ", sets.Select(s => $"{B(s.col)} = (SELECT {X(s.e.Item1, s.e.Item2)}{f} WHERE {cond}{alias}.rowid = [__u].rowid)"))
             + $" WHERE [__u].rowid IN (SELECT {alias}.rowid{f}{W()})";
     }
 

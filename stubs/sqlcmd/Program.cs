@@ -65,15 +65,14 @@ static class Program
                 {
                     var cmd = new SqlCommand(batch, c) { CommandTimeout = 0 };
                     // A result set's count arrives while its last row is read: it is written after the rows.
-                    string pending = null; bool reading = false;
-                    cmd.StatementCompleted += (s, e) => { var m = $"({e.RecordCount} rows affected)"; if (reading) pending = m; else w.WriteLine(m); };
+                    var pending = new List<string>(); bool reading = false;
+                    cmd.StatementCompleted += (s, e) => { var m = $"({e.RecordCount} rows affected)"; if (reading) pending.Add(m); else w.WriteLine(m); };
                     using (var r = cmd.ExecuteReader())
                         do
                         {
                             if (r.FieldCount == 0) continue;
                             reading = true; Print(r, w); reading = false;
-                            if (pending != null) w.WriteLine(pending);
-                            pending = null;
+                            pending.ForEach(w.WriteLine); pending.Clear();
                         } while (r.NextResult());
                     if (rc != 0 && abortOnError) break;
                 }
