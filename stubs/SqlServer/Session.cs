@@ -20,7 +20,7 @@ class Frame
     public void Set(string n, SqlT t, object v) => Vars[n.TrimStart('@').ToLowerInvariant()] = new Var { T = t, V = Conv.Coerce(v, t) };
 }
 
-class Result { public string[] Names, Decl; public List<object[]> Rows = new(); public long Changes; }
+class Result { public string[] Names, Decl, Origin; public List<object[]> Rows = new(); public long Changes; }
 class Abort : Exception { }
 enum Flow { Next, Break, Continue, Return }
 
@@ -28,7 +28,7 @@ partial class Session
 {
     public Server Srv; public SqliteConnection Conn; public TdsOut Out; public Catalog Cat;
     public string Db, LoginDb, Login, Host, App; public int Spid;
-    public bool NoCount, FmtOnly, Killed; public Action Close; public object Identity; public long RowCount; public int Error, TranCount, NestLevel, TryDepth;
+    public bool NoCount, FmtOnly, Killed, Browse; public Action Close; public object Identity; public long RowCount; public int Error, TranCount, NestLevel, TryDepth;
     public string IdentityInsert; public SqlErr Caught;
     public readonly HashSet<string> TableVars = new();
     public List<string> Attached = new();
@@ -112,8 +112,13 @@ partial class Session
                 Bind(st, k, v);
             }
             int nc = raw.sqlite3_column_count(st);
-            r.Names = new string[nc]; r.Decl = new string[nc];
-            for (int c = 0; c < nc; c++) { r.Names[c] = raw.sqlite3_column_name(st, c).utf8_to_string(); r.Decl[c] = raw.sqlite3_column_decltype(st, c).utf8_to_string(); }
+            r.Names = new string[nc]; r.Decl = new string[nc]; r.Origin = new string[nc];
+            for (int c = 0; c < nc; c++)
+            {
+                r.Names[c] = raw.sqlite3_column_name(st, c).utf8_to_string(); r.Decl[c] = raw.sqlite3_column_decltype(st, c).utf8_to_string();
+                var tbl = raw.sqlite3_column_table_name(st, c).utf8_to_string();
+                if (tbl != null) r.Origin[c] = raw.sqlite3_column_database_name(st, c).utf8_to_string() + "." + tbl + "." + raw.sqlite3_column_origin_name(st, c).utf8_to_string();
+            }
             int rc;
             while ((rc = raw.sqlite3_step(st)) == raw.SQLITE_ROW)
             {
@@ -293,9 +298,31 @@ partial class Session
             foreach (var row in r.Rows) { for (int i = 0; i < cols.Count; i++) fr.Vars["p" + i] = new Var { V = row[i] }; Run(ins, null, fr); }
             Server.Changed(); RowCount = r.Rows.Count; Error = 0; Done(f, 0xC1, r.Rows.Count); return;
         }
-        Out.Result(cols, FmtOnly ? new List<object[]>() : r.Rows);
+        Out.Result(cols, FmtOnly ? new List<object[]>() : r.Rows, Browse ? KeyInfo(r, cols) : null);
         RowCount = r.Rows.Count; Error = 0;
         Done(f, 0xC1, r.Rows.Count);
+    }
+
+    /// <summary>Base tables and key columns of a result (SET NO_BROWSETABLE ON, CommandBehavior.KeyInfo): TABNAME and COLINFO tokens.</summary>
+    byte[] KeyInfo(Result r, List<Col> cols)
+    {
+        var tables = r.Origin.Where(o => o != null).Select(o => o.Substring(0, o.LastIndexOf('.'))).Distinct().ToList();
+        var ms = new MemoryStream(); var w = new BinaryWriter(ms);
+        void Str(string s, bool wide) { if (wide) w.Write((ushort)s.Length); else w.Write((byte)s.Length); w.Write(System.Text.Encoding.Unicode.GetBytes(s)); }
+        var tab = new MemoryStream(); var cw = w; w = new BinaryWriter(tab);
+        foreach (var t in tables) { w.Write((byte)2); foreach (var p in t.Split('.')) Str(p, true); }
+        w.Flush(); w = cw; w.Write((byte)0xA4); w.Write((ushort)tab.Length); w.Write(tab.ToArray());
+        w.Write((byte)0xA5); w.Write((ushort)(r.Origin.Sum(o => o == null ? 3 : 4 + 2 * o.Split('.')[2].Length)));
+        for (int c = 0; c < cols.Count; c++)
+        {
+            var o = r.Origin[c]?.Split('.'); w.Write((byte)(c + 1)); w.Write((byte)(o == null ? 0 : tables.IndexOf(o[0] + "." + o[1]) + 1));
+            if (o == null) { w.Write((byte)0x04); continue; }
+            var d = Cat.Table(o[0], o[1]);
+            if (d?.Col(o[2])?.Identity == true) cols[c].Flags |= 0x10;
+            bool key = d?.Cons.Any(k => k.Kind == "PK" && k.Cols.Contains(o[2], Ext.CI)) == true || d?.Col(o[2])?.Identity == true && d.Cons.All(k => k.Kind != "PK");
+            w.Write((byte)(0x20 | (key ? 0x08 : 0))); Str(o[2], false);
+        }
+        w.Flush(); return ms.ToArray();
     }
 
     /// <summary>Result column types: the declared type of a table column, else what the text says, else what the values are.</summary>
@@ -373,6 +400,7 @@ partial class Session
         }
         string opt = t[a + 1].U, on = t[b - 1].U;
         if (opt == "NOCOUNT") NoCount = on == "ON";
+        else if (opt == "NO_BROWSETABLE") Browse = on == "ON";
         else if (opt == "FMTONLY") FmtOnly = on == "ON";
         else if (opt == "IDENTITY_INSERT")
         {

@@ -81,7 +81,7 @@ class SqlT
 }
 
 /// <summary>A result column: its name and type.</summary>
-class Col { public string Name; public SqlT T; public Col(string n, SqlT t) { Name = n; T = t; } }
+class Col { public string Name; public SqlT T; public ushort Flags = 0x0009; public Col(string n, SqlT t) { Name = n; T = t; } }
 
 /// <summary>Builds one response: a stream of TDS tokens that is then cut into packets.</summary>
 class TdsOut
@@ -134,16 +134,16 @@ class TdsOut
         w.Write((byte)0x81); w.Write((ushort)cols.Count);
         foreach (var c in cols)
         {
-            w.Write(c.T.Name == "timestamp" ? 80 : 0); w.Write((ushort)(0x0001 | 0x0008)); TypeInfo(c.T);
+            w.Write(c.T.Name == "timestamp" ? 80 : 0); w.Write(c.Flags); TypeInfo(c.T);
             if (c.T.Tds == 0x63 || c.T.Tds == 0x23 || c.T.Tds == 0x22) { w.Write((byte)1); UsVar("t"); }
             BVar(c.Name);
         }
     }
     /// <summary>A result set; a value that doesn't convert to its column's type leaves nothing written.</summary>
-    public void Result(List<Col> cols, List<object[]> rows)
+    public void Result(List<Col> cols, List<object[]> rows, byte[] keyInfo = null)
     {
         w.Flush(); long pos = ms.Position;
-        try { ColMeta(cols); foreach (var r in rows) Row(cols, r); }
+        try { ColMeta(cols); if (keyInfo != null) w.Write(keyInfo); foreach (var r in rows) Row(cols, r); }
         catch { w.Flush(); ms.SetLength(pos); throw; }
     }
     void Row(List<Col> cols, object[] vals) { w.Write((byte)0xD1); for (int i = 0; i < cols.Count; i++) Value(cols[i].T, vals[i]); }
