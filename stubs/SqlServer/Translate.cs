@@ -81,48 +81,38 @@ class Tr
     /// <summary>Translates any expression or clause text.</summary>
     public string X(int a, int b)
     {
-        var sb = new StringBuilder(); int i = a;
-        while (i < b)
+        var sb = new StringBuilder();
+        for (int i = a; i < b;)
         {
             if (Boundary(i)) { i = Unit(i, b, sb); continue; }
-            int s = i; var ops = new List<int>(); bool prev = false;
-            while (i < b && !Boundary(i))
-            {
-                if ((t[i].O("+") || t[i].O("-")) && prev) { ops.Add(i); prev = false; i++; continue; }
-                int nx = Math.Min(Next(i), b); prev = OperandEnd(t[nx - 1]); i = nx;
-            }
-            if (ops.Count == 0) sb.Append(' ').Append(Mul(s, i));
-            else
-            {
-                string acc = X(s, ops[0]);
-                for (int o = 0; o < ops.Count; o++)
-                    acc = $"tsql_{(t[ops[o]].S == "+" ? "add" : "sub")}({acc}, {X(ops[o] + 1, o + 1 < ops.Count ? ops[o + 1] : i)})";
-                sb.Append(' ').Append(acc);
-            }
+            int s = i; while (i < b && !Boundary(i)) i = Math.Min(Next(i), b);
+            sb.Append(' ').Append(Term(s, i, "+-"));
         }
         return sb.ToString().TrimStart();
     }
 
-    /// <summary>A term: "/" and "%" go through a function that raises SQL Server's divide-by-zero error.</summary>
-    string Mul(int a, int b)
+    /// <summary>An operand chain: "+" and "-", then "/" and "%", go through functions with T-SQL's meaning
+    /// (text concatenation, date arithmetic, divide-by-zero error).</summary>
+    string Term(int a, int b, string ops)
     {
-        var ops = new List<int>(); bool prev = false;
+        var at = new List<int>(); bool prev = false;
         for (int i = a; i < b;)
         {
-            if (prev && (t[i].O("/") || t[i].O("%") || t[i].O("*"))) { ops.Add(i); prev = false; i++; continue; }
+            if (prev && t[i].K == K.Op && t[i].S.Length == 1 && ops.Contains(t[i].S)) { at.Add(i); prev = false; i++; continue; }
             int nx = Math.Min(Next(i), b); prev = OperandEnd(t[nx - 1]); i = nx;
         }
-        if (ops.All(o => t[o].O("*")))
+        if (ops == "+-" && at.Count == 0) return Term(a, b, "*/%");
+        if (ops != "+-" && at.All(o => t[o].O("*")))
         {
             var sb = new StringBuilder();
             for (int k = a; k < b;) k = Unit(k, b, sb);
             return sb.ToString().TrimStart();
         }
-        string acc = X(a, ops[0]);
-        for (int o = 0; o < ops.Count; o++)
+        string acc = Term(a, at[0], ops);
+        for (int o = 0; o < at.Count; o++)
         {
-            var r = X(ops[o] + 1, o + 1 < ops.Count ? ops[o + 1] : b);
-            acc = t[ops[o]].O("*") ? $"({acc}) * ({r})" : $"tsql_div({acc}, {r}, {(t[ops[o]].O("%") ? 1 : 0)})";
+            string op = t[at[o]].S, r = Term(at[o] + 1, o + 1 < at.Count ? at[o + 1] : b, ops);
+            acc = op == "*" ? $"({acc}) * ({r})" : op == "/" || op == "%" ? $"tsql_div({acc}, {r}, {(op == "%" ? 1 : 0)})" : $"tsql_{(op == "+" ? "add" : "sub")}({acc}, {r})";
         }
         return acc;
     }
