@@ -179,6 +179,7 @@ class Obj { public string Schema, Name, Type, Sql, Table; public long Id, Parent
 partial class Catalog
 {
     readonly Session S; int ver = -1; string db; List<Obj> objs;
+    static readonly Dictionary<string, TableDef> parsed = new();
     public Catalog(Session s) { S = s; }
     public static long Hash(string s) { uint h = 2166136261; foreach (char c in s.ToLowerInvariant()) { h ^= c; h *= 16777619; } return (h & 0x3FFFFFFF) + 1000; }
     public static long SchemaId(string s) => s.ToLowerInvariant() switch { "dbo" => 1, "guest" => 2, "information_schema" => 3, "sys" => 4, _ => Hash("schema:" + s) % 60000 + 5 };
@@ -202,7 +203,8 @@ partial class Catalog
                     if (name.StartsWith("sqlite_") || name.StartsWith("__")) continue;
                     if (type == "table")
                     {
-                        var o = Add(name, "U", 0); o.Def = TableDef.FromSql((string)r[3], s); o.Def.Name = name;
+                        var o = Add(name, "U", 0); var sql = (string)r[3];
+                        lock (parsed) if (!parsed.TryGetValue(s + sql, out o.Def)) parsed[s + sql] = o.Def = TableDef.FromSql(sql, s);
                         foreach (var c in o.Def.Cons) Add(c.Name, c.Kind, o.Id).Con = c;
                         foreach (var c in o.Def.Cols.Where(c => c.DefName != null)) Add(c.DefName, "D", o.Id).Con = new ConDef { Name = c.DefName, Kind = "D", Expr = c.Default, Cols = { c.Name } };
                     }

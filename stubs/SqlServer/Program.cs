@@ -123,20 +123,20 @@ class Server
     }
     static void Send(Stream s, int size, byte[] data)
     {
-        int chunk = size - 8; byte id = 1;
-        for (int o = 0; o < data.Length || o == 0; o += chunk)
+        int chunk = size - 8; byte id = 1; var ms = new MemoryStream();
+        for (int o = 0; ; o += chunk)
         {
             int n = Math.Min(chunk, data.Length - o); bool last = o + n >= data.Length;
-            s.Write(new byte[] { 4, (byte)(last ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 0, id++, 0 });
-            s.Write(data, o, n);
+            ms.Write(new byte[] { 4, (byte)(last ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 0, id++, 0 });
+            ms.Write(data, o, n);
             if (last) break;
         }
-        s.Flush();
+        s.Write(ms.ToArray());
     }
 
     void Serve(TcpClient c)
     {
-        var ns = c.GetStream(); var s = new Session(this) { Spid = Interlocked.Increment(ref spid), Close = () => c.Close() };
+        c.NoDelay = true; var ns = c.GetStream(); var s = new Session(this) { Spid = Interlocked.Increment(ref spid), Close = () => c.Close() };
         lock (sessions) sessions.Add(s);
         int size = 4096;
         try

@@ -59,7 +59,7 @@ partial class Session
         var files = Directory.GetFiles(dir, "*.db").Select(f => Path.GetFileNameWithoutExtension(f)).OrderBy(n => n == "dbo" ? "" : n.ToLowerInvariant()).ToList();
         foreach (var s in Attached.Where(a => !files.Contains(a, Ext.CI)).ToList()) { Exec($"DETACH DATABASE {Tr.B(s)}"); Attached.Remove(s); }
         foreach (var s in files.Where(f => !Attached.Contains(f, Ext.CI)))
-        { Exec($"ATTACH DATABASE {Tr.Q(Path.Combine(dir, s + ".db"))} AS {Tr.B(s)}"); Attached.Add(s); }
+        { Exec($"ATTACH DATABASE {Tr.Q(Path.Combine(dir, s + ".db"))} AS {Tr.B(s)}"); Exec($"PRAGMA {Tr.B(s)}.synchronous=OFF"); Attached.Add(s); }
     }
     public bool IsSchema(string s) => Attached.Contains(s, Ext.CI);
     public string Schema(string s) => Attached.FirstOrDefault(a => a.Eq(s));
