@@ -1,4 +1,4 @@
-// Stands in for SQL Server: EXEC, stored procedures (parameters, OUTPUT, RETURN), sp_executesql and the prepare family, RPC requests.
+// Stands in for SQL Server: EXEC, stored procedures (parameters, OUTPUT, RETURN), sp_executesql, RPC requests.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -59,14 +59,14 @@ partial class Session
             else arg.Value = q - p == 1 && t[p].K == K.Id && !t[p].Is("NULL") ? t[p].S : Scalar(tr, p, q, f);
             args.Add(arg);
         }
-        int ret = Call(name, args, f);
+        int ret = Call(name, args);
         foreach (var x in args.Where(x => x.OutVar != null)) { var v = f.Get(x.OutVar); if (v != null) v.V = Conv.Coerce(x.Value, v.T); }
         if (retVar != null) (f.Get(retVar) ?? throw new SqlErr(137, 15, $"Must declare the scalar variable \"{retVar}\".", true)).V = (long)ret;
         Out.ReturnStatus(ret); Out.Done(0xFE, 0, 0xE0, 0);
     }
 
     /// <summary>Calls a system or stored procedure; output arguments receive their final values.</summary>
-    int Call(List<string> name, List<Arg> args, Frame caller)
+    int Call(List<string> name, List<Arg> args)
     {
         string n = name.Last().ToLowerInvariant();
         switch (n)
@@ -158,7 +158,7 @@ partial class Session
             }
             if (!r.End) r.B();
             var f = new Frame { InProc = true }; int ret = 0;
-            try { ret = Call(Catalog.Parts(name), args, f); }
+            try { ret = Call(Catalog.Parts(name), args); }
             catch (SqlErr e) { Report(e, f, 1); }
             catch (Abort) { }
             Out.ReturnStatus(ret);

@@ -171,7 +171,8 @@ partial class Session
         if ((x = Regex.Match(m, @"^CHECK constraint failed: (.*)$")).Success)
             return new SqlErr(547, 16, $"The {verb} statement conflicted with the CHECK constraint \"{x.Groups[1]}\". The conflict occurred in database \"{Db}\", table \"{Obj(target?.Last() ?? "")}\".");
         if ((x = Regex.Match(m, @"^no such table: (.*)$")).Success) return new SqlErr(208, 16, $"Invalid object name '{x.Groups[1].Value.Replace("main.", "")}'.", true);
-        if ((x = Regex.Match(m, @"^no such column: (.*)$")).Success) return new SqlErr(207, 16, $"Invalid column name '{x.Groups[1].Value.Split('.').Last()}'.", true);
+        if ((x = Regex.Match(m, @"^(no such column: |table \S+ has no column named )(.*)$")).Success) return new SqlErr(207, 16, $"Invalid column name '{x.Groups[2].Value.Split('.').Last()}'.", true);
+        if (m.Contains("values were supplied") || m.Contains(" values for ")) return new SqlErr(213, 16, "Column name or number of supplied values does not match table definition.", true);
         if ((x = Regex.Match(m, @"^no such function: (.*)$")).Success) return new SqlErr(195, 15, $"'{x.Groups[1]}' is not a recognized built-in function name.", true);
         if ((x = Regex.Match(m, @"^ambiguous column name: (.*)$")).Success) return new SqlErr(209, 16, $"Ambiguous column name '{x.Groups[1].Value.Split('.').Last()}'.", true);
         if ((x = Regex.Match(m, @"^(table|view) (.*) already exists$")).Success) return new SqlErr(2714, 16, $"There is already an object named '{x.Groups[2].Value.Trim('"', '[', ']')}' in the database.");

@@ -284,7 +284,7 @@ class Tr
         {
             i++;
             if (t[i].O("(")) { int j = Match(i); limit = X(i + 1, j); i = j + 1; } else limit = X(i, ++i);
-            if (i < b && t[i].Is("PERCENT")) i++;
+            if (i < b && t[i].Is("PERCENT")) { i++; limit = null; }
             if (i < b && t[i].Is("WITH") && t[i + 1].Is("TIES")) i += 2;
         }
         int end = FindTop(i, b, "FROM", "INTO", "WHERE", "GROUP", "ORDER", "HAVING", "OPTION", "FOR");
