@@ -163,7 +163,11 @@ class Server
                                 s.Tran(req, string.IsNullOrEmpty(name) ? null : name);
                             }
                         }
-                        catch (SqlErr e) { s.Out.Msg(true, e.Num, e.State, e.Class, e.Message, Name, "", 1); s.Out.Done(0xFD, TdsOut.Error, 0, 0); }
+                        catch (Exception ex) when (ex is not IOException)
+                        {
+                            var e = ex as SqlErr ?? new SqlErr(50000, 16, "The server could not process the request: " + ex.Message);
+                            s.Out.Msg(true, e.Num, e.State, e.Class, e.Message, Name, "", 1); s.Out.Done(0xFD, TdsOut.Error, 0, 0);
+                        }
                         break;
                     default: return;
                 }
@@ -171,7 +175,7 @@ class Server
                 Send(ns, size, s.Out.Finish());
             }
         }
-        catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is SocketException || e is InvalidOperationException) { }
+        catch (Exception e) { if (e is not IOException && e is not ObjectDisposedException && e is not SocketException) Console.Error.WriteLine(e); }
         finally { lock (sessions) sessions.Remove(s); s.Conn?.Dispose(); c.Close(); }
     }
 

@@ -29,6 +29,8 @@ partial class Catalog
     {
         ["sys.databases"] = ("name nvarchar(128), database_id int, create_date datetime, compatibility_level tinyint, collation_name nvarchar(128), user_access_desc nvarchar(60), state tinyint, state_desc nvarchar(60), recovery_model_desc nvarchar(60), is_fulltext_enabled bit, is_read_only bit",
             () => S.Srv.Databases().Select(d => new object[] { d, S.Srv.DbId(d), S.Srv.Created(d), 150L, "SQL_Latin1_General_CP1_CI_AS", "MULTI_USER", 0L, "ONLINE", "SIMPLE", 1L, 0L })),
+        ["sys.sysdatabases"] = ("name nvarchar(128), dbid smallint, crdate datetime, filename nvarchar(260)",
+            () => S.Srv.Databases().Select(d => new object[] { d, S.Srv.DbId(d), S.Srv.Created(d), S.Srv.DbDir(d) })),
         ["sys.schemas"] = ("name nvarchar(128), schema_id int, principal_id int",
             () => Schemas().Concat(new[] { "guest", "INFORMATION_SCHEMA", "sys" }).Select(s => new object[] { s, SchemaId(s), 1L })),
         ["sys.objects"] = (ObjCols, () => Objs.Where(o => o.Type != "IX").Select(o => O(o))),

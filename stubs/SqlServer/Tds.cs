@@ -91,7 +91,6 @@ class TdsOut
     long lastDone = -1;
     public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 }; // SQL_Latin1_General_CP1_CI_AS
     public TdsOut() { w = new BinaryWriter(ms); }
-    public bool Empty => ms.Length == 0;
 
     void BVar(string s) { s ??= ""; w.Write((byte)s.Length); w.Write(Encoding.Unicode.GetBytes(s)); }
     void UsVar(string s) { s ??= ""; w.Write((ushort)s.Length); w.Write(Encoding.Unicode.GetBytes(s)); }
