@@ -613,7 +613,7 @@ partial class Session
         }
         catch (IOException e) { Out.Msg(true, 3201, 1, 16, $"Cannot open backup device '{file}'. Operating system error ({e.Message}).", Server.Name, "", 1); throw new SqlErr(3013, 16, "BACKUP DATABASE is terminating abnormally."); }
         catch (UnauthorizedAccessException e) { Out.Msg(true, 3201, 1, 16, $"Cannot open backup device '{file}'. Operating system error ({e.Message}).", Server.Name, "", 1); throw new SqlErr(3013, 16, "BACKUP DATABASE is terminating abnormally."); }
-        long pages = Math.Max(1, new FileInfo(file).Length / 8192);
+        long pages = Math.Max(1, Directory.GetFiles(Srv.DbDir(db), "*.db").Sum(f => new FileInfo(f).Length) / 8192);
         Info(4035, $"Processed {pages} pages for database '{db}', file '{db}' on file 1.");
         Info(3014, $"BACKUP DATABASE successfully processed {pages} pages in 0.010 seconds ({pages * 8192 / 10240.0:0.000} MB/sec).");
     }
@@ -638,7 +638,7 @@ partial class Session
         if (db != null) { Srv.Kill(db, this); foreach (var f in Directory.GetFiles(Srv.DbDir(db))) File.Delete(f); }
         else { Srv.CreateDb(name); db = Srv.FindDb(name); foreach (var f in Directory.GetFiles(Srv.DbDir(db))) File.Delete(f); }
         foreach (var e in z.Entries.Where(e => e.Name.EndsWith(".db"))) e.ExtractToFile(Path.Combine(Srv.DbDir(db), e.Name), true);
-        long pages = Math.Max(1, new FileInfo(file).Length / 8192);
+        long pages = Math.Max(1, z.Entries.Sum(e => e.Length) / 8192);
         Info(4035, $"Processed {pages} pages for database '{db}', file '{db}' on file 1.");
         Info(3014, $"RESTORE DATABASE successfully processed {pages} pages in 0.010 seconds ({pages * 8192 / 10240.0:0.000} MB/sec).");
     }
