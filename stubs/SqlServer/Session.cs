@@ -308,22 +308,21 @@ partial class Session
     byte[] KeyInfo(Result r, List<Col> cols)
     {
         var tables = r.Origin.Where(o => o != null).Select(o => o.Substring(0, o.LastIndexOf('.'))).Distinct().ToList();
-        var ms = new MemoryStream(); var w = new BinaryWriter(ms);
-        void Str(string s, bool wide) { if (wide) w.Write((ushort)s.Length); else w.Write((byte)s.Length); w.Write(System.Text.Encoding.Unicode.GetBytes(s)); }
-        var tab = new MemoryStream(); var cw = w; w = new BinaryWriter(tab);
-        foreach (var t in tables) { w.Write((byte)2); foreach (var p in t.Split('.')) Str(p, true); }
-        w.Flush(); w = cw; w.Write((byte)0xA4); w.Write((ushort)tab.Length); w.Write(tab.ToArray());
-        w.Write((byte)0xA5); w.Write((ushort)(r.Origin.Sum(o => o == null ? 3 : 4 + 2 * o.Split('.')[2].Length)));
+        var tab = new MemoryStream(); var w = new BinaryWriter(tab);
+        void Str(BinaryWriter b, string s, bool wide) { if (wide) b.Write((ushort)s.Length); else b.Write((byte)s.Length); b.Write(System.Text.Encoding.Unicode.GetBytes(s)); }
+        foreach (var t in tables) { w.Write((byte)2); foreach (var p in t.Split('.')) Str(w, p, true); }
+        var info = new MemoryStream(); var iw = new BinaryWriter(info);
         for (int c = 0; c < cols.Count; c++)
         {
-            var o = r.Origin[c]?.Split('.'); w.Write((byte)(c + 1)); w.Write((byte)(o == null ? 0 : tables.IndexOf(o[0] + "." + o[1]) + 1));
-            if (o == null) { w.Write((byte)0x04); continue; }
-            var d = Cat.Table(o[0], o[1]);
-            if (d?.Col(o[2])?.Identity == true) cols[c].Flags |= 0x10;
-            bool key = d?.Cons.Any(k => k.Kind == "PK" && k.Cols.Contains(o[2], Ext.CI)) == true || d?.Col(o[2])?.Identity == true && d.Cons.All(k => k.Kind != "PK");
-            w.Write((byte)(0x20 | (key ? 0x08 : 0))); Str(o[2], false);
+            var o = r.Origin[c]?.Split('.'); iw.Write((byte)(c + 1)); iw.Write((byte)(o == null ? 0 : tables.IndexOf(o[0] + "." + o[1]) + 1));
+            if (o == null) { iw.Write((byte)0x04); continue; }
+            var d = Cat.Table(o[0], o[1]); bool ident = d?.Col(o[2])?.Identity == true;
+            if (ident) cols[c].Flags |= 0x10;
+            bool key = d?.Cons.Any(k => k.Kind == "PK" && k.Cols.Contains(o[2], Ext.CI)) == true || ident && d.Cons.All(k => k.Kind != "PK");
+            iw.Write((byte)(0x20 | (key ? 0x08 : 0))); Str(iw, o[2], false);
         }
-        w.Flush(); return ms.ToArray();
+        w.Flush(); iw.Flush();
+        return new byte[] { 0xA4, (byte)tab.Length, (byte)(tab.Length >> 8) }.Concat(tab.ToArray()).Concat(new byte[] { 0xA5, (byte)info.Length, (byte)(info.Length >> 8) }).Concat(info.ToArray()).ToArray();
     }
 
     /// <summary>Result column types: the declared type of a table column, else what the text says, else what the values are.</summary>
