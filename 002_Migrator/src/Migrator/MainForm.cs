@@ -143,13 +143,13 @@ namespace Migrator
         }
 
         /// <summary>
-        /// Loads the relation names only while the list has fewer than two items, so revisiting the
-        /// tab keeps the user's checks. Each item's value is the name, used later as a query
+        /// Loads the relation names only while the list is empty, so revisiting the tab keeps the
+        /// user's checks. Each item's value is the name, used later as a query
         /// parameter.
         /// </summary>
         void FillSelectIfneeded()
         {
-            if (checkedListBoxControlPrim.ItemCount < 2)
+            if (checkedListBoxControlPrim.ItemCount == 0)
             {
                 using (Migrator.SourceDSTableAdapters.PrimRelationTableAdapter ta = new Migrator.SourceDSTableAdapters.PrimRelationTableAdapter())
                 {
@@ -680,8 +680,8 @@ namespace Migrator
                 {
                     a.galbevel_nnmd_tdc_id = comp.TDC_ID;
                 }
-                a.Id = orgService.Create(a);
                 a.Description = Truncate(comp.Text, 2000);
+                a.Id = orgService.Create(a);
 
                 InsertCount++;
 
@@ -727,7 +727,7 @@ namespace Migrator
             MigrateContacts();
             MigrateActivities();
             MigrateDocumentLinks();
-            MigrateInfoTagsCompany();
+            if (IsInfoTagsPresent) MigrateInfoTagsCompany();
         }
 
         void ClearCachedData()
@@ -1165,7 +1165,7 @@ namespace Migrator
                         // The attachment body is sent as a Base64 string.
                         string fileString = Convert.ToBase64String(bytes);
                         ama.Body = fileString;
-                        ama.MimeType = "application\\ms-outlook" ;
+                        ama.MimeType = "application/vnd.ms-outlook" ;
                         orgService.Create(ama);
 
                     }
@@ -1252,7 +1252,7 @@ namespace Migrator
                         an.FileName = row.FileName;
                         string fileString = Convert.ToBase64String(bytes);
                         an.DocumentBody = fileString;
-                        an.MimeType = "application\\ms-word" ;
+                        an.MimeType = "application/msword" ;
                         orgService.Create(an);
                     }
                     catch
@@ -1272,6 +1272,7 @@ namespace Migrator
         void MigrateDocumentLinks()
         {
             ResetCounters();
+            SomeFilesAreMissing = false;
             LogMessage("Migrating document links");
             Migrator.SourceDSTableAdapters.DocumentTableAdapter ta = new Migrator.SourceDSTableAdapters.DocumentTableAdapter();
             SourceDS.DocumentDataTable dt = new SourceDS.DocumentDataTable();
@@ -1516,9 +1517,8 @@ namespace Migrator
         }
 
         /// <summary>
-        /// Purges imported data without asking: accounts, e-mails, appointments and phone calls
-        /// whose galbevel_ccrmid is above zero, then every document link in the organization, since
-        /// that query has no filter. Contacts are not queried here. Ids cached in CompanyLookup and
+        /// Purges imported data without asking: accounts, e-mails, appointments, phone calls and
+        /// document links whose galbevel_ccrmid is above zero. Contacts are not queried here. Ids cached in CompanyLookup and
         /// ContactLookup are cleared only when the next migration starts.
         /// </summary>
         private void simpleButtonDeleteTarget_Click(object sender, EventArgs e)
@@ -1622,6 +1622,7 @@ namespace Migrator
              }
 
              QueryExpression queryD = new QueryExpression("galbevel_documentlink");
+             queryD.Criteria.AddCondition(condition1);
              while (true)
              {
                  EntityCollection results = orgService.RetrieveMultiple(queryD);
