@@ -39,10 +39,10 @@ namespace Migrator.Tests
             Server = "127.0.0.1," + port;
             process = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.Combine(root, "bin", "SqlServer", "SqlServer.dll") + "\" --port " + port
                 + " --data \"" + DataFolder + "\" --no-browser") { UseShellExecute = false });
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; ; i++)
             {
-                try { using (new TcpClient("127.0.0.1", port)) break; }
-                catch (SocketException) { Thread.Sleep(200); }
+                try { Exec("master", "SELECT 1"); break; }
+                catch (SqlException) { if (i > 100) throw; Thread.Sleep(200); }
             }
             DocFolder = Directory.CreateDirectory(Path.Combine(DataFolder, "docs")).FullName;
             foreach (string f in new[] { "offer.doc", "mail.msg", "cv.doc" }) File.WriteAllText(Path.Combine(DocFolder, f), "content of " + f);
@@ -52,11 +52,13 @@ namespace Migrator.Tests
             Exec("MIGTEST", @"INSERT INTO ccrm.PrimRelation (Name) VALUES ('Customer');
 INSERT INTO ccrm.PrimRelation (Name) VALUES ('Prospect');
 INSERT INTO ccrm.Company (PrimRelationId, Name, Address1, Zip, City, Country, PhoneCode, Phone, Mail, CustomerKey, TurnOver, NumEmployees, Text)
-  VALUES (1, 'Alpha A/S', 'Main Street 1', '1000', 'Copenhagen', 'Denmark', '45', '12345678', 'info@alpha.example', 'C1', 1000, 10, 'Good customer');
+  VALUES (1, 'Alpha A/S', 'Main Street 1', '1000', 'Copenhagen', 'DNK', '45', '12345678', 'info@alpha.example', 'C1', 1000, 10, 'Good customer');
 INSERT INTO ccrm.Company (PrimRelationId, Name, City) VALUES (1, 'Beta ApS', 'Aarhus');
 INSERT INTO ccrm.Company (PrimRelationId, Name) VALUES (2, 'Gamma');
-INSERT INTO ccrm.Contact (CompanyId, FirstNames, LastNames, Gender, Mail, PhoneCode, PhoneMobile) VALUES (1, 'Jens', 'Hansen', 'Male', 'jens@alpha.example  jh@alpha.example', '45', '22222222');
-INSERT INTO ccrm.Contact (CompanyId, FirstNames, LastNames, Gender) VALUES (2, 'Eva', 'Berg', 'female');
+INSERT INTO ccrm.Contact (FirstNames, LastNames, Gender, Mail, PhoneCode, PhoneMobile) VALUES ('Jens', 'Hansen', 'Male', 'jens@alpha.example  jh@alpha.example', '45', '22222222');
+INSERT INTO ccrm.Contact (FirstNames, LastNames, Gender) VALUES ('Eva', 'Berg', 'female');
+INSERT INTO ccrm.Occupation (CompanyId, ContactId) VALUES (1, 1);
+INSERT INTO ccrm.Occupation (CompanyId, ContactId) VALUES (2, 2);
 INSERT INTO ccrm.Activity (CompanyId, ContactId, TypeId, Subject, Owner, StartTime, FinishTime, Done) VALUES (1, 1, 3, 'Call about offer', 'jdoe', '2020-01-02 10:00', '2020-01-02 10:30', 1);
 INSERT INTO ccrm.Activity (CompanyId, ContactId, TypeId, Subject, Location, Owner, StartTime, FinishTime, Done) VALUES (1, 1, 5, 'Visit', 'Copenhagen', 'asmith', '2020-02-01 09:00', '2020-02-01 08:00', 0);
 INSERT INTO ccrm.Activity (CompanyId, ContactId, TypeId, Subject, Owner, StartTime, FinishTime, Done) VALUES (2, 2, 4, 'Mail sent', 'jdoe', '2020-03-01 12:00', '2020-03-01 12:00', 1);
@@ -144,7 +146,7 @@ UPDATE ccrm.Defaults SET Val = '" + DocFolder + "' WHERE UserId = 'SYSTEM' AND P
         {
             Page("xtraTabPageSelect");
             CheckedListBoxControl list = (CheckedListBoxControl)Field(form, "checkedListBoxControlPrim");
-            list.SetItemChecked(list.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().ToList().FindIndex(i => (string)i.Value == "Customer"), true);
+            list.SetItemChecked(((CheckedListBox)list).Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().ToList().FindIndex(i => (string)i.Value == "Customer"), true);
         }
 
         static Entity[] All(string entity)
@@ -221,6 +223,7 @@ UPDATE ccrm.Defaults SET Val = '" + DocFolder + "' WHERE UserId = 'SYSTEM' AND P
             Entity alpha = accounts.Single(a => a.Id != beta);
             Assert.Equal("Good customer", alpha["description"]);
             Assert.Equal("+45 12345678", alpha["telephone1"]);
+            Assert.Equal("Denmark", alpha["address1_country"]);
             Entity jens = All("contact").Single(c => (string)c["firstname"] == "Jens");
             Assert.Equal(alpha.Id, ((EntityReference)jens["parentcustomerid"]).Id);
             Assert.Equal("jh@alpha.example", jens["emailaddress2"]);

@@ -223,8 +223,9 @@ namespace Migrator.SourceDSTableAdapters
     {
         public int FillByCompanyId(SourceDS.CompanyDataTable dt, int CompanyId)
         {
-            return Fill(dt, "SELECT CompanyId, Name, Address1, Address2, Zip, City, Country AS CountryName, Web, Mail, Text, PhoneCode, Phone, Fax, "
-                + "CustomerKey, TurnOver, NumEmployees, TDC_ID FROM ccrm.Company WHERE CompanyId = @CompanyId", "@CompanyId", CompanyId);
+            return Fill(dt, "SELECT c.CompanyId, c.Name, c.Address1, c.Address2, c.Zip, c.City, COALESCE(n.Name, c.Country) AS CountryName, c.Web, c.Mail, "
+                + "c.Text, c.PhoneCode, c.Phone, c.Fax, c.CustomerKey, c.TurnOver, c.NumEmployees, c.TDC_ID FROM ccrm.Company c "
+                + "LEFT JOIN ccrm.Country n ON n.CountryCode = c.Country WHERE c.CompanyId = @CompanyId", "@CompanyId", CompanyId);
         }
     }
 
@@ -232,9 +233,9 @@ namespace Migrator.SourceDSTableAdapters
     {
         public int FillByCompanyId(SourceDS.ContactDataTable dt, int CompanyId)
         {
-            return Fill(dt, "SELECT ContactId, FirstNames, LastNames, FriendlyName, Department, Text, Mail, PrivateMail, Title, PhoneCode, PhoneMobile, "
-                + "PhoneDirect, PhoneHome, Salutation, Gender, City, Country, Address1, Address2, Zip, NoMail, DateOfBirth FROM ccrm.Contact "
-                + "WHERE CompanyId = @CompanyId", "@CompanyId", CompanyId);
+            return Fill(dt, "SELECT c.ContactId, c.FirstNames, c.LastNames, c.FriendlyName, c.Department, c.Text, c.Mail, c.PrivateMail, c.Title, c.PhoneCode, "
+                + "c.PhoneMobile, c.PhoneDirect, c.PhoneHome, c.Salutation, c.Gender, c.City, c.Country, c.Address1, c.Address2, c.Zip, c.NoMail, c.DateOfBirth "
+                + "FROM ccrm.Contact c JOIN ccrm.Occupation o ON o.ContactId = c.ContactId WHERE o.CompanyId = @CompanyId", "@CompanyId", CompanyId);
         }
     }
 
@@ -264,7 +265,7 @@ namespace Migrator.SourceDSTableAdapters
 
     public class LookupParentTableAdapter : TableAdapter
     {
-        public int FillByContactId(SourceDS.LookupParentDataTable dt, int ContactId) { return Fill(dt, "SELECT CompanyId FROM ccrm.Contact WHERE ContactId = @Id", "@Id", ContactId); }
+        public int FillByContactId(SourceDS.LookupParentDataTable dt, int ContactId) { return Fill(dt, "SELECT CompanyId FROM ccrm.Occupation WHERE ContactId = @Id", "@Id", ContactId); }
         public int FillByActivityId(SourceDS.LookupParentDataTable dt, int ActivityId) { return Fill(dt, "SELECT CompanyId FROM ccrm.Activity WHERE ActivityId = @Id", "@Id", ActivityId); }
         public int FillByProjectId(SourceDS.LookupParentDataTable dt, int ProjectId) { return Fill(dt, "SELECT CompanyId FROM ccrm.Project WHERE ProjectId = @Id", "@Id", ProjectId); }
         public int FillByOrderId(SourceDS.LookupParentDataTable dt, int OrderId) { return Fill(dt, "SELECT CompanyId FROM ccrm.[Order] WHERE OrderId = @Id", "@Id", OrderId); }
