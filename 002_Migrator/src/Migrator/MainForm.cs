@@ -144,8 +144,7 @@ namespace Migrator
 
         /// <summary>
         /// Loads the relation names only while the list is empty, so revisiting the tab keeps the
-        /// user's checks. Each item's value is the name, used later as a query
-        /// parameter.
+        /// user's checks. Each item's value is the name, used later as a query parameter.
         /// </summary>
         void FillSelectIfneeded()
         {
@@ -1518,8 +1517,8 @@ namespace Migrator
 
         /// <summary>
         /// Purges imported data without asking: accounts, e-mails, appointments, phone calls and
-        /// document links whose galbevel_ccrmid is above zero. Contacts are not queried here. Ids cached in CompanyLookup and
-        /// ContactLookup are cleared only when the next migration starts.
+        /// document links whose galbevel_ccrmid is above zero. Contacts are not queried here. Ids
+        /// cached in CompanyLookup and ContactLookup are cleared only when the next migration starts.
         /// </summary>
         private void simpleButtonDeleteTarget_Click(object sender, EventArgs e)
         {
