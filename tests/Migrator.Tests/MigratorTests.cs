@@ -25,7 +25,7 @@ namespace Migrator.Tests
     public sealed class SourceFixture : IDisposable
     {
         public readonly string Server, DataFolder = Path.Combine(Path.GetTempPath(), "migtest-" + Guid.NewGuid().ToString("N"));
-        public readonly string DocFolder;
+        public string DocFolder;
         readonly Process process;
 
         public SourceFixture()
@@ -39,6 +39,11 @@ namespace Migrator.Tests
             Server = "127.0.0.1," + port;
             process = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.Combine(root, "bin", "SqlServer", "SqlServer.dll") + "\" --port " + port
                 + " --data \"" + DataFolder + "\" --no-browser") { UseShellExecute = false });
+            try { MakeDatabase(root); } catch { Dispose(); throw; }
+        }
+
+        void MakeDatabase(string root)
+        {
             for (int i = 0; ; i++)
             {
                 try { Exec("master", "SELECT 1"); break; }
