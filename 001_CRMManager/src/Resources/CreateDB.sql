@@ -225,3 +225,23 @@ CREATE TABLE ccrm_hr.FreelanceStatus (
     Name nvarchar(50) NOT NULL
 )
 GO
+-- Migrator source tables
+CREATE TABLE ccrm.PrimRelation (
+    PrimRelationId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_PrimRelation PRIMARY KEY,
+    Name nvarchar(50) NOT NULL
+)
+GO
+CREATE TABLE ccrm.CompanyInfo (
+    CompanyInfoId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_CompanyInfo PRIMARY KEY,
+    CompanyId int NOT NULL,
+    Text nvarchar(100) NOT NULL,
+    Value int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE ccrm.[Order] (
+    OrderId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_Order PRIMARY KEY,
+    CompanyId int NOT NULL DEFAULT 0
+)
+GO
+INSERT INTO ccrm.Defaults (UserId, Param, Val) VALUES (N'SYSTEM', N'DocumentFolder', N'')
+GO
