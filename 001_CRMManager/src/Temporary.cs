@@ -33,7 +33,6 @@ namespace CRMManager.Wizards
 {
     public class WizCreateDatabase : XtraForm { }
     public class WizCreatePersonalDatabase : XtraForm { }
-    public class fMergeExternal : XtraForm { }
 }
 
 namespace CRMManager.ModuleManagement

@@ -158,10 +158,10 @@ namespace CRMManager.Wizards
                 Application.DoEvents();
                 if (cnt % 100 == 0)
                 {
-                    ShowMessage(cnt.ToString() + " imported ...");
+                    ShowMessage(cnt.ToString() + "/" + dt.Rows.Count.ToString() + " imported ...");
                 }
             }
-            ShowMessage(cnt.ToString() + "/" + dt.Rows.Count.ToString() + " contact info tags imported");
+            ShowMessage(cnt.ToString() + " contact info tags imported");
         }
 
         private void ImportCompanyInfo()
