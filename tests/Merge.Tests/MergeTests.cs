@@ -16,8 +16,8 @@ using Xunit;
 public class MergeTests
 {
     static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
+    static int port, dbs;
     static readonly Process Server = StartServer();
-    static int dbs;
 
     static string FindRoot(string dir) { return File.Exists(Path.Combine(dir, "CRM.slnx")) ? dir : FindRoot(Path.GetDirectoryName(dir)); }
 
@@ -25,7 +25,7 @@ public class MergeTests
     {
         TcpListener l = new TcpListener(IPAddress.Loopback, 0);
         l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        port = ((IPEndPoint)l.LocalEndpoint).Port;
         l.Stop();
         string data = Path.Combine(Path.GetTempPath(), "merge-tests-" + Guid.NewGuid().ToString("N"));
         Process p = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.Combine(Root, "bin/SqlServer/SqlServer.dll") + "\" --port " + port + " --data \"" + data + "\"") { UseShellExecute = false });
@@ -39,12 +39,14 @@ public class MergeTests
             catch (SocketException) when (i < 100) { Thread.Sleep(200); }
     }
 
+    static string Conn(string db) { return "Data Source=127.0.0.1," + port + ";Initial Catalog=" + db + ";User ID=sa;Password=pw"; }
+
     /// <summary>A new CRM database made as the create-database wizard makes it, with the rows the SQL inserts.</summary>
     static string NewDatabase(string sql)
     {
         string name = "Merge" + Interlocked.Increment(ref dbs);
         typeof(WizCreateDatabase).GetMethod("CreateDatabase", BindingFlags.NonPublic | BindingFlags.Static)
-            .Invoke(null, new object[] { CRMManager.Properties.Settings.ConnectionString("master"), name });
+            .Invoke(null, new object[] { Conn("master"), name });
         Rows(name, sql);
         return name;
     }
@@ -52,7 +54,7 @@ public class MergeTests
     /// <summary>Runs the SQL in the database; gives back the rows it selects as "a,b;c,d".</summary>
     static string Rows(string db, string sql)
     {
-        using (SqlConnection conn = new SqlConnection(CRMManager.Properties.Settings.ConnectionString(db)))
+        using (SqlConnection conn = new SqlConnection(Conn(db)))
         {
             conn.Open();
             using (SqlDataReader r = new SqlCommand(sql, conn).ExecuteReader())
@@ -74,8 +76,7 @@ public class MergeTests
     /// <summary>The user's steps: open the wizard on the target, pick the source in the box, Execute; gives back the log.</summary>
     static string Merge(string target, string source)
     {
-        FMain.Alias = target;
-        CRMManager.Properties.Settings.Default.Reload();
+        FMain.Alias = target; // the box's EditValueChanged reloads the settings
         using (fMergeExternal f = new fMergeExternal())
         {
             Member(f, "fMergeExternal_Load", f, EventArgs.Empty);
@@ -147,9 +148,9 @@ INSERT INTO ccrm.Activity (Subject) VALUES ('T'), ('T'), ('T'), ('T'), ('T');");
     {
         string target = NewDatabase(User);
         string caption = null;
-        DevExpress.XtraEditors.XtraMessageBox.TestHook = (text, cap) => { caption = cap; return System.Windows.Forms.DialogResult.OK; };
+        DevExpress.XtraEditors.XtraMessageBox.TestAnswer = (text, cap, buttons) => { caption = cap; return System.Windows.Forms.DialogResult.OK; };
         try { Merge(target, "NoSuchDatabase"); }
-        finally { DevExpress.XtraEditors.XtraMessageBox.TestHook = null; }
+        finally { DevExpress.XtraEditors.XtraMessageBox.TestAnswer = null; }
 
         Assert.Equal("Not a CRM database", caption);
         Assert.Equal("0", Rows(target, "SELECT COUNT(*) FROM ccrm.Company"));
