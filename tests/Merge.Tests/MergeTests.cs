@@ -116,7 +116,7 @@ INSERT INTO ccrm.Activity (Subject) VALUES ('T'), ('T'), ('T'), ('T'), ('T');");
 
         string log = Merge(target, source);
 
-        Assert.Contains("1 contact info tags imported", log);
+        Assert.Contains("  1 contact info tags imported", log);
         Assert.Equal("2,Aarhus,DNK", Rows(target, "SELECT CompanyId, City, Country FROM ccrm.Company WHERE Name = 'Acme'"));
         Assert.Equal("3,ann@acme.dk", Rows(target, "SELECT ContactId, Mail FROM ccrm.Contact WHERE LastNames = 'Lee'"));
         Assert.Equal("2,3,CEO", Rows(target, "SELECT CompanyId, ContactId, Title FROM ccrm.Occupation"));
