@@ -13,30 +13,33 @@ using Xunit;
 
 // The merge wizard (fMergeExternal) run through its own handlers, between databases that CreateDB makes on the
 // SQL Server stand-in.
-public class MergeTests
+public class MergeTests : IClassFixture<MergeTests.Server>
 {
-    static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
     static int port, dbs;
-    static readonly Process Server = StartServer();
 
-    static string FindRoot(string dir) { return File.Exists(Path.Combine(dir, "CRM.slnx")) ? dir : FindRoot(Path.GetDirectoryName(dir)); }
-
-    static Process StartServer()
+    /// <summary>The SQL Server stand-in on a free port with a fresh data folder; FMain logged on to it.</summary>
+    public sealed class Server : IDisposable
     {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        string data = Path.Combine(Path.GetTempPath(), "merge-tests-" + Guid.NewGuid().ToString("N"));
-        Process p = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.Combine(Root, "bin/SqlServer/SqlServer.dll") + "\" --port " + port + " --data \"" + data + "\"") { UseShellExecute = false });
-        AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { p.Kill(); } catch { } };
-        FMain.ServerAndInstance = "127.0.0.1," + port;
-        FMain.UseIntegratedSec = false;
-        FMain.UserName = "sa";
-        FMain.pv = "pw";
-        for (int i = 0; ; i++)
-            try { new TcpClient("127.0.0.1", port).Close(); return p; }
-            catch (SocketException) when (i < 100) { Thread.Sleep(200); }
+        readonly Process p;
+        readonly string data = Path.Combine(Path.GetTempPath(), "merge-tests-" + Guid.NewGuid().ToString("N"));
+        public Server()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "CRM.slnx"))) root = Path.GetDirectoryName(root);
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            p = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.Combine(root, "bin/SqlServer/SqlServer.dll") + "\" --port " + port + " --data \"" + data + "\"") { UseShellExecute = false });
+            FMain.ServerAndInstance = "127.0.0.1," + port;
+            FMain.UseIntegratedSec = false;
+            FMain.UserName = "sa";
+            FMain.pv = "pw";
+            for (int i = 0; ; i++)
+                try { new TcpClient("127.0.0.1", port).Close(); return; }
+                catch (SocketException) when (i < 100) { Thread.Sleep(200); }
+        }
+        public void Dispose() { p.Kill(); p.WaitForExit(); Directory.Delete(data, true); }
     }
 
     static string Conn(string db) { return "Data Source=127.0.0.1," + port + ";Initial Catalog=" + db + ";User ID=sa;Password=pw"; }
