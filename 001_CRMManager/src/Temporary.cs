@@ -9,7 +9,6 @@ namespace CRMManager
 
 namespace CRMManager.Wizards
 {
-    public class fMergeExternal : XtraForm { }
 }
 
 namespace CRMManager.ModuleManagement
