@@ -11,6 +11,8 @@ namespace Db.Tests
     [Collection("server")]
     public class DatabaseJobs
     {
+        public DatabaseJobs() { T.NoBoxes(); }
+
         [Fact]
         public void NewDatabaseWizardCreatesTheSchemaAndSwitchesToIt()
         {
@@ -104,7 +106,7 @@ namespace Db.Tests
             T.NewDb();
             FMain f = T.Main();
             T.Call(f, "barButtonItem4_ItemClick");
-            Assert.Equal((short)510, T.Q("SELECT COL_LENGTH('ccrm.Activity', 'Location')"));
+            Assert.Equal(510, Convert.ToInt32(T.Q("SELECT COL_LENGTH('ccrm.Activity', 'Location')")));
             string weighting = "SELECT Val FROM ccrm.Defaults WHERE UserId = 'SYSTEM' AND Param = 'ForecastWeighting'";
             T.Call(f, "navBarItemScriptWeightHigh_LinkClicked");
             Assert.Equal("HighScore", T.Q(weighting));
@@ -119,9 +121,9 @@ namespace Db.Tests
             FMain f = T.Main(false);
             T.Boxes();
             T.Call(f, "navBarItemFullTextOn_LinkClicked");
-            Assert.Equal(new[] { "Full-text catalog created" }, T.ScriptMessages(f));
+            Assert.StartsWith("Full-text catalog created", T.ScriptMessages(f).Single());
             T.Call(f, "navBarItemFullTextOff_LinkClicked");
-            Assert.Equal(new[] { "Full-text catalog dropped" }, T.ScriptMessages(f));
+            Assert.StartsWith("Full-text catalog dropped", T.ScriptMessages(f).Single());
             T.Call(f, "navBarItemFullTextOff_LinkClicked");
             Assert.Equal(3, T.ScriptMessages(f).Count);
         }

@@ -11,6 +11,8 @@ namespace Db.Tests
     [Collection("server")]
     public class MaintenanceForms
     {
+        public MaintenanceForms() { T.NoBoxes(); }
+
         [Fact]
         public void BackupCanBeRestoredToTheSameRows()
         {
@@ -45,7 +47,7 @@ namespace Db.Tests
             Assert.Equal(1, T.Q("SELECT COUNT(*) FROM ccrm.[User]"));
             users.Rows.Add("jdoe", "Jane");
             T.Call(f, "simpleButtonSave_Click");
-            Assert.Single(boxes);
+            Assert.Contains("PRIMARY KEY", boxes.Single());
             users.Rows.Add(DBNull.Value, "Nobody");
             T.Call(f, "simpleButtonSave_Click");
             Assert.Equal(2, boxes.Count);

@@ -62,7 +62,7 @@ namespace Db.Tests
 
         public static string ConnectionString(string db)
         {
-            return (string)settings.GetMethod("ConnectionString", new[] { typeof(string) }).Invoke(null, new object[] { db });
+            return (string)settings.GetMethod("ConnectionString", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(string) }, null).Invoke(null, new object[] { db });
         }
 
         public static object Scalar(string db, string sql, params object[] args)
@@ -118,11 +118,17 @@ namespace Db.Tests
             return ds.Messages.Rows.Cast<System.Data.DataRow>().Select(r => r["Message"].ToString()).ToList();
         }
 
+        /// <summary>Each test starts with no message box expected: one fails the test instead of waiting for a user.</summary>
+        public static void NoBoxes()
+        {
+            DevExpress.XtraEditors.XtraMessageBox.TestAnswer = (text, caption, buttons) => { throw new InvalidOperationException("Message box: " + text); };
+        }
+
         /// <summary>Message boxes shown from now on, each answered with the given result.</summary>
         public static List<string> Boxes(DialogResult answer = DialogResult.OK)
         {
             List<string> shown = new List<string>();
-            DevExpress.XtraEditors.XtraMessageBox.TestAnswer = (text, caption) => { shown.Add(text); return answer; };
+            DevExpress.XtraEditors.XtraMessageBox.TestAnswer = (text, caption, buttons) => { shown.Add(text); return answer; };
             return shown;
         }
 
