@@ -118,6 +118,12 @@ namespace Db.Tests
             return ds.Messages.Rows.Cast<System.Data.DataRow>().Select(r => r["Message"].ToString()).ToList();
         }
 
+        /// <summary>Each test starts with no message box expected: one fails the test instead of waiting for a user.</summary>
+        public static void NoBoxes()
+        {
+            DevExpress.XtraEditors.XtraMessageBox.TestAnswer = (text, caption, buttons) => { throw new InvalidOperationException("Message box: " + text); };
+        }
+
         /// <summary>Message boxes shown from now on, each answered with the given result.</summary>
         public static List<string> Boxes(DialogResult answer = DialogResult.OK)
         {
