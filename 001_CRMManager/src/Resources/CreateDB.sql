@@ -229,6 +229,15 @@ GO
 CREATE TABLE ccrm.PrimRelation (
     PrimRelationId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_PrimRelation PRIMARY KEY,
     Name nvarchar(50) NOT NULL
+)
+GO
+CREATE TABLE ccrm.[Order] (
+    OrderId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_Order PRIMARY KEY,
+    CompanyId int NOT NULL DEFAULT 0
+)
+GO
+INSERT INTO ccrm.Defaults (UserId, Param, Val) VALUES (N'SYSTEM', N'DocumentFolder', N'')
+GO
 -- Merge procedures and tables
 CREATE TABLE ccrm.Campaign (
     CampaignId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_Campaign PRIMARY KEY,
@@ -262,15 +271,6 @@ CREATE TABLE ccrm.CompanyInfo (
     CompanyInfoId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_CompanyInfo PRIMARY KEY,
     CompanyId int NOT NULL,
     Text nvarchar(100) NOT NULL,
-    Value int NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE ccrm.[Order] (
-    OrderId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_Order PRIMARY KEY,
-    CompanyId int NOT NULL DEFAULT 0
-)
-GO
-INSERT INTO ccrm.Defaults (UserId, Param, Val) VALUES (N'SYSTEM', N'DocumentFolder', N'')
     ChangedOn datetime NOT NULL DEFAULT GETDATE(),
     ChangedBy nvarchar(50) NOT NULL DEFAULT N'',
     Value int NOT NULL DEFAULT 0
