@@ -11,6 +11,16 @@ namespace CRMManager {
         ///Represents the strongly named DataTable class.
         ///</summary>
         public partial class CAMPAIGNDataTable : global::System.Data.TypedTableBase<CAMPAIGNRow> {
+            private global::System.Data.DataColumn columnCAMPAIGN_ID, columnNAME, columnP1, columnP2, columnP3, columnP4, columnP5, columnP6, columnP7, columnP8, columnP9, columnP10, columnCREATED, columnCHANGED, columnCREATED_BY, columnCHANGED_BY, columnEXECUTED, columnDONE, columnTEXT, columnTARGETDATE, columnMEDIA, columnOWNER_KIND, columnSCRIPT, columnCRITERIA, columnTARGETKIND, columnON_REVIEW, columnIS_SQL, columnREVIEW_SCOPE, columnTGL1_LABEL, columnTGL2_LABEL, columnTGL3_LABEL, columnTGL4_LABEL, columnTGL5_LABEL, columnTGL6_LABEL, columnTGL7_LABEL, columnTGL8_LABEL, columnTGL9_LABEL, columnTGL10_LABEL, columnT1_LABEL, columnT2_LABEL, columnT3_LABEL, columnT4_LABEL, columnT5_LABEL, columnT6_LABEL, columnT7_LABEL, columnT8_LABEL, columnT9_LABEL, columnT10_LABEL, columnEVENT_START, columnEVENT_END, columnEVENT_ADDRESS1, columnEVENT_ADDRESS2, columnEVENT_ADDRESS3, columnEVENT_ADDRESS4, columnPERSONAL, columnEVENT_CONTACT, columnPOOL_ID, columnPOOL_PRIORITY;
+
+            public CAMPAIGNDataTable() {
+                this.TableName = "CAMPAIGN";
+                this.InitClass();
+            }
+
+            internal CAMPAIGNDataTable(global::System.Data.DataTable table) : this() {
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn POOL_PRIORITYColumn {
@@ -397,6 +407,59 @@ namespace CRMManager {
                     this.CAMPAIGNRowChanged(this, new CAMPAIGNRowChangeEvent(((CAMPAIGNRow)(e.Row)), e.Action));
                 }
             }
+        }
+
+        public delegate void CAMPAIGNRowChangeEventHandler(object sender, CAMPAIGNRowChangeEvent e);
+
+        public class CAMPAIGNRowChangeEvent : global::System.EventArgs {
+            public CAMPAIGNRowChangeEvent(CAMPAIGNRow row, global::System.Data.DataRowAction action) {
+                this.Row = row;
+                this.Action = action;
+            }
+            public CAMPAIGNRow Row { get; }
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>
+        ///A row of the old CRM's CAMPAIGN table; the columns the import reads.
+        ///</summary>
+        public class CAMPAIGNRow : TypedRow {
+            internal CAMPAIGNRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
+            public int CAMPAIGN_ID => F<int>("CAMPAIGN ID");
+            public string NAME => F<string>();
+            public string P1 => F<string>();
+            public string P2 => F<string>();
+            public string P3 => F<string>();
+            public string P4 => F<string>();
+            public string P5 => F<string>();
+            public string P6 => F<string>();
+            public string P7 => F<string>();
+            public string P8 => F<string>();
+            public string P9 => F<string>();
+            public string P10 => F<string>();
+            public global::System.DateTime CREATED => F<global::System.DateTime>();
+            public global::System.DateTime CHANGED => F<global::System.DateTime>();
+            public string CREATED_BY => F<string>("CREATED BY");
+            public string CHANGED_BY => F<string>("CHANGED BY");
+            public string EXECUTED => F<string>();
+            public string DONE => F<string>();
+            public string TEXT => F<string>();
+            public global::System.DateTime TARGETDATE => F<global::System.DateTime>();
+            public string MEDIA => F<string>();
+            public string SCRIPT => F<string>();
+            public string CRITERIA => F<string>();
+            public string TARGETKIND => F<string>();
+            public string ON_REVIEW => F<string>("ON REVIEW");
+            public global::System.DateTime EVENT_START => F<global::System.DateTime>("EVENT START");
+            public global::System.DateTime EVENT_END => F<global::System.DateTime>("EVENT END");
+            public string EVENT_ADDRESS1 => F<string>("EVENT ADDRESS1");
+            public string EVENT_ADDRESS2 => F<string>("EVENT ADDRESS2");
+            public string EVENT_ADDRESS3 => F<string>("EVENT ADDRESS3");
+            public string EVENT_ADDRESS4 => F<string>("EVENT ADDRESS4");
+            public string EVENT_CONTACT => F<string>("EVENT CONTACT");
+            public string PERSONAL => F<string>();
+            public string POOL_ID => F<string>("POOL ID");
+            public string POOL_PRIORITY => F<string>("POOL PRIORITY");
         }
     }
 }

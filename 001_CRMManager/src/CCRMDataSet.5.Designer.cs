@@ -4,16 +4,22 @@ namespace CRMManager {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("CCRMDataSet")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class CCRMDataSet : global::System.Data.DataSet {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HR_APPLICANTDataTable : global::System.Data.TypedTableBase<HR_APPLICANTRow> {
+            private global::System.Data.DataColumn columnAPPLICANT_ID, columnNAME, columnPHONE_WORK, columnPHONE_HOME, columnPHONE_MOBILE, columnEMAIL, columnLAST_EMPLOYER, columnLAST_TITLE, columnADDRESS1, columnADDRESS2, columnPOSTAL_CODE, columnSTATE, columnCITY, columnCOUNTRY, columnPHONE_CODE, columnDATEOFBIRTH, columnGENDER, columnCREATED, columnCHANGED, columnCREATED_BY, columnCHANGED_BY, columnRENEWED, columnDELETED, columnOWNER, columnP1, columnP2, columnP3, columnP4, columnP5, columnP6, columnP7, columnP8, columnP9, columnP10, columnP11, columnP12, columnP13, columnP14, columnP15, columnINTERNAL_STATUS, columnJOB_STATUS, columnLAST_FUNCTION_NAME, columnCONTACT_ID, columnSALERY_FIXED, columnSALERY_VAR, columnSALERY_PENSION, columnSSN, columnEXPIRATION_DATE, columnEXPIRATION_DATE2, columnEXPIRATION_DATE3, columnAF_ID, columnVACATION_START, columnVACATION_END, columnVACATION_OTHER, columnKIND_ID, columnAF_RECURRING, columnOP_CODE, columnDIAG_CODE, columnAF_START, columnOP_CODE2, columnOP_CODE3, columnDIAG_CODE2, columnDIAG_CODE3, columnCV_TEXT, columnNOTE_TEXT, columnCONFI_TEXT, columnPHOTO;
+
+            public HR_APPLICANTDataTable() {
+                this.TableName = "HR_APPLICANT";
+                this.InitClass();
+            }
+
+            internal HR_APPLICANTDataTable(global::System.Data.DataTable table) : this() {
+            }
+
+            public event HR_APPLICANTRowChangeEventHandler HR_APPLICANTRowChanged;
+
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public event HR_APPLICANTRowChangeEventHandler HR_APPLICANTRowDeleted;
             
@@ -413,6 +419,66 @@ namespace CRMManager {
                     this.HR_APPLICANTRowChanged(this, new HR_APPLICANTRowChangeEvent(((HR_APPLICANTRow)(e.Row)), e.Action));
                 }
             }
+        }
+
+        public delegate void HR_APPLICANTRowChangeEventHandler(object sender, HR_APPLICANTRowChangeEvent e);
+
+        public class HR_APPLICANTRowChangeEvent : global::System.EventArgs {
+            public HR_APPLICANTRowChangeEvent(HR_APPLICANTRow row, global::System.Data.DataRowAction action) {
+                this.Row = row;
+                this.Action = action;
+            }
+            public HR_APPLICANTRow Row { get; }
+            public global::System.Data.DataRowAction Action { get; }
+        }
+
+        /// <summary>
+        ///A row of the old CRM's HR_APPLICANT table; the columns the import reads.
+        ///</summary>
+        public class HR_APPLICANTRow : TypedRow {
+            internal HR_APPLICANTRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
+            public string ADDRESS1 => F<string>();
+            public string ADDRESS2 => F<string>();
+            public string POSTAL_CODE => F<string>();
+            public string CITY => F<string>();
+            public string PHONE_CODE => F<string>();
+            public string PHONE_HOME => F<string>();
+            public string PHONE_MOBILE => F<string>();
+            public string EMAIL => F<string>();
+            public global::System.DateTime DATEOFBIRTH => F<global::System.DateTime>();
+            public string GENDER => F<string>();
+            public string SSN => F<string>();
+            public global::System.DateTime CREATED => F<global::System.DateTime>();
+            public global::System.DateTime CHANGED => F<global::System.DateTime>();
+            public string CREATED_BY => F<string>();
+            public string CHANGED_BY => F<string>();
+            public global::System.DateTime RENEWED => F<global::System.DateTime>();
+            public string OWNER => F<string>();
+            public short P1 => F<short>();
+            public short P2 => F<short>();
+            public short P3 => F<short>();
+            public short P4 => F<short>();
+            public short P5 => F<short>();
+            public short P6 => F<short>();
+            public short P7 => F<short>();
+            public short P8 => F<short>();
+            public short P9 => F<short>();
+            public short P10 => F<short>();
+            public short P11 => F<short>();
+            public short P12 => F<short>();
+            public short P13 => F<short>();
+            public short P14 => F<short>();
+            public short P15 => F<short>();
+            public string INTERNAL_STATUS => F<string>();
+            public string JOB_STATUS => F<string>();
+            public int CONTACT_ID => F<int>();
+            public double SALERY_FIXED => F<double>();
+            public double SALERY_VAR => F<double>();
+            public double SALERY_PENSION => F<double>();
+            public string CV_TEXT => F<string>();
+            public string NOTE_TEXT => F<string>();
+            public string CONFI_TEXT => F<string>();
+            public byte[] PHOTO => F<byte[]>();
         }
     }
 }

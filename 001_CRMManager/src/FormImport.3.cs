@@ -4,10 +4,7 @@ namespace CRMManager
 {
     using System;
     using System.Windows.Forms;
-    using CashNetDataLayer;
     using DevExpress.XtraEditors;
-
-    using EvraVel;
 
     public partial class FormImport : XtraForm
     {

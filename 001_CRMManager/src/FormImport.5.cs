@@ -168,12 +168,12 @@ namespace CRMManager
                 CCRMDataSet.FORECAST_ITEMSRow temprow = (CCRMDataSet.FORECAST_ITEMSRow)FIDT.Rows[i];
 
                 // Same status cut as the button handler: values of 8 characters or fewer pass
-                // through unchanged, longer ones keep the 8 characters starting at index 1.
+                // through unchanged, longer ones keep their first 8 characters.
                 numberchar = temprow.STATUS.Length;
 
                 if (numberchar > 8)
                 {
-                    status = temprow.STATUS.Substring(1, 8);
+                    status = temprow.STATUS.Substring(0, 8);
                 }
                 else
                 {
@@ -654,9 +654,9 @@ namespace CRMManager
 
                     if (numberchar > 8)
                     {
-                        // STATUS is cut only when longer than 8 characters, so length is at least
-                        // 9 and Substring(1, 8) always fits: "0123456789" becomes "12345678".
-                        status = temprow.STATUS.Substring(1, 8);
+                        // STATUS is cut only when longer than 8 characters, to its first 8:
+                        // "0123456789" becomes "01234567".
+                        status = temprow.STATUS.Substring(0, 8);
                     }
                     else
                     {

@@ -1,4 +1,3 @@
-using DevExpress.XtraBars.Alerter;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
@@ -7,12 +6,10 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraTab;
-using DevExpress.XtraTab.ViewInfo;
 using CRMManager.CCRMDataSetTableAdapters;
 using CRMManager.CASHNET2DataSetTableAdapters;
 using CRMManager.UsersTableAdapters;
 using CRMManager.DataMiscTableAdapters;
-using msSQL;
 
 namespace CRMManager
 {
@@ -258,7 +255,7 @@ namespace CRMManager
                 for (int r = 0; r < dtOld.Rows.Count; r++)
                 {
                     CCRMDataSet.EJERLAVRow rOld = (CCRMDataSet.EJERLAVRow)dtOld.Rows[r];
-                    daNew.Insert(rOld.KODE, rOld.BETEGNELSE, rOld.REGIONSKODE, rOld.REGIONSNAVN, rOld.REGIONSKODE, rOld.KOMMUNENAVN, rOld.INDLEVERINGSNR, rOld.RETSKREDS);
+                    daNew.Insert(rOld.KODE, rOld.BETEGNELSE, rOld.REGIONSKODE, rOld.REGIONSNAVN, rOld.KOMMUNEKODE, rOld.KOMMUNENAVN, rOld.INDLEVERINGSNR, rOld.RETSKREDS);
                     progressBarControl1.Increment(1);
                     Application.DoEvents();
                 }
@@ -614,7 +611,7 @@ namespace CRMManager
             progressBarControl1.Position = 0;
             int iAuthority;
 
-            USERSTableAdapter daOld = new USERSTableAdapter();
+            CCRMDataSetTableAdapters.USERSTableAdapter daOld = new CCRMDataSetTableAdapters.USERSTableAdapter();
             CCRMDataSet.USERSDataTable dtOld = new CCRMDataSet.USERSDataTable();
             daOld.Fill(dtOld);
             BindingSource bsOld = new BindingSource();

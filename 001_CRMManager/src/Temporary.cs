@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 
 namespace CRMManager
 {
-    public class FormImport : XtraForm { }
     public class fUserMgmt : XtraForm { }
     public class FUtilities : XtraForm { }
     public class fPhoneCodeEdit : XtraForm { }
@@ -20,7 +19,7 @@ namespace CRMManager
 
 namespace CRMManager.DBDirectTableAdapters
 {
-    public class QueriesTableAdapter { public void UpdateOccupationMail(string mail, int contactId) { } }
+    public partial class QueriesTableAdapter { public void UpdateOccupationMail(string mail, int contactId) { } }
     public class ContactTableAdapter { public void Fill(DBDirect.ContactDataTable t) { } public void Update(DBDirect.ContactDataTable t) { } }
 }
 
