@@ -15,7 +15,7 @@ namespace CRMManager
             country = (country ?? "").Trim();
             RegionInfo match = Regions().FirstOrDefault(r => new[] { r.Name, r.ThreeLetterISORegionName, r.EnglishName, r.NativeName }
                 .Any(n => string.Equals(n, country, StringComparison.OrdinalIgnoreCase)));
-            return match == null ? "DNK" : match.ThreeLetterISORegionName;
+            return match == null || country == "" ? "DNK" : match.ThreeLetterISORegionName;
         }
 
         /// <summary>The countries the system knows, once each.</summary>

@@ -12,3 +12,195 @@ CREATE TABLE ccrm.DBVersion (
 GO
 INSERT INTO ccrm.DBVersion (Id, VersionNo) VALUES (1, 6018)
 GO
+-- Old-CRM import target tables
+CREATE TABLE ccrm.[User] (UserId nvarchar(50) NOT NULL PRIMARY KEY, FirstNames nvarchar(50) NULL, LastNames nvarchar(50) NULL,
+    ManagerId nvarchar(50) NULL, HasBudget bit NULL, Mail nvarchar(128) NULL, IsActive bit NULL, Assignable bit NULL, PhoneMobile nvarchar(30) NULL,
+    PhoneHome nvarchar(30) NULL, PhoneDirect nvarchar(30) NULL, FaxDirect nvarchar(30) NULL, Address1 nvarchar(100) NULL, Address2 nvarchar(100) NULL,
+    Zip nvarchar(20) NULL, City nvarchar(50) NULL, State nvarchar(20) NULL, Country nvarchar(3) NULL, PhoneCode nvarchar(10) NULL, TeamId int NULL,
+    RolePart nvarchar(50) NULL, Authority int NULL)
+GO
+CREATE TABLE ccrm.Country (CountryCode nvarchar(3) NOT NULL PRIMARY KEY, Name nvarchar(100) NULL)
+GO
+CREATE TABLE ccrm.Potential (PotentialId int NOT NULL PRIMARY KEY, Name nvarchar(50) NOT NULL, SortOrder int NULL)
+GO
+CREATE TABLE ccrm.PrimRelation (PrimRelationId int IDENTITY(1,1) NOT NULL PRIMARY KEY, Name nvarchar(50) NOT NULL, SortOrder int NULL)
+GO
+CREATE TABLE ccrm.CompanyInfoSource (Id int NOT NULL PRIMARY KEY, ParentId int NULL, Text nvarchar(100) NULL)
+GO
+CREATE TABLE ccrm.ContactInfoSource (Id int NOT NULL PRIMARY KEY, ParentId int NULL, Text nvarchar(100) NULL)
+GO
+CREATE TABLE ccrm.Company (CompanyId int IDENTITY(1,1) NOT NULL PRIMARY KEY, PrimRelationId int NOT NULL, PotentialId int NULL, Name nvarchar(100) NULL,
+    Address1 nvarchar(100) NULL, Address2 nvarchar(100) NULL, Zip nvarchar(20) NULL, City nvarchar(50) NULL, State nvarchar(20) NULL,
+    Country nvarchar(50) NULL, VisitAddress nvarchar(100) NULL, PhoneCode nvarchar(10) NULL, Phone nvarchar(30) NULL, Fax nvarchar(30) NULL,
+    Mail nvarchar(100) NULL, Web nvarchar(100) NULL, Text nvarchar(max) NULL, ChangedOn datetime NULL, CreatedOn datetime NULL, ChangedBy nvarchar(50) NULL,
+    CreatedBy nvarchar(50) NULL, Owner nvarchar(50) NULL, StatusId int NULL, ImportKey nvarchar(20) NULL, Priority int NULL, CVR nvarchar(20) NULL,
+    BankAccount nvarchar(40) NULL, NumEmployees int NULL, TurnOver decimal(18, 2) NULL, CustomerKey nvarchar(20) NULL, Department nvarchar(50) NULL,
+    TopOrg bit NULL, TDC_ID int NULL, TDC_Renewal datetime NULL, AuditDate datetime NULL, AuditUser nvarchar(50) NULL, PNo int NULL,
+    CompanyType nvarchar(20) NULL, CompanyForm nvarchar(20) NULL, PaymentTermId int NULL, DeliveryTermId int NULL, DefaultDiscount float NULL,
+    DefaultCurrency nvarchar(3) NULL)
+GO
+CREATE TABLE ccrm.CompanyUrl (CompanyId int NOT NULL, Url nvarchar(128) NULL, IsDefault bit NULL)
+GO
+CREATE TABLE ccrm.CompanyNace (CompanyId int NOT NULL, NaceCode nvarchar(10) NOT NULL, NaceText nvarchar(200) NULL, IsPrimary bit NULL)
+GO
+CREATE TABLE ccrm.CompanyOrganization (ParentId int NOT NULL, ChildId int NOT NULL, OwnerShare float NULL)
+GO
+CREATE TABLE ccrm.ContactType (ContactTypeId int NOT NULL PRIMARY KEY, Name nvarchar(50) NULL, Description nvarchar(100) NULL, Rank int NULL)
+GO
+CREATE TABLE ccrm.ContactFunction (FunctionId int NOT NULL PRIMARY KEY, Name nvarchar(50) NULL, Rank int NULL)
+GO
+CREATE TABLE ccrm.Contact (ContactId int IDENTITY(1,1) NOT NULL PRIMARY KEY, CompanyId int NULL, FirstNames nvarchar(100) NULL, LastNames nvarchar(100) NULL,
+    FriendlyName nvarchar(50) NULL, ContactTypeId int NULL, Title nvarchar(100) NULL, Department nvarchar(100) NULL, Salutation nvarchar(50) NULL,
+    Gender nvarchar(10) NULL, Address1 nvarchar(100) NULL, Address2 nvarchar(100) NULL, Zip nvarchar(20) NULL, City nvarchar(50) NULL,
+    Country nvarchar(50) NULL, PhoneCode nvarchar(10) NULL, PhoneDirect nvarchar(30) NULL, PhoneMobile nvarchar(30) NULL, PhoneHome nvarchar(30) NULL,
+    Mail nvarchar(200) NULL, PrivateMail nvarchar(200) NULL, NoMail bit NOT NULL DEFAULT 0, DateOfBirth datetime NULL, Text nvarchar(max) NULL,
+    CreatedOn datetime NULL, ChangedOn datetime NULL, CreatedBy nvarchar(50) NULL, ChangedBy nvarchar(50) NULL, Owner nvarchar(50) NULL,
+    ImportKey nvarchar(20) NULL, SSN nvarchar(50) NULL, AuditDate datetime NULL, AuditUser nvarchar(50) NULL, Photo varbinary(max) NULL)
+GO
+CREATE TABLE ccrm.Occupation (ContactId int NOT NULL, CompanyId int NOT NULL, Title nvarchar(100) NULL, FunctionId int NULL, ManagerId int NULL,
+    PhoneDirect nvarchar(30) NULL, PhoneExt nvarchar(10) NULL, FaxDirect nvarchar(30) NULL, Mail nvarchar(200) NULL, FunctionInternal nvarchar(100) NULL,
+    IsCurrent bit NULL, FromDate datetime NULL, ToDate datetime NULL, Department nvarchar(100) NULL, NumReferring int NULL, CompanyName nvarchar(100) NULL)
+GO
+CREATE TABLE ccrm.ContactTeam (ContactId int NOT NULL, UserId nvarchar(50) NOT NULL, RolePart nvarchar(50) NULL)
+GO
+CREATE TABLE ccrm.ContactInfo (ContactInfoId int IDENTITY(1,1) NOT NULL PRIMARY KEY, ContactId int NOT NULL, CompanyId int NULL, Text nvarchar(max) NULL,
+    Value float NULL, ChangedOn datetime NULL, ChangedBy nvarchar(50) NULL)
+GO
+CREATE TABLE ccrm.ProjectType (ProjectTypeId nvarchar(10) NOT NULL PRIMARY KEY, Name nvarchar(50) NULL)
+GO
+CREATE TABLE ccrm.Project (ProjectId int IDENTITY(1,1) NOT NULL PRIMARY KEY, CompanyId int NOT NULL, Name nvarchar(100) NULL, PriorityId int NULL,
+    ContractDate datetime NULL, PeriodId int NULL, CreatedOn datetime NULL, ChangedOn datetime NULL, CreatedBy nvarchar(50) NULL, ChangedBy nvarchar(50) NULL,
+    Owner nvarchar(50) NULL, Goal nvarchar(max) NULL, Budget decimal(18, 2) NULL, Forecast decimal(18, 2) NULL, Realised decimal(18, 2) NULL,
+    Weight decimal(18, 4) NULL, Closed bit NULL, ProjectKey nvarchar(20) NULL, LocationCode nvarchar(20) NULL, Confidential bit NULL, CampaignId int NULL,
+    LeadRating nvarchar(10) NULL, WonLost nvarchar(10) NULL, WLReason nvarchar(50) NULL, ProjectTypeId nvarchar(10) NULL,
+    T1Date datetime NULL, T1 bit NULL, T1User nvarchar(50) NULL, T2Date datetime NULL, T2 bit NULL, T2User nvarchar(50) NULL,
+    T3Date datetime NULL, T3 bit NULL, T3User nvarchar(50) NULL, T4Date datetime NULL, T4 bit NULL, T4User nvarchar(50) NULL,
+    T5Date datetime NULL, T5 bit NULL, T5User nvarchar(50) NULL)
+GO
+CREATE TABLE ccrm.ProjectInfo (ProjectId int NOT NULL, Text nvarchar(max) NULL, ChangedOn datetime NULL, ChangedBy nvarchar(50) NULL, Value float NULL)
+GO
+CREATE TABLE ccrm.ProjectTeam (ProjectId int NOT NULL, UserId nvarchar(50) NOT NULL, RolePart nvarchar(50) NULL)
+GO
+CREATE TABLE ccrm.ProjectRelationName (RelationName nvarchar(50) NOT NULL PRIMARY KEY, Description nvarchar(100) NULL)
+GO
+CREATE TABLE ccrm.ProjectRelation (ProjectId int NOT NULL, CompanyId int NULL, ContactId int NULL, RelationName nvarchar(50) NULL, Description nvarchar(100) NULL)
+GO
+CREATE TABLE ccrm.RolePart (Name nvarchar(50) NOT NULL PRIMARY KEY)
+GO
+CREATE TABLE ccrm.ProjectRoles (ProjectId int NOT NULL, ContactId int NOT NULL, RolePart nvarchar(50) NULL, Bias int NULL)
+GO
+CREATE TABLE ccrm.Contract (ContractId int NOT NULL PRIMARY KEY, Name nvarchar(100) NULL, CompanyId int NULL, Owner nvarchar(50) NULL, StartDate datetime NULL,
+    EndDate datetime NULL, RenewalDate datetime NULL, SignerCustomer nvarchar(100) NULL, SignerSelf nvarchar(50) NULL, CreatedOn datetime NULL,
+    ChangedOn datetime NULL, CreatedBy nvarchar(50) NULL, ChangedBy nvarchar(50) NULL, Text nvarchar(max) NULL, ContractKey nvarchar(20) NULL, Closed bit NULL)
+GO
+CREATE TABLE ccrm.Account (AccountId int IDENTITY(1,1) NOT NULL PRIMARY KEY, Account nvarchar(20) NULL, Description nvarchar(100) NULL, AccountNo nvarchar(20) NULL)
+GO
+CREATE TABLE ccrm.Product (ProductId int IDENTITY(1,1) NOT NULL PRIMARY KEY, Name nvarchar(100) NULL, Description nvarchar(200) NULL, UnitPrice decimal(18, 2) NULL,
+    Value1 decimal(18, 2) NULL, Value2 decimal(18, 2) NULL, Value3 decimal(18, 2) NULL, Value4 decimal(18, 2) NULL, Account nvarchar(20) NULL,
+    ReferenceId nvarchar(50) NULL, Book nvarchar(50) NULL, Discontinued bit NULL)
+GO
+CREATE TABLE ccrm.OrderStatus (OrderStatusId int NOT NULL PRIMARY KEY, Name nvarchar(50) NULL, Weight float NULL)
+GO
+CREATE TABLE ccrm.[Order] (OrderId int IDENTITY(1,1) NOT NULL PRIMARY KEY, CompanyId int NOT NULL, ProjectId int NULL, ContactId int NULL, SalesStageId int NULL,
+    PeriodId int NULL, OrderStatusId int NULL, Heading nvarchar(100) NULL, DeliveryTermId int NULL, PaymentTermId int NULL, DeliveryTermOverride bit NULL,
+    PaymentTermOverride bit NULL, Comments nvarchar(max) NULL, CommentsInternal nvarchar(max) NULL, CreatedOn datetime NULL, ChangedOn datetime NULL,
+    CreatedBy nvarchar(50) NULL, ChangedBy nvarchar(50) NULL, Owner nvarchar(50) NULL, TemplateFile nvarchar(255) NULL, CampaignId int NULL,
+    DateSuggestedLaunch datetime NULL, DateForecasted datetime NULL, DateOffered datetime NULL, DateValidTo datetime NULL, DateOrdered datetime NULL,
+    DateInvoiced datetime NULL, DatePaid datetime NULL, InvoiceId nvarchar(50) NULL, StatusString nvarchar(50) NULL)
+GO
+CREATE TABLE ccrm.OrderDetail (OrderDetailId int IDENTITY(1,1) NOT NULL PRIMARY KEY, OrderId int NOT NULL, Account nvarchar(20) NULL, Owner nvarchar(50) NULL,
+    PeriodId int NULL, Status nvarchar(8) NULL, Amount decimal(18, 2) NULL, Cost1 decimal(18, 2) NULL, Cost2 decimal(18, 2) NULL, Comm1 decimal(18, 2) NULL,
+    Comm2 decimal(18, 2) NULL, Completed bit NULL, Lost bit NOT NULL DEFAULT 0, Weight float NULL, Number float NULL, ItemName nvarchar(100) NULL,
+    ProductId int NULL, Discount float NULL, ListPrice decimal(18, 2) NULL, DiscUnitPrice decimal(18, 2) NULL, Approved bit NULL, Frozen bit NULL,
+    AddOn decimal(18, 2) NULL, Repeats int NULL, LocalAmount decimal(18, 2) NULL, LocalCurrency nvarchar(3) NULL, LocalRate float NULL,
+    ForecastId int NULL, CommentId int NULL)
+GO
+CREATE PROCEDURE ccrm.spMigrateInsertOrder
+    @CompanyId int, @ProjectId int, @ContactId int, @PeriodId int, @OrderStatusId int, @Heading nvarchar(100), @DeliveryTermId int,
+    @PaymentTermId int, @DeliveryTermOverride bit, @PaymentTermOverride bit, @Comments nvarchar(max), @CommentsInternal nvarchar(max),
+    @CreatedBy varchar(50), @ChangedBy varchar(50), @Owner varchar(50), @TemplateFile varchar(255), @CampaignId int, @InvoiceId nvarchar(50),
+    @StatusString nvarchar(50), @CreatedOn datetime, @ChangedOn datetime, @DateSuggestedLaunch datetime, @DateForecasted datetime,
+    @DateOffered datetime, @DateValidTo datetime, @DateOrdered datetime, @DateInvoiced datetime, @DatePaid datetime, @New_Id int OUTPUT
+AS
+BEGIN
+    INSERT INTO ccrm.[Order] (CompanyId, ProjectId, ContactId, PeriodId, OrderStatusId, Heading, DeliveryTermId, PaymentTermId, DeliveryTermOverride,
+        PaymentTermOverride, Comments, CommentsInternal, CreatedBy, ChangedBy, Owner, TemplateFile, CampaignId, InvoiceId, StatusString, CreatedOn,
+        ChangedOn, DateSuggestedLaunch, DateForecasted, DateOffered, DateValidTo, DateOrdered, DateInvoiced, DatePaid)
+    VALUES (@CompanyId, @ProjectId, @ContactId, @PeriodId, @OrderStatusId, @Heading, @DeliveryTermId, @PaymentTermId, @DeliveryTermOverride,
+        @PaymentTermOverride, @Comments, @CommentsInternal, @CreatedBy, @ChangedBy, @Owner, @TemplateFile, @CampaignId, @InvoiceId, @StatusString,
+        @CreatedOn, @ChangedOn, @DateSuggestedLaunch, @DateForecasted, @DateOffered, @DateValidTo, @DateOrdered, @DateInvoiced, @DatePaid)
+    SET @New_Id = SCOPE_IDENTITY()
+END
+GO
+CREATE TABLE ccrm.DocumentType (TypeName nvarchar(50) NOT NULL PRIMARY KEY)
+GO
+CREATE TABLE ccrm.Document (DocumentId int IDENTITY(1,1) NOT NULL PRIMARY KEY, ParentType nvarchar(4) NOT NULL, ParentId int NOT NULL, ParentName nvarchar(200) NULL,
+    Title nvarchar(200) NULL, DocType nvarchar(10) NULL, FileName nvarchar(260) NULL, Filepath nvarchar(260) NULL, Document_Type nvarchar(50) NULL,
+    DocClass nvarchar(20) NULL, MailId int NULL, InOutbound nvarchar(1) NULL, CreatedBy nvarchar(50) NULL, CreatedOn datetime NOT NULL)
+GO
+CREATE TABLE ccrm.Links (FromId int NOT NULL, FromType nvarchar(4) NOT NULL, ToId int NOT NULL, ToType nvarchar(4) NOT NULL, RelationName nvarchar(50) NULL,
+    CreatedOn datetime NULL, CreatedBy nvarchar(50) NULL, Text nvarchar(max) NULL)
+GO
+CREATE TABLE ccrm.Pool (PoolId nvarchar(4) NOT NULL PRIMARY KEY, Description nvarchar(100) NULL)
+GO
+CREATE TABLE ccrm.PoolTargets (PoolId nvarchar(4) NOT NULL, CompanyId int NOT NULL, LastCall datetime NULL, SignedOut bit NULL, SignedOutCampaignId int NULL,
+    Rating int NULL)
+GO
+CREATE TABLE ccrm.Campaign (CampaignId int NOT NULL PRIMARY KEY, Name nvarchar(60) NULL, CreatedOn datetime NULL, ChangedOn datetime NULL, CreatedBy nvarchar(50) NULL,
+    ChangedBy nvarchar(50) NULL, Executed bit NULL, Done bit NULL, Text nvarchar(max) NULL, TargetDate datetime NULL, Media nvarchar(8) NULL,
+    Script nvarchar(max) NULL, Criteria nvarchar(max) NULL, TargetKind nvarchar(8) NULL, OnReview bit NULL, EventStart datetime NULL, EventEnd datetime NULL,
+    EventAddress1 nvarchar(80) NULL, EventAddress2 nvarchar(80) NULL, EventAddress3 nvarchar(80) NULL, EventAddress4 nvarchar(80) NULL,
+    EventContact nvarchar(50) NULL, Personal bit NULL, PoolId nvarchar(4) NULL, PoolPriority nvarchar(1) NULL)
+GO
+CREATE TABLE ccrm.CampaignActionDefinition (ActionId int IDENTITY(1,1) NOT NULL PRIMARY KEY, CampaignId int NOT NULL, SlotNumber int NOT NULL,
+    Name nvarchar(50) NULL, Description nvarchar(100) NULL, ActionType int NULL)
+GO
+CREATE TABLE ccrm.CampaignTarget (CampaignId int NOT NULL, ContactId int NOT NULL, CompanyId int NOT NULL, LastCall datetime NULL, NextCall datetime NULL,
+    Killed bit NULL, Owner nvarchar(50) NULL, AssignedToOwner bit NULL, Comments nvarchar(max) NULL, ActivityId int NULL, LeadRating nvarchar(10) NULL,
+    Participating bit NULL)
+GO
+CREATE TABLE ccrm.CampaignTargetAction (CampaignId int NOT NULL, ContactId int NOT NULL, CompanyId int NOT NULL, ActionId int NOT NULL, PlannedDate datetime NULL,
+    DoneDate datetime NULL, Comment nvarchar(200) NULL)
+GO
+CREATE TABLE ccrm.Activity (ActivityId int IDENTITY(1,1) NOT NULL PRIMARY KEY, CompanyId int NOT NULL, ContactId int NULL, ProjectId int NULL, PositionId int NULL,
+    CampaignId int NULL, TypeId int NOT NULL, Subject nvarchar(255) NULL, Text nvarchar(max) NULL, Category nvarchar(50) NULL, Location nvarchar(100) NULL,
+    Owner nvarchar(50) NULL, StartTime datetime NOT NULL, FinishTime datetime NOT NULL, Done bit NOT NULL DEFAULT 0, CreatedOn datetime NULL,
+    ChangedOn datetime NULL, CreatedBy nvarchar(50) NULL, ChangedBy nvarchar(50) NULL, WizGen bit NULL, MarkedStatus smallint NULL, HrProcessId int NULL,
+    NextActivityId int NULL, AllDay bit NULL, FreeBusyStatus smallint NULL, IsTimeTrack bit NULL, RowType int NULL)
+GO
+CREATE TABLE ccrm.ActivityContacts (ActivityId int NOT NULL, ContactId int NOT NULL)
+GO
+CREATE TABLE ccrm.ActivityParticipant (ActivityId int NOT NULL, UserId nvarchar(50) NOT NULL, RolePart nvarchar(50) NULL, PRIMARY KEY (ActivityId, UserId))
+GO
+CREATE TABLE ccrm.Calendar (PeriodId int NOT NULL PRIMARY KEY, StartTime datetime NULL, EndTime datetime NULL, MonthLabel nvarchar(20) NULL, Quarter int NULL,
+    QuarterLabel nvarchar(20) NULL, YearLabel nvarchar(20) NULL, PeriodLabel nvarchar(20) NULL, IsYearStart bit NULL)
+GO
+CREATE TABLE ccrm.Ejerlav (Kode int NOT NULL PRIMARY KEY, Betegnelse nvarchar(100) NULL, RegionsKode int NULL, RegionsNavn nvarchar(100) NULL,
+    KommuneKode int NULL, KommuneNavn nvarchar(100) NULL, IndleveringsNr nvarchar(10) NULL, Retskreds nvarchar(100) NULL)
+GO
+CREATE TABLE ccrm.Matrikel (ProjectId int NOT NULL, Ejerlav int NOT NULL, MatrikelNr nvarchar(20) NOT NULL, Area int NULL, BuildingArea int NULL,
+    Address nvarchar(100) NULL, Zip nvarchar(20) NULL, City nvarchar(50) NULL, OwnerName nvarchar(100) NULL, OwnerAddress nvarchar(100) NULL,
+    OwnerZip nvarchar(20) NULL, OwnerCity nvarchar(50) NULL, OwnerState nvarchar(20) NULL, OwnerCountry nvarchar(50) NULL, OwnerPhone nvarchar(30) NULL,
+    OwnerEmail nvarchar(128) NULL, IsPrimary bit NULL, KommuneNavn nvarchar(100) NULL, RegionsNavn nvarchar(100) NULL, Retskreds nvarchar(100) NULL,
+    IndleveringsNr nvarchar(10) NULL)
+GO
+CREATE TABLE ccrm_hr.HR_StageType (StageId int NOT NULL PRIMARY KEY, Name nvarchar(50) NULL, Description nvarchar(100) NULL)
+GO
+CREATE TABLE ccrm_hr.HR_Position (PositionId int NOT NULL PRIMARY KEY, ReferenceNo nvarchar(20) NULL, CompanyId int NULL, Name nvarchar(100) NULL,
+    Text nvarchar(max) NULL, TargetDate datetime NULL, Owner nvarchar(50) NULL, Closed bit NULL, ChangedOn datetime NULL, CreatedOn datetime NULL,
+    ChangedBy nvarchar(50) NULL, CreatedBy nvarchar(50) NULL, WLink nvarchar(128) NULL, PositionKey nvarchar(20) NULL, T1 bit NULL, T2 bit NULL,
+    T3 bit NULL, T4 bit NULL, T5 bit NULL, T1Date datetime NULL, T2Date datetime NULL, T3Date datetime NULL, T4Date datetime NULL, T5Date datetime NULL,
+    T1User nvarchar(50) NULL, T2User nvarchar(50) NULL, T3User nvarchar(50) NULL, T4User nvarchar(50) NULL, T5User nvarchar(50) NULL,
+    PositionCountTotal int NULL, PositionCountCompleted int NULL)
+GO
+CREATE TABLE ccrm_hr.HR_PositionInfo (PositionId int NOT NULL, Text nvarchar(max) NULL, ChangedOn datetime NULL, ChangedBy nvarchar(50) NULL, Amount float NULL)
+GO
+CREATE TABLE ccrm_hr.HR_Applicant (ContactId int NOT NULL PRIMARY KEY, CvText nvarchar(max) NULL, NoteText nvarchar(max) NULL, ConfiText nvarchar(max) NULL,
+    CreatedOn datetime NULL, ChangedOn datetime NULL, CreatedBy nvarchar(50) NULL, ChangedBy nvarchar(50) NULL, Owner nvarchar(50) NULL,
+    Renewed datetime NULL, P1 smallint NULL, P2 smallint NULL, P3 smallint NULL, P4 smallint NULL, P5 smallint NULL, P6 smallint NULL, P7 smallint NULL,
+    P8 smallint NULL, P9 smallint NULL, P10 smallint NULL, P11 smallint NULL, P12 smallint NULL, P13 smallint NULL, P14 smallint NULL, P15 smallint NULL,
+    InternalStatus nvarchar(12) NULL, JobStatus nvarchar(12) NULL, SalaryFixed decimal(18, 2) NULL, SalaryVar decimal(18, 2) NULL,
+    SalaryPension decimal(18, 2) NULL, FreelanceStatusId int NULL)
+GO
+CREATE TABLE ccrm_hr.HR_PersonOnPosition (ContactId int NOT NULL, PositionId int NOT NULL, StageId int NULL, Comment nvarchar(200) NULL)
+GO
