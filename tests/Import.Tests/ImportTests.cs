@@ -44,6 +44,7 @@ namespace Import.Tests
             FMain.Alias = "IMP";
             foreach (string batch in Regex.Split(CreateDB, @"^GO\s*$", RegexOptions.Multiline).Where(b => b.Trim() != "")) Run(batch);
             Environment.SetEnvironmentVariable("ODBCSYSINI", Path.Combine(Root, "stubs/odbc"));
+            XtraMessageBox.TestAnswer = (text, caption, buttons) => DialogResult.OK;
             FormImport.DataFileName = Path.Combine(data, "old.mdb");
             using (OdbcConnection c = new OdbcConnection("Driver={Microsoft Access Driver (*.mdb)};Database=" + FormImport.DataFileName))
             {
@@ -178,14 +179,117 @@ namespace Import.Tests
             form.Close();
         });
 
+        [Fact]
+        public void AStepLogsItsTitleAndErrorsAndMovesItsBar() => Ui(() =>
+        {
+            FormImport form = Open(FormImport.DataFileName);
+            Click(form, "simpleButton4");
+            Click(form, "simpleButtonUsers");
+            string log = ((Control)Field(form, "memoEdit1")).Text;
+            Assert.Matches(@"(?s)^Users\s+Done\s+Users\s+1 \S.*\s2 \S.*\sDone\s+$", log);
+            ProgressBar bar = (ProgressBar)Field(form, "progressBarControl1");
+            Assert.Equal(new[] { 3, 0 }, new[] { bar.Maximum, bar.Value });
+            Assert.Equal(2, (int)Field(form, "ExCount"));
+            form.Close();
+        });
+
+        [Fact]
+        public void RunAllMakesTheDefaults() => Ui(() =>
+        {
+            FormImport form = Open(FormImport.DataFileName);
+            Click(form, "simpleButtonRunAll");
+            Assert.Equal(10, ((ProgressBar)Field(form, "progressBarControlMain")).Value);
+            Assert.EndsWith("Finished" + Environment.NewLine + "Exceptions caught: 0" + Environment.NewLine + "Done" + Environment.NewLine + Environment.NewLine,
+                ((Control)Field(form, "memoEdit1")).Text);
+            Assert.Equal("Product,3;OrderDetail,3;Potential,2;PrimRelation,2;CompanyInfoSource,2;ContactInfoSource,1;Ejerlav,1;Matrikel,1;HR_StageType,2;" +
+                "HR_PersonOnPosition,2;Occupation,1;Links,3;ContactInfo,1", Crm.Query(string.Join(" UNION ALL ", "Product OrderDetail Potential PrimRelation " +
+                "CompanyInfoSource ContactInfoSource Ejerlav Matrikel hr.HR_StageType hr.HR_PersonOnPosition Occupation Links ContactInfo".Split(' ')
+                .Select(t => $"SELECT '{t.Replace("hr.", "")}', COUNT(*) FROM {(t.StartsWith("hr.") ? "ccrm_" : "ccrm.")}{t}"))));
+            form.Close();
+        });
+
         [Theory]
-        [InlineData("simpleButton4", "SELECT * FROM ccrm.[User] ORDER BY UserId", "", 0)]
-        public void Step(string clicks, string query, string expected, int errors) => Ui(() =>
+        // Users and companies
+        [InlineData("simpleButton4", "SELECT UserId, FirstNames, LastNames, ManagerId, HasBudget, IsActive, Authority FROM ccrm.[User] ORDER BY UserId",
+            "asmith,Anna,Smith,,0,0,9;jdoe,John,Doe,asmith,1,1,1")]
+        [InlineData("simpleButton5", "SELECT Name FROM ccrm.Country WHERE CountryCode IN ('DNK', 'SWE') ORDER BY Name", "Denmark;Sweden")]
+        [InlineData("simpleButton1", "SELECT PotentialId, Name FROM ccrm.Potential", "1,Prospect;2,Customer")]
+        [InlineData("simpleButton2", "SELECT PrimRelationId, Name FROM ccrm.PrimRelation", "1,Partner;2,Supplier")]
+        [InlineData("simpleButton3", "SELECT CompanyId, Name, Country, PrimRelationId, PotentialId, Priority, NumEmployees, TopOrg, CreatedBy, Owner FROM ccrm.Company",
+            "1,Acme A/S,DNK,1,2,1,40,1,jdoe,jdoe;2,Nordic AB,SWE,2,1,0,0,0,jdoe,asmith")]
+        [InlineData("simpleButton40", "SELECT CompanyId, Url FROM ccrm.CompanyUrl", "1,www.acme.dk;2,www.nordic.se")]
+        [InlineData("simpleButton26", "SELECT CompanyId, NaceCode, IsPrimary FROM ccrm.CompanyNace", "1,62.01,1;1,62.02,0")]
+        [InlineData("simpleButton39", "SELECT * FROM ccrm.CompanyOrganization", "1,2,51.5")]
+        // Contacts
+        [InlineData("simpleButton14", "SELECT ContactTypeId, Name FROM ccrm.ContactType", "1,Customer;2,Applicant")]
+        [InlineData("simpleButton17", "SELECT FunctionId, Name FROM ccrm.ContactFunction", "1,Manager;2,Sales")]
+        [InlineData("simpleButton18", "SELECT c.ContactId, FirstNames, LastNames, NoMail, CreatedBy, o.CompanyId, o.Title FROM ccrm.Contact c JOIN ccrm.Occupation o " +
+            "ON o.ContactId = c.ContactId", "1,Peter,Hansen,0,jdoe,1,Buyer;2,Mette,Jensen,1,asmith,2,Clerk;3,Ole,Berg,0,asmith,1,Trainee")]
+        [InlineData("simpleButton18", "SELECT ContactId, CvText, Owner, SalaryFixed FROM ccrm_hr.HR_Applicant", "2,Clerk since 2001,asmith,30000.00;3,,asmith,0.00")]
+        [InlineData("simpleButton10", "SELECT * FROM ccrm.ContactTeam", "1,jdoe,Owner;2,asmith,Owner")]
+        // Projects
+        [InlineData("simpleButton55", "SELECT * FROM ccrm.ProjectType", "SALE,Sale;BUILD,Building")]
+        [InlineData("simpleButton19", "SELECT ProjectId, Name, CompanyId, ContractDate, CreatedBy, Closed, ProjectTypeId, T1, T1User FROM ccrm.Project ORDER BY ProjectId",
+            "-2,,0,1900-01-01,SYSTEM,0,,0,SYSTEM;-1,,0,1900-01-01,SYSTEM,0,,0,SYSTEM;100,New office,1,2006-04-01,jdoe,0,BUILD,1,jdoe;" +
+            "101,Service deal,2,1900-01-01,asmith,1,SALE,0,")]
+        [InlineData("simpleButton22", "SELECT * FROM ccrm.ProjectTeam", "100,jdoe,Leader;101,asmith,Leader")]
+        [InlineData("simpleButton34 simpleButton37", "SELECT * FROM ccrm.ProjectRelationName", "Architect,Draws the building;Builder,Builds it")]
+        [InlineData("barButtonItem2", "SELECT * FROM ccrm.ProjectRelation", "100,2,2,Architect,Lead architect;100,1,0,Builder,Main contractor")]
+        [InlineData("simpleButton38", "SELECT * FROM ccrm.ProjectRoles", "100,1,Sponsor,5;101,2,User,0")]
+        [InlineData("simpleButton42", "SELECT * FROM ccrm.RolePart", "Sponsor;User")]
+        [InlineData("simpleButton41", "SELECT ContractId, Name, Owner, SignerSelf, Closed FROM ccrm.Contract", "1,Service agreement,jdoe,asmith,0")]
+        // Sales
+        [InlineData("simpleButton35", "SELECT * FROM ccrm.Account", "1,4000,Sales Denmark,4000-01;2,4100,Sales export,4100-01;3,,,")]
+        [InlineData("simpleButton35 simpleButton45", "SELECT ProductId, Name, UnitPrice, Account FROM ccrm.Product", "1,,0.00,;2,Widget,10.50,2;3,Gadget,99.00,")]
+        [InlineData("simpleButton15", "SELECT * FROM ccrm.OrderStatus", "1,Open,0.5;2,Won,1")]
+        [InlineData("simpleButton11", "SELECT CompanyId, ProjectId, OrderStatusId, Heading, PaymentTermId, PaymentTermOverride, DateOffered FROM ccrm.[Order]",
+            "2,101,2,Service offer,0,1,2006-01-22")]
+        [InlineData("simpleButtonForecast", "SELECT d.OrderId, o.ProjectId, o.PeriodId, d.PeriodId, Status, Amount FROM ccrm.OrderDetail d JOIN ccrm.[Order] o " +
+            "ON o.OrderId = d.OrderId", "1,100,3,3,Committe,1000.00;1,100,3,4,Open,990.00;2,0,0,0,Open,105.00")]
+        [InlineData("barButtonItemForecast103", "SELECT o.PeriodId, d.PeriodId, ItemName FROM ccrm.OrderDetail d JOIN ccrm.[Order] o ON o.OrderId = d.OrderId",
+            "103,103,Widget")]
+        [InlineData("simpleButton18 barButtonItem1", "SELECT ContactId, FromDate, ToDate FROM ccrm.Occupation WHERE IsCurrent = 0",
+            "2,2004-02-01,2005-12-31;3,1900-01-01,2000-01-01")]
+        // Documents and links
+        [InlineData("simpleButton44", "SELECT * FROM ccrm.DocumentType", "Letter;Contract")]
+        [InlineData("simpleButton43", "SELECT ParentType, ParentId, CreatedBy, Title FROM ccrm.Document", "Comp,1,jdoe,Offer;Cont,2,asmith,CV")]
+        [InlineData("barButtonItem3", "SELECT FromType, FromId, ToType, ToId FROM ccrm.Links", "Comp,1,Cont,1;Cont,2,Case,100;Case,101,Cont,0")]
+        // Campaigns
+        [InlineData("simpleButton20", "SELECT * FROM ccrm.Pool", "P1,Copenhagen;P2,Export;,")]
+        [InlineData("simpleButton57", "SELECT * FROM ccrm.PoolTargets", "P1,1,2006-01-15,1,1,3;P2,2,1900-01-01,0,0,1")]
+        [InlineData("simpleButton27", "SELECT CampaignId, Name, CreatedBy, Executed, PoolId FROM ccrm.Campaign", "1,Spring mailing,jdoe,1,P1;2,Fair 2006,asmith,0,P2")]
+        [InlineData("simpleButton27", "SELECT CampaignId, COUNT(*), MIN(SlotNumber), MAX(SlotNumber) FROM ccrm.CampaignActionDefinition GROUP BY CampaignId",
+            "1,10,1,10;2,10,1,10")]
+        [InlineData("simpleButton27 simpleButton28", "SELECT CampaignId, ContactId, Killed, Owner FROM ccrm.CampaignTarget", "1,1,0,jdoe;1,2,1,asmith;2,1,0,asmith")]
+        [InlineData("simpleButton27 simpleButton28", "SELECT a.CampaignId, SlotNumber, PlannedDate FROM ccrm.CampaignTargetAction a JOIN ccrm.CampaignActionDefinition d " +
+            "ON d.ActionId = a.ActionId", "1,1,2006-03-05;1,3,2006-03-20;1,10,2006-05-01;2,1,2006-05-15")]
+        // Activities
+        [InlineData("simpleButton23", "SELECT ActivityId, ContactId, TypeId, Subject, MarkedStatus, FreeBusyStatus, RowType FROM ccrm.Activity ORDER BY ActivityId",
+            "0,0,1,,0,2,1;1,1,1,Meeting,1,2,1;2,1,8,Phone,2,0,2;3,2,5,Interview,1,3,0")]
+        [InlineData("simpleButton24", "SELECT * FROM ccrm.ActivityContacts", "1,1;1,2")]
+        [InlineData("simpleButton25", "SELECT * FROM ccrm.ActivityParticipant", "1,jdoe,Owner;1,asmith,Guest")]
+        [InlineData("barButtonItem6", "SELECT COUNT(*) FROM ccrm.Activity UNION ALL SELECT COUNT(*) FROM ccrm.ActivityContacts UNION ALL " +
+            "SELECT COUNT(*) FROM ccrm.ActivityParticipant", "4;2;2")]
+        // Human resources
+        [InlineData("MigrateHRStageType", "SELECT * FROM ccrm_hr.HR_StageType", "1,Screening,First look;2,Interview,Met in person")]
+        [InlineData("simpleButton32", "SELECT PositionId, ReferenceNo, TargetDate, Owner, T1, T1Date FROM ccrm_hr.HR_Position", "1,REF-1,1900-01-01,asmith,1,2006-01-15")]
+        [InlineData("simpleButton33", "SELECT * FROM ccrm_hr.HR_PositionInfo", "1,Salary band,2006-01-02,asmith,30000")]
+        [InlineData("simpleButton31", "SELECT ContactId, CompanyId, Text, Value FROM ccrm.ContactInfo", "2,0,Wants 32000,32000")]
+        [InlineData("MigrateHRAppToPos", "SELECT * FROM ccrm_hr.HR_PersonOnPosition", "2,1,2,Second interview;0,1,1,On file")]
+        [InlineData("MigrateApplicantTrack", "SELECT ContactId, CompanyId, Title, IsCurrent, FromDate, ToDate, NumReferring, CompanyName FROM ccrm.Occupation",
+            "2,2,Clerk,0,2001-01-01,2004-01-01,1,Nordic AB")]
+        [InlineData("simpleButton18 barButtonItem4", "SELECT ContactId, Address1, City, DateOfBirth, Gender, PhoneMobile FROM ccrm.Contact",
+            "1,,,1900-01-01,,;2,Skovvej 3,Lyngby,1975-06-01,Female,22334455;3,Strandvej 9,Hellerup,1900-01-01,Male,")]
+        [InlineData("simpleButton18 barButtonItem7", "SELECT ContactId FROM ccrm.Contact WHERE Photo IS NOT NULL", "2")]
+        // Land registry
+        [InlineData("MigrateEjerlav", "SELECT Kode, RegionsKode, KommuneKode, KommuneNavn FROM ccrm.Ejerlav", "2000151,1084,101,København")]
+        [InlineData("MigrateMatrikel", "SELECT ProjectId, Ejerlav, MatrikelNr, IsPrimary, Retskreds FROM ccrm.Matrikel", "100,2000151,123a,1,Københavns Byret")]
+        public void Step(string clicks, string query, string expected) => Ui(() =>
         {
             FormImport form = Open(FormImport.DataFileName);
             foreach (string name in clicks.Split(' ')) Click(form, name);
             Assert.Equal(expected, Crm.Query(query));
-            Assert.Equal(errors, (int)Field(form, "ExCount"));
+            Assert.Equal(0, (int)Field(form, "ExCount"));
             form.Close();
         });
     }
