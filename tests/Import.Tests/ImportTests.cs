@@ -89,8 +89,8 @@ namespace Import.Tests
         /// <summary>Empties the tables CreateDB makes, but the version.</summary>
         public void Clear()
         {
-            foreach (Match m in Regex.Matches(CreateDB, @"CREATE TABLE (\S+)").Cast<Match>().Where(m => !m.Groups[1].Value.Contains("DBVersion")))
-                Run("DELETE FROM " + m.Groups[1].Value);
+            Run(string.Concat(Regex.Matches(CreateDB, @"CREATE TABLE (\S+)").Cast<Match>().Where(m => !m.Groups[1].Value.Contains("DBVersion"))
+                .Select(m => "DELETE FROM " + m.Groups[1].Value + "\n")));
         }
 
         public void Dispose()
@@ -121,7 +121,7 @@ namespace Import.Tests
         // Opens the form as FMain does; the file dialog it shows is answered with the file, or cancelled for null.
         static FormImport Open(string file)
         {
-            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
             answer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !(f is FormImport));
@@ -201,10 +201,9 @@ namespace Import.Tests
             Assert.Equal(10, ((ProgressBar)Field(form, "progressBarControlMain")).Value);
             Assert.EndsWith("Finished" + Environment.NewLine + "Exceptions caught: 0" + Environment.NewLine + "Done" + Environment.NewLine + Environment.NewLine,
                 ((Control)Field(form, "memoEdit1")).Text);
-            Assert.Equal("Product,3;OrderDetail,3;Potential,2;PrimRelation,2;CompanyInfoSource,2;ContactInfoSource,1;Ejerlav,1;Matrikel,1;HR_StageType,2;" +
-                "HR_PersonOnPosition,2;Occupation,1;Links,3;ContactInfo,1", Crm.Query(string.Join(" UNION ALL ", "Product OrderDetail Potential PrimRelation " +
-                "CompanyInfoSource ContactInfoSource Ejerlav Matrikel hr.HR_StageType hr.HR_PersonOnPosition Occupation Links ContactInfo".Split(' ')
-                .Select(t => $"SELECT '{t.Replace("hr.", "")}', COUNT(*) FROM {(t.StartsWith("hr.") ? "ccrm_" : "ccrm.")}{t}"))));
+            string tables = "ccrm.Product ccrm.OrderDetail ccrm.Potential ccrm.PrimRelation ccrm.CompanyInfoSource ccrm.ContactInfoSource ccrm.Ejerlav ccrm.Matrikel " +
+                "ccrm_hr.HR_StageType ccrm_hr.HR_PersonOnPosition ccrm.Occupation ccrm.Links ccrm.ContactInfo";
+            Assert.Equal("3 3 2 2 2 1 1 1 2 2 1 3 1", string.Join(" ", tables.Split(' ').Select(t => Crm.Query("SELECT COUNT(*) FROM " + t))));
             form.Close();
         });
 
@@ -228,7 +227,7 @@ namespace Import.Tests
         [InlineData("simpleButton18", "SELECT ContactId, CvText, Owner, SalaryFixed FROM ccrm_hr.HR_Applicant", "2,Clerk since 2001,asmith,30000.00;3,,asmith,0.00")]
         [InlineData("simpleButton10", "SELECT * FROM ccrm.ContactTeam", "1,jdoe,Owner;2,asmith,Owner")]
         // Projects
-        [InlineData("simpleButton55", "SELECT * FROM ccrm.ProjectType", "SALE,Sale;BUILD,Building")]
+        [InlineData("simpleButton55", "SELECT * FROM ccrm.ProjectType ORDER BY 1", "BUILD,Building;SALE,Sale")]
         [InlineData("simpleButton19", "SELECT ProjectId, Name, CompanyId, ContractDate, CreatedBy, Closed, ProjectTypeId, T1, T1User FROM ccrm.Project ORDER BY ProjectId",
             "-2,,0,1900-01-01,SYSTEM,0,,0,SYSTEM;-1,,0,1900-01-01,SYSTEM,0,,0,SYSTEM;100,New office,1,2006-04-01,jdoe,0,BUILD,1,jdoe;" +
             "101,Service deal,2,1900-01-01,asmith,1,SALE,0,")]
@@ -239,23 +238,25 @@ namespace Import.Tests
         [InlineData("simpleButton42", "SELECT * FROM ccrm.RolePart", "Sponsor;User")]
         [InlineData("simpleButton41", "SELECT ContractId, Name, Owner, SignerSelf, Closed FROM ccrm.Contract", "1,Service agreement,jdoe,asmith,0")]
         // Sales
-        [InlineData("simpleButton35", "SELECT * FROM ccrm.Account", "1,4000,Sales Denmark,4000-01;2,4100,Sales export,4100-01;3,,,")]
-        [InlineData("simpleButton35 simpleButton45", "SELECT ProductId, Name, UnitPrice, Account FROM ccrm.Product", "1,,0.00,;2,Widget,10.50,2;3,Gadget,99.00,")]
+        [InlineData("simpleButton35", "SELECT Account, Description, AccountNo FROM ccrm.Account ORDER BY AccountId", "4000,Sales Denmark,4000-01;4100,Sales export,4100-01;,,")]
+        [InlineData("simpleButton35 simpleButton45", "SELECT p.Name, UnitPrice, a.Account FROM ccrm.Product p LEFT JOIN ccrm.Account a ON a.AccountId = p.Account " +
+            "ORDER BY ProductId", ",0.00,;Widget,10.50,4100;Gadget,99.00,")]
         [InlineData("simpleButton15", "SELECT * FROM ccrm.OrderStatus", "1,Open,0.5;2,Won,1")]
         [InlineData("simpleButton11", "SELECT CompanyId, ProjectId, OrderStatusId, Heading, PaymentTermId, PaymentTermOverride, DateOffered FROM ccrm.[Order]",
             "2,101,2,Service offer,0,1,2006-01-22")]
-        [InlineData("simpleButtonForecast", "SELECT d.OrderId, o.ProjectId, o.PeriodId, d.PeriodId, Status, Amount FROM ccrm.OrderDetail d JOIN ccrm.[Order] o " +
-            "ON o.OrderId = d.OrderId", "1,100,3,3,Committe,1000.00;1,100,3,4,Open,990.00;2,0,0,0,Open,105.00")]
+        [InlineData("simpleButtonForecast", "SELECT o.ProjectId, o.PeriodId, d.PeriodId, Status, Amount FROM ccrm.OrderDetail d JOIN ccrm.[Order] o " +
+            "ON o.OrderId = d.OrderId ORDER BY OrderDetailId", "100,3,3,Committe,1000.00;100,3,4,Open,990.00;0,0,0,Open,105.00")]
+        [InlineData("simpleButtonForecast", "SELECT COUNT(*) FROM ccrm.[Order]", "2")]
         [InlineData("barButtonItemForecast103", "SELECT o.PeriodId, d.PeriodId, ItemName FROM ccrm.OrderDetail d JOIN ccrm.[Order] o ON o.OrderId = d.OrderId",
             "103,103,Widget")]
         [InlineData("simpleButton18 barButtonItem1", "SELECT ContactId, FromDate, ToDate FROM ccrm.Occupation WHERE IsCurrent = 0",
             "2,2004-02-01,2005-12-31;3,1900-01-01,2000-01-01")]
         // Documents and links
-        [InlineData("simpleButton44", "SELECT * FROM ccrm.DocumentType", "Letter;Contract")]
+        [InlineData("simpleButton44", "SELECT * FROM ccrm.DocumentType ORDER BY 1", "Contract;Letter")]
         [InlineData("simpleButton43", "SELECT ParentType, ParentId, CreatedBy, Title FROM ccrm.Document", "Comp,1,jdoe,Offer;Cont,2,asmith,CV")]
         [InlineData("barButtonItem3", "SELECT FromType, FromId, ToType, ToId FROM ccrm.Links", "Comp,1,Cont,1;Cont,2,Case,100;Case,101,Cont,0")]
         // Campaigns
-        [InlineData("simpleButton20", "SELECT * FROM ccrm.Pool", "P1,Copenhagen;P2,Export;,")]
+        [InlineData("simpleButton20", "SELECT * FROM ccrm.Pool ORDER BY 1", ",;P1,Copenhagen;P2,Export")]
         [InlineData("simpleButton57", "SELECT * FROM ccrm.PoolTargets", "P1,1,2006-01-15,1,1,3;P2,2,1900-01-01,0,0,1")]
         [InlineData("simpleButton27", "SELECT CampaignId, Name, CreatedBy, Executed, PoolId FROM ccrm.Campaign", "1,Spring mailing,jdoe,1,P1;2,Fair 2006,asmith,0,P2")]
         [InlineData("simpleButton27", "SELECT CampaignId, COUNT(*), MIN(SlotNumber), MAX(SlotNumber) FROM ccrm.CampaignActionDefinition GROUP BY CampaignId",
