@@ -496,10 +496,10 @@ namespace CRMManager.CASHNET2DataSetTableAdapters
 
     public class UserTableAdapter : CrmTableAdapter<CASHNET2DataSet.UserDataTable>
     {
-        public int Insert(string UserId, string FirstNames, string LastNames, string ManagerId, bool HasBudget, string Mail, bool IsActive, bool Assignable,
+        public int Insert(string UserId, string FirstName, string LastName, string ManagerId, bool HasBudget, string Mail, bool IsActive, bool Assignable,
             string PhoneMobile, string PhoneHome, string PhoneDirect, string FaxDirect, string Address1, string Address2, string Zip, string City, string State,
             string Country, string PhoneCode, int TeamId, string RolePart, int Authority) =>
-            Ins(UserId, FirstNames, LastNames, ManagerId, HasBudget, Mail, IsActive, Assignable, PhoneMobile, PhoneHome, PhoneDirect, FaxDirect, Address1, Address2, Zip,
+            Ins(UserId, FirstName, LastName, ManagerId, HasBudget, Mail, IsActive, Assignable, PhoneMobile, PhoneHome, PhoneDirect, FaxDirect, Address1, Address2, Zip,
                 City, State, Country, PhoneCode, TeamId, RolePart, Authority);
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using CRMManager.CASHNET2DataSetTableAdapters;
 
@@ -31,7 +32,7 @@ namespace CRMManager
         }
 
         /// <summary>
-        /// Fills the country table with the countries the system knows: the three-letter code that
+        /// Adds the countries the system knows to the country table: the three-letter code that
         /// utilities.GetCountryCode gives, and the English name.
         /// </summary>
         private void InsertCountryTable()
@@ -39,7 +40,10 @@ namespace CRMManager
             LogText("Countries");
             progressBarControl1.Position = 0;
             CountryTableAdapter daNew = new CountryTableAdapter();
-            RegionInfo[] countries = utilities.Countries();
+            CASHNET2DataSet.CountryDataTable dtNew = new CASHNET2DataSet.CountryDataTable();
+            daNew.Fill(dtNew);
+            // The countries the table holds already stay as they are.
+            RegionInfo[] countries = utilities.Countries().Where(c => dtNew.Select("CountryCode = '" + c.ThreeLetterISORegionName + "'").Length == 0).ToArray();
             progressBarControl1.Properties.Maximum = countries.Length;
             foreach (RegionInfo country in countries)
             {

@@ -86,10 +86,10 @@ namespace Import.Tests
         static string Text(object v) => v is DateTime d ? d.ToString(d.TimeOfDay.Ticks == 0 ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm") : v is bool b ? (b ? "1" : "0")
             : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
 
-        /// <summary>Empties the tables CreateDB makes, but the version.</summary>
+        /// <summary>Empties the tables CreateDB makes, but the version and the countries.</summary>
         public void Clear()
         {
-            Run(string.Concat(Regex.Matches(CreateDB, @"CREATE TABLE (\S+)").Cast<Match>().Where(m => !m.Groups[1].Value.Contains("DBVersion"))
+            Run(string.Concat(Regex.Matches(CreateDB, @"CREATE TABLE (\S+)").Cast<Match>().Where(m => !Regex.IsMatch(m.Groups[1].Value, "DBVersion|Country"))
                 .Select(m => "DELETE FROM " + m.Groups[1].Value + "\n")));
         }
 
@@ -197,13 +197,13 @@ namespace Import.Tests
         public void RunAllMakesTheDefaults() => Ui(() =>
         {
             FormImport form = Open(FormImport.DataFileName);
-            Click(form, "simpleButtonRunAll");
+            foreach (string name in new[] { "simpleButton3", "simpleButton18", "simpleButtonRunAll" }) Click(form, name);
             Assert.Equal(10, ((ProgressBar)Field(form, "progressBarControlMain")).Value);
             Assert.EndsWith("Finished" + Environment.NewLine + "Exceptions caught: 0" + Environment.NewLine + "Done" + Environment.NewLine + Environment.NewLine,
                 ((Control)Field(form, "memoEdit1")).Text);
             string tables = "ccrm.Product ccrm.OrderDetail ccrm.Potential ccrm.PrimRelation ccrm.CompanyInfoSource ccrm.ContactInfoSource ccrm.Ejerlav ccrm.Matrikel " +
                 "ccrm_hr.HR_StageType ccrm_hr.HR_PersonOnPosition ccrm.Occupation ccrm.Links ccrm.ContactInfo";
-            Assert.Equal("3 3 2 2 2 1 1 1 2 2 1 3 1", string.Join(" ", tables.Split(' ').Select(t => Crm.Query("SELECT COUNT(*) FROM " + t))));
+            Assert.Equal("3 3 2 2 2 1 1 1 2 2 4 3 1", string.Join(" ", tables.Split(' ').Select(t => Crm.Query("SELECT COUNT(*) FROM " + t))));
             form.Close();
         });
 
@@ -211,7 +211,7 @@ namespace Import.Tests
         // Users and companies
         [InlineData("simpleButton4", "SELECT UserId, FirstNames, LastNames, ManagerId, HasBudget, IsActive, Authority FROM ccrm.[User] ORDER BY UserId",
             "asmith,Anna,Smith,,0,0,9;jdoe,John,Doe,asmith,1,1,1")]
-        [InlineData("simpleButton5", "SELECT Name FROM ccrm.Country WHERE CountryCode IN ('DNK', 'SWE') ORDER BY Name", "Denmark;Sweden")]
+        [InlineData("simpleButton5", "SELECT Name FROM ccrm.Country WHERE CountryCode IN ('DNK', 'ESP') ORDER BY Name", "Denmark;Spain")]
         [InlineData("simpleButton1", "SELECT PotentialId, Name FROM ccrm.Potential", "1,Prospect;2,Customer")]
         [InlineData("simpleButton2", "SELECT PrimRelationId, Name FROM ccrm.PrimRelation", "1,Partner;2,Supplier")]
         [InlineData("simpleButton3", "SELECT CompanyId, Name, Country, PrimRelationId, PotentialId, Priority, NumEmployees, TopOrg, CreatedBy, Owner FROM ccrm.Company",
@@ -222,9 +222,9 @@ namespace Import.Tests
         // Contacts
         [InlineData("simpleButton14", "SELECT ContactTypeId, Name FROM ccrm.ContactType", "1,Customer;2,Applicant")]
         [InlineData("simpleButton17", "SELECT FunctionId, Name FROM ccrm.ContactFunction", "1,Manager;2,Sales")]
-        [InlineData("simpleButton18", "SELECT c.ContactId, FirstNames, LastNames, NoMail, CreatedBy, o.CompanyId, o.Title FROM ccrm.Contact c JOIN ccrm.Occupation o " +
+        [InlineData("simpleButton3 simpleButton18", "SELECT c.ContactId, FirstNames, LastNames, NoMail, CreatedBy, o.CompanyId, o.Title FROM ccrm.Contact c JOIN ccrm.Occupation o " +
             "ON o.ContactId = c.ContactId", "1,Peter,Hansen,0,jdoe,1,Buyer;2,Mette,Jensen,1,asmith,2,Clerk;3,Ole,Berg,0,asmith,1,Trainee")]
-        [InlineData("simpleButton18", "SELECT ContactId, CvText, Owner, SalaryFixed FROM ccrm_hr.HR_Applicant", "2,Clerk since 2001,asmith,30000.00;3,,asmith,0.00")]
+        [InlineData("simpleButton3 simpleButton18", "SELECT ContactId, CvText, Owner, SalaryFixed FROM ccrm_hr.HR_Applicant", "2,Clerk since 2001,asmith,30000.00;3,,asmith,0.00")]
         [InlineData("simpleButton10", "SELECT * FROM ccrm.ContactTeam", "1,jdoe,Owner;2,asmith,Owner")]
         // Projects
         [InlineData("simpleButton55", "SELECT * FROM ccrm.ProjectType ORDER BY 1", "BUILD,Building;SALE,Sale")]
@@ -249,7 +249,7 @@ namespace Import.Tests
         [InlineData("simpleButtonForecast", "SELECT COUNT(*) FROM ccrm.[Order]", "2")]
         [InlineData("barButtonItemForecast103", "SELECT o.PeriodId, d.PeriodId, ItemName FROM ccrm.OrderDetail d JOIN ccrm.[Order] o ON o.OrderId = d.OrderId",
             "103,103,Widget")]
-        [InlineData("simpleButton18 barButtonItem1", "SELECT ContactId, FromDate, ToDate FROM ccrm.Occupation WHERE IsCurrent = 0",
+        [InlineData("simpleButton3 simpleButton18 barButtonItem1", "SELECT ContactId, FromDate, ToDate FROM ccrm.Occupation WHERE IsCurrent = 0",
             "2,2004-02-01,2005-12-31;3,1900-01-01,2000-01-01")]
         // Documents and links
         [InlineData("simpleButton44", "SELECT * FROM ccrm.DocumentType ORDER BY 1", "Contract;Letter")]
@@ -277,11 +277,11 @@ namespace Import.Tests
         [InlineData("simpleButton33", "SELECT * FROM ccrm_hr.HR_PositionInfo", "1,Salary band,2006-01-02,asmith,30000")]
         [InlineData("simpleButton31", "SELECT ContactId, CompanyId, Text, Value FROM ccrm.ContactInfo", "2,0,Wants 32000,32000")]
         [InlineData("MigrateHRAppToPos", "SELECT * FROM ccrm_hr.HR_PersonOnPosition", "2,1,2,Second interview;0,1,1,On file")]
-        [InlineData("MigrateApplicantTrack", "SELECT ContactId, CompanyId, Title, IsCurrent, FromDate, ToDate, NumReferring, CompanyName FROM ccrm.Occupation",
-            "2,2,Clerk,0,2001-01-01,2004-01-01,1,Nordic AB")]
-        [InlineData("simpleButton18 barButtonItem4", "SELECT ContactId, Address1, City, DateOfBirth, Gender, PhoneMobile FROM ccrm.Contact",
+        [InlineData("simpleButton3 simpleButton18 MigrateApplicantTrack", "SELECT ContactId, CompanyId, Title, IsCurrent, FromDate, ToDate, NumReferring, CompanyName " +
+            "FROM ccrm.Occupation WHERE IsCurrent = 0", "2,1,Clerk,0,2001-01-01,2004-01-01,1,Acme A/S")]
+        [InlineData("simpleButton3 simpleButton18 barButtonItem4", "SELECT ContactId, Address1, City, DateOfBirth, Gender, PhoneMobile FROM ccrm.Contact",
             "1,,,1900-01-01,,;2,Skovvej 3,Lyngby,1975-06-01,Female,22334455;3,Strandvej 9,Hellerup,1900-01-01,Male,")]
-        [InlineData("simpleButton18 barButtonItem7", "SELECT ContactId FROM ccrm.Contact WHERE Photo IS NOT NULL", "2")]
+        [InlineData("simpleButton3 simpleButton18 barButtonItem7", "SELECT ContactId FROM ccrm.Contact WHERE Photo IS NOT NULL", "2")]
         // Land registry
         [InlineData("MigrateEjerlav", "SELECT Kode, RegionsKode, KommuneKode, KommuneNavn FROM ccrm.Ejerlav", "2000151,1084,101,København")]
         [InlineData("MigrateMatrikel", "SELECT ProjectId, Ejerlav, MatrikelNr, IsPrimary, Retskreds FROM ccrm.Matrikel", "100,2000151,123a,1,Københavns Byret")]

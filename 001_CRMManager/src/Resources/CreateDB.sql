@@ -12,14 +12,251 @@ CREATE TABLE ccrm.DBVersion (
 GO
 INSERT INTO ccrm.DBVersion (Id, VersionNo) VALUES (1, 6018)
 GO
--- Old-CRM import target tables
-CREATE TABLE ccrm.[User] (UserId nvarchar(50) NOT NULL PRIMARY KEY, FirstNames nvarchar(50) NULL, LastNames nvarchar(50) NULL,
-    ManagerId nvarchar(50) NULL, HasBudget bit NULL, Mail nvarchar(128) NULL, IsActive bit NULL, Assignable bit NULL, PhoneMobile nvarchar(30) NULL,
-    PhoneHome nvarchar(30) NULL, PhoneDirect nvarchar(30) NULL, FaxDirect nvarchar(30) NULL, Address1 nvarchar(100) NULL, Address2 nvarchar(100) NULL,
-    Zip nvarchar(20) NULL, City nvarchar(50) NULL, State nvarchar(20) NULL, Country nvarchar(3) NULL, PhoneCode nvarchar(10) NULL, TeamId int NULL,
-    RolePart nvarchar(50) NULL, Authority int NULL)
+CREATE TABLE ccrm.[User] (
+    UserId nvarchar(50) NOT NULL CONSTRAINT PK_User PRIMARY KEY,
+    FirstName nvarchar(50) NULL,
+    LastName nvarchar(50) NULL,
+    Mail nvarchar(100) NULL,
+    IsActive bit NOT NULL DEFAULT 1
+)
 GO
-CREATE TABLE ccrm.Country (CountryCode nvarchar(3) NOT NULL PRIMARY KEY, Name nvarchar(100) NULL)
+CREATE TABLE ccrm.Country (
+    CountryCode nvarchar(3) NOT NULL CONSTRAINT PK_Country PRIMARY KEY,
+    Name nvarchar(50) NOT NULL,
+    PhoneCode nvarchar(10) NULL
+)
+GO
+INSERT INTO ccrm.Country (CountryCode, Name, PhoneCode) VALUES
+    (N'DNK', N'Denmark', N'45'), (N'SWE', N'Sweden', N'46'), (N'NOR', N'Norway', N'47'),
+    (N'FIN', N'Finland', N'358'), (N'ISL', N'Iceland', N'354'), (N'DEU', N'Germany', N'49'),
+    (N'NLD', N'Netherlands', N'31'), (N'FRA', N'France', N'33'), (N'GBR', N'United Kingdom', N'44'),
+    (N'USA', N'United States', N'1')
+GO
+CREATE TABLE ccrm.Company (
+    CompanyId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_Company PRIMARY KEY,
+    Name nvarchar(100) NOT NULL DEFAULT N'',
+    Department nvarchar(100) NULL,
+    Address1 nvarchar(100) NULL,
+    Address2 nvarchar(100) NULL,
+    Zip nvarchar(20) NULL,
+    City nvarchar(50) NULL,
+    State nvarchar(50) NULL,
+    Country nvarchar(3) NULL,
+    PhoneCode nvarchar(10) NULL,
+    Phone nvarchar(30) NULL,
+    Fax nvarchar(30) NULL,
+    Mail nvarchar(100) NULL,
+    Web nvarchar(100) NULL,
+    Text nvarchar(max) NULL,
+    CustomerKey nvarchar(50) NULL,
+    CVR nvarchar(20) NULL,
+    BankAccount nvarchar(50) NULL,
+    PrimRelationId int NOT NULL DEFAULT 0,
+    PotentialId int NOT NULL DEFAULT 0,
+    Priority int NOT NULL DEFAULT 0,
+    TDC_ID int NULL,
+    NumEmployees int NULL,
+    TurnOver decimal(18,2) NULL,
+    FaktanetId int NULL,
+    AdProtection bit NOT NULL DEFAULT 0,
+    Owner nvarchar(50) NULL,
+    CreatedBy nvarchar(50) NULL,
+    CreatedOn datetime NOT NULL DEFAULT GETDATE(),
+    ChangedBy nvarchar(50) NULL,
+    ChangedOn datetime NULL
+)
+GO
+CREATE TABLE ccrm.Contact (
+    ContactId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_Contact PRIMARY KEY,
+    FirstNames nvarchar(100) NULL,
+    LastNames nvarchar(100) NULL,
+    FriendlyName nvarchar(100) NULL,
+    Salutation nvarchar(50) NULL,
+    Title nvarchar(100) NULL,
+    Department nvarchar(100) NULL,
+    Gender nvarchar(10) NULL,
+    DateOfBirth datetime NULL,
+    Address1 nvarchar(100) NULL,
+    Address2 nvarchar(100) NULL,
+    Zip nvarchar(20) NULL,
+    City nvarchar(50) NULL,
+    Country nvarchar(3) NULL,
+    Mail nvarchar(100) NULL,
+    PrivateMail nvarchar(100) NULL,
+    NoMail bit NOT NULL DEFAULT 0,
+    PhoneCode nvarchar(10) NULL,
+    PhoneDirect nvarchar(30) NULL,
+    PhoneMobile nvarchar(30) NULL,
+    PhoneHome nvarchar(30) NULL,
+    Text nvarchar(max) NULL,
+    Owner nvarchar(50) NULL,
+    CreatedBy nvarchar(50) NULL,
+    CreatedOn datetime NOT NULL DEFAULT GETDATE(),
+    ChangedBy nvarchar(50) NULL,
+    ChangedOn datetime NULL
+)
+GO
+CREATE TABLE ccrm.Occupation (
+    CompanyId int NOT NULL CONSTRAINT FK_Occupation_Company REFERENCES ccrm.Company (CompanyId),
+    ContactId int NOT NULL CONSTRAINT FK_Occupation_Contact REFERENCES ccrm.Contact (ContactId),
+    Title nvarchar(100) NULL,
+    Department nvarchar(100) NULL,
+    Mail nvarchar(100) NULL,
+    PhoneDirect nvarchar(30) NULL,
+    CONSTRAINT PK_Occupation PRIMARY KEY (CompanyId, ContactId)
+)
+GO
+CREATE TABLE ccrm.Project (
+    ProjectId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_Project PRIMARY KEY,
+    CompanyId int NOT NULL DEFAULT 0,
+    Name nvarchar(100) NOT NULL DEFAULT N'',
+    AddressName nvarchar(100) NULL,
+    Owner nvarchar(50) NULL,
+    CreatedBy nvarchar(50) NULL,
+    CreatedOn datetime NOT NULL DEFAULT GETDATE()
+)
+GO
+CREATE TABLE ccrm.Activity (
+    ActivityId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_Activity PRIMARY KEY,
+    CompanyId int NOT NULL DEFAULT 0,
+    ContactId int NOT NULL DEFAULT 0,
+    ProjectId int NOT NULL DEFAULT 0,
+    CampaignId int NOT NULL DEFAULT 0,
+    PositionId int NOT NULL DEFAULT 0,
+    TypeId int NOT NULL DEFAULT 0,
+    Subject nvarchar(200) NULL,
+    Text nvarchar(max) NULL,
+    Category nvarchar(50) NULL,
+    Location nvarchar(50) NULL,
+    StartTime datetime NULL,
+    FinishTime datetime NULL,
+    Done bit NOT NULL DEFAULT 0,
+    Owner nvarchar(50) NULL,
+    CreatedBy nvarchar(50) NULL,
+    CreatedOn datetime NOT NULL DEFAULT GETDATE()
+)
+GO
+CREATE TABLE ccrm.Links (
+    LinkId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_Links PRIMARY KEY,
+    FromId int NOT NULL,
+    FromType nvarchar(4) NOT NULL,
+    ToId int NOT NULL,
+    ToType nvarchar(4) NOT NULL,
+    RelationName nvarchar(50) NULL,
+    Text nvarchar(max) NULL,
+    CreatedBy nvarchar(50) NULL,
+    CreatedOn datetime NOT NULL DEFAULT GETDATE()
+)
+GO
+CREATE TABLE ccrm.Document (
+    DocumentId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_Document PRIMARY KEY,
+    ParentId int NOT NULL DEFAULT 0,
+    ParentType nvarchar(4) NOT NULL,
+    ParentName nvarchar(200) NULL,
+    DocType nvarchar(10) NULL,
+    DocClass nvarchar(50) NULL,
+    Document_Type nvarchar(50) NULL,
+    Title nvarchar(200) NULL,
+    FileName nvarchar(260) NULL,
+    Filepath nvarchar(260) NULL,
+    MailId nvarchar(200) NULL,
+    InOutbound nvarchar(10) NULL,
+    CreatedBy nvarchar(50) NULL,
+    CreatedOn datetime NOT NULL DEFAULT GETDATE()
+)
+GO
+CREATE TABLE ccrm.Defaults (
+    UserId nvarchar(50) NOT NULL,
+    Param nvarchar(50) NOT NULL,
+    Val nvarchar(255) NULL,
+    CONSTRAINT PK_Defaults PRIMARY KEY (UserId, Param)
+)
+GO
+INSERT INTO ccrm.Defaults (UserId, Param, Val) VALUES (N'SYSTEM', N'ForecastWeighting', N'AllScore')
+GO
+CREATE TABLE ccrm.CompanyNace (
+    CompanyId int NOT NULL,
+    NaceCode nvarchar(10) NOT NULL,
+    CONSTRAINT PK_CompanyNace PRIMARY KEY (CompanyId, NaceCode)
+)
+GO
+CREATE TABLE ccrm.OrderDetail (
+    OrderDetailId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_OrderDetail PRIMARY KEY,
+    OrderId int NOT NULL DEFAULT 0,
+    PeriodId int NOT NULL DEFAULT 0,
+    Completed bit NOT NULL DEFAULT 0,
+    Lost bit NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE ccrm.HelpSeen (
+    UserId nvarchar(50) NOT NULL,
+    HelpId int NOT NULL,
+    CONSTRAINT PK_HelpSeen PRIMARY KEY (UserId, HelpId)
+)
+GO
+CREATE TABLE ccrm_hr.HR_Process (
+    ProcessId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_HR_Process PRIMARY KEY,
+    Name nvarchar(100) NOT NULL
+)
+GO
+CREATE TABLE ccrm.OrderLineDimension1 (
+    DimensionId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_OrderLineDimension1 PRIMARY KEY,
+    Name nvarchar(50) NOT NULL
+)
+GO
+CREATE TABLE ccrm.CampaignAcceptReason (
+    ReasonId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_CampaignAcceptReason PRIMARY KEY,
+    Name nvarchar(100) NOT NULL
+)
+GO
+CREATE TABLE ccrm_hr.HR_CvItem (
+    CvItemId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_HR_CvItem PRIMARY KEY,
+    ContactId int NOT NULL,
+    Text nvarchar(max) NULL
+)
+GO
+CREATE TABLE ccrm_service.Service (
+    ServiceId nvarchar(50) NOT NULL CONSTRAINT PK_Service PRIMARY KEY,
+    Configuration nvarchar(max) NULL
+)
+GO
+CREATE TABLE ccrm_hr.FreelanceStatus (
+    StatusId int NOT NULL CONSTRAINT PK_FreelanceStatus PRIMARY KEY,
+    Name nvarchar(50) NOT NULL
+)
+GO
+-- Old-CRM import target tables
+ALTER TABLE ccrm.[User] ADD ManagerId nvarchar(50) NULL, HasBudget bit NULL, Assignable bit NULL, PhoneMobile nvarchar(30) NULL, PhoneHome nvarchar(30) NULL,
+    PhoneDirect nvarchar(30) NULL, FaxDirect nvarchar(30) NULL, Address1 nvarchar(100) NULL, Address2 nvarchar(100) NULL, Zip nvarchar(20) NULL, City nvarchar(50) NULL,
+    State nvarchar(20) NULL, Country nvarchar(3) NULL, PhoneCode nvarchar(10) NULL, TeamId int NULL, RolePart nvarchar(50) NULL, Authority int NULL
+GO
+ALTER TABLE ccrm.Company ADD VisitAddress nvarchar(100) NULL, StatusId int NULL, ImportKey nvarchar(20) NULL, TopOrg bit NULL, TDC_Renewal datetime NULL,
+    AuditDate datetime NULL, AuditUser nvarchar(50) NULL, PNo int NULL, CompanyType nvarchar(20) NULL, CompanyForm nvarchar(20) NULL, PaymentTermId int NULL,
+    DeliveryTermId int NULL, DefaultDiscount float NULL, DefaultCurrency nvarchar(3) NULL
+GO
+ALTER TABLE ccrm.Contact ADD ContactTypeId int NULL, ImportKey nvarchar(20) NULL, SSN nvarchar(50) NULL, AuditDate datetime NULL, AuditUser nvarchar(50) NULL,
+    Photo varbinary(max) NULL
+GO
+ALTER TABLE ccrm.Occupation ADD FunctionId int NULL, ManagerId int NULL, PhoneExt nvarchar(10) NULL, FaxDirect nvarchar(30) NULL, FunctionInternal nvarchar(100) NULL,
+    IsCurrent bit NULL, FromDate datetime NULL, ToDate datetime NULL, NumReferring int NULL, CompanyName nvarchar(100) NULL
+GO
+ALTER TABLE ccrm.Project ADD PriorityId int NULL, ContractDate datetime NULL, PeriodId int NULL, ChangedOn datetime NULL, ChangedBy nvarchar(50) NULL,
+    Goal nvarchar(max) NULL, Budget decimal(18, 2) NULL, Forecast decimal(18, 2) NULL, Realised decimal(18, 2) NULL, Weight decimal(18, 4) NULL, Closed bit NULL,
+    ProjectKey nvarchar(20) NULL, LocationCode nvarchar(20) NULL, Confidential bit NULL, CampaignId int NULL, LeadRating nvarchar(10) NULL, WonLost nvarchar(10) NULL,
+    WLReason nvarchar(50) NULL, ProjectTypeId nvarchar(10) NULL, T1Date datetime NULL, T1 bit NULL, T1User nvarchar(50) NULL, T2Date datetime NULL, T2 bit NULL,
+    T2User nvarchar(50) NULL, T3Date datetime NULL, T3 bit NULL, T3User nvarchar(50) NULL, T4Date datetime NULL, T4 bit NULL, T4User nvarchar(50) NULL,
+    T5Date datetime NULL, T5 bit NULL, T5User nvarchar(50) NULL
+GO
+ALTER TABLE ccrm.Activity ADD ChangedOn datetime NULL, ChangedBy nvarchar(50) NULL, WizGen bit NULL, MarkedStatus smallint NULL, HrProcessId int NULL,
+    NextActivityId int NULL, AllDay bit NULL, FreeBusyStatus smallint NULL, IsTimeTrack bit NULL, RowType int NULL
+GO
+ALTER TABLE ccrm.CompanyNace ADD NaceText nvarchar(200) NULL, IsPrimary bit NULL
+GO
+ALTER TABLE ccrm.OrderDetail ADD Account nvarchar(20) NULL, Owner nvarchar(50) NULL, Status nvarchar(8) NULL, Amount decimal(18, 2) NULL, Cost1 decimal(18, 2) NULL,
+    Cost2 decimal(18, 2) NULL, Comm1 decimal(18, 2) NULL, Comm2 decimal(18, 2) NULL, Weight float NULL, Number float NULL, ItemName nvarchar(100) NULL,
+    ProductId int NULL, Discount float NULL, ListPrice decimal(18, 2) NULL, DiscUnitPrice decimal(18, 2) NULL, Approved bit NULL, Frozen bit NULL,
+    AddOn decimal(18, 2) NULL, Repeats int NULL, LocalAmount decimal(18, 2) NULL, LocalCurrency nvarchar(3) NULL, LocalRate float NULL, ForecastId int NULL,
+    CommentId int NULL
 GO
 CREATE TABLE ccrm.Potential (PotentialId int NOT NULL PRIMARY KEY, Name nvarchar(50) NOT NULL, SortOrder int NULL)
 GO
@@ -29,19 +266,7 @@ CREATE TABLE ccrm.CompanyInfoSource (Id int NOT NULL PRIMARY KEY, ParentId int N
 GO
 CREATE TABLE ccrm.ContactInfoSource (Id int NOT NULL PRIMARY KEY, ParentId int NULL, Text nvarchar(100) NULL)
 GO
-CREATE TABLE ccrm.Company (CompanyId int IDENTITY(1,1) NOT NULL PRIMARY KEY, PrimRelationId int NOT NULL, PotentialId int NULL, Name nvarchar(100) NULL,
-    Address1 nvarchar(100) NULL, Address2 nvarchar(100) NULL, Zip nvarchar(20) NULL, City nvarchar(50) NULL, State nvarchar(20) NULL,
-    Country nvarchar(50) NULL, VisitAddress nvarchar(100) NULL, PhoneCode nvarchar(10) NULL, Phone nvarchar(30) NULL, Fax nvarchar(30) NULL,
-    Mail nvarchar(100) NULL, Web nvarchar(100) NULL, Text nvarchar(max) NULL, ChangedOn datetime NULL, CreatedOn datetime NULL, ChangedBy nvarchar(50) NULL,
-    CreatedBy nvarchar(50) NULL, Owner nvarchar(50) NULL, StatusId int NULL, ImportKey nvarchar(20) NULL, Priority int NULL, CVR nvarchar(20) NULL,
-    BankAccount nvarchar(40) NULL, NumEmployees int NULL, TurnOver decimal(18, 2) NULL, CustomerKey nvarchar(20) NULL, Department nvarchar(50) NULL,
-    TopOrg bit NULL, TDC_ID int NULL, TDC_Renewal datetime NULL, AuditDate datetime NULL, AuditUser nvarchar(50) NULL, PNo int NULL,
-    CompanyType nvarchar(20) NULL, CompanyForm nvarchar(20) NULL, PaymentTermId int NULL, DeliveryTermId int NULL, DefaultDiscount float NULL,
-    DefaultCurrency nvarchar(3) NULL)
-GO
 CREATE TABLE ccrm.CompanyUrl (CompanyId int NOT NULL, Url nvarchar(128) NULL, IsDefault bit NULL)
-GO
-CREATE TABLE ccrm.CompanyNace (CompanyId int NOT NULL, NaceCode nvarchar(10) NOT NULL, NaceText nvarchar(200) NULL, IsPrimary bit NULL)
 GO
 CREATE TABLE ccrm.CompanyOrganization (ParentId int NOT NULL, ChildId int NOT NULL, OwnerShare float NULL)
 GO
@@ -49,33 +274,12 @@ CREATE TABLE ccrm.ContactType (ContactTypeId int NOT NULL PRIMARY KEY, Name nvar
 GO
 CREATE TABLE ccrm.ContactFunction (FunctionId int NOT NULL PRIMARY KEY, Name nvarchar(50) NULL, Rank int NULL)
 GO
-CREATE TABLE ccrm.Contact (ContactId int IDENTITY(1,1) NOT NULL PRIMARY KEY, CompanyId int NULL, FirstNames nvarchar(100) NULL, LastNames nvarchar(100) NULL,
-    FriendlyName nvarchar(50) NULL, ContactTypeId int NULL, Title nvarchar(100) NULL, Department nvarchar(100) NULL, Salutation nvarchar(50) NULL,
-    Gender nvarchar(10) NULL, Address1 nvarchar(100) NULL, Address2 nvarchar(100) NULL, Zip nvarchar(20) NULL, City nvarchar(50) NULL,
-    Country nvarchar(50) NULL, PhoneCode nvarchar(10) NULL, PhoneDirect nvarchar(30) NULL, PhoneMobile nvarchar(30) NULL, PhoneHome nvarchar(30) NULL,
-    Mail nvarchar(200) NULL, PrivateMail nvarchar(200) NULL, NoMail bit NOT NULL DEFAULT 0, DateOfBirth datetime NULL, Text nvarchar(max) NULL,
-    CreatedOn datetime NULL, ChangedOn datetime NULL, CreatedBy nvarchar(50) NULL, ChangedBy nvarchar(50) NULL, Owner nvarchar(50) NULL,
-    ImportKey nvarchar(20) NULL, SSN nvarchar(50) NULL, AuditDate datetime NULL, AuditUser nvarchar(50) NULL, Photo varbinary(max) NULL)
-GO
-CREATE TABLE ccrm.Occupation (ContactId int NOT NULL, CompanyId int NOT NULL, Title nvarchar(100) NULL, FunctionId int NULL, ManagerId int NULL,
-    PhoneDirect nvarchar(30) NULL, PhoneExt nvarchar(10) NULL, FaxDirect nvarchar(30) NULL, Mail nvarchar(200) NULL, FunctionInternal nvarchar(100) NULL,
-    IsCurrent bit NULL, FromDate datetime NULL, ToDate datetime NULL, Department nvarchar(100) NULL, NumReferring int NULL, CompanyName nvarchar(100) NULL)
-GO
 CREATE TABLE ccrm.ContactTeam (ContactId int NOT NULL, UserId nvarchar(50) NOT NULL, RolePart nvarchar(50) NULL)
 GO
 CREATE TABLE ccrm.ContactInfo (ContactInfoId int IDENTITY(1,1) NOT NULL PRIMARY KEY, ContactId int NOT NULL, CompanyId int NULL, Text nvarchar(max) NULL,
     Value float NULL, ChangedOn datetime NULL, ChangedBy nvarchar(50) NULL)
 GO
 CREATE TABLE ccrm.ProjectType (ProjectTypeId nvarchar(10) NOT NULL PRIMARY KEY, Name nvarchar(50) NULL)
-GO
-CREATE TABLE ccrm.Project (ProjectId int IDENTITY(1,1) NOT NULL PRIMARY KEY, CompanyId int NOT NULL, Name nvarchar(100) NULL, PriorityId int NULL,
-    ContractDate datetime NULL, PeriodId int NULL, CreatedOn datetime NULL, ChangedOn datetime NULL, CreatedBy nvarchar(50) NULL, ChangedBy nvarchar(50) NULL,
-    Owner nvarchar(50) NULL, Goal nvarchar(max) NULL, Budget decimal(18, 2) NULL, Forecast decimal(18, 2) NULL, Realised decimal(18, 2) NULL,
-    Weight decimal(18, 4) NULL, Closed bit NULL, ProjectKey nvarchar(20) NULL, LocationCode nvarchar(20) NULL, Confidential bit NULL, CampaignId int NULL,
-    LeadRating nvarchar(10) NULL, WonLost nvarchar(10) NULL, WLReason nvarchar(50) NULL, ProjectTypeId nvarchar(10) NULL,
-    T1Date datetime NULL, T1 bit NULL, T1User nvarchar(50) NULL, T2Date datetime NULL, T2 bit NULL, T2User nvarchar(50) NULL,
-    T3Date datetime NULL, T3 bit NULL, T3User nvarchar(50) NULL, T4Date datetime NULL, T4 bit NULL, T4User nvarchar(50) NULL,
-    T5Date datetime NULL, T5 bit NULL, T5User nvarchar(50) NULL)
 GO
 CREATE TABLE ccrm.ProjectInfo (ProjectId int NOT NULL, Text nvarchar(max) NULL, ChangedOn datetime NULL, ChangedBy nvarchar(50) NULL, Value float NULL)
 GO
@@ -108,13 +312,6 @@ CREATE TABLE ccrm.[Order] (OrderId int IDENTITY(1,1) NOT NULL PRIMARY KEY, Compa
     DateSuggestedLaunch datetime NULL, DateForecasted datetime NULL, DateOffered datetime NULL, DateValidTo datetime NULL, DateOrdered datetime NULL,
     DateInvoiced datetime NULL, DatePaid datetime NULL, InvoiceId nvarchar(50) NULL, StatusString nvarchar(50) NULL)
 GO
-CREATE TABLE ccrm.OrderDetail (OrderDetailId int IDENTITY(1,1) NOT NULL PRIMARY KEY, OrderId int NOT NULL, Account nvarchar(20) NULL, Owner nvarchar(50) NULL,
-    PeriodId int NULL, Status nvarchar(8) NULL, Amount decimal(18, 2) NULL, Cost1 decimal(18, 2) NULL, Cost2 decimal(18, 2) NULL, Comm1 decimal(18, 2) NULL,
-    Comm2 decimal(18, 2) NULL, Completed bit NULL, Lost bit NOT NULL DEFAULT 0, Weight float NULL, Number float NULL, ItemName nvarchar(100) NULL,
-    ProductId int NULL, Discount float NULL, ListPrice decimal(18, 2) NULL, DiscUnitPrice decimal(18, 2) NULL, Approved bit NULL, Frozen bit NULL,
-    AddOn decimal(18, 2) NULL, Repeats int NULL, LocalAmount decimal(18, 2) NULL, LocalCurrency nvarchar(3) NULL, LocalRate float NULL,
-    ForecastId int NULL, CommentId int NULL)
-GO
 CREATE PROCEDURE ccrm.spMigrateInsertOrder
     @CompanyId int, @ProjectId int, @ContactId int, @PeriodId int, @OrderStatusId int, @Heading nvarchar(100), @DeliveryTermId int,
     @PaymentTermId int, @DeliveryTermOverride bit, @PaymentTermOverride bit, @Comments nvarchar(max), @CommentsInternal nvarchar(max),
@@ -133,13 +330,6 @@ BEGIN
 END
 GO
 CREATE TABLE ccrm.DocumentType (TypeName nvarchar(50) NOT NULL PRIMARY KEY)
-GO
-CREATE TABLE ccrm.Document (DocumentId int IDENTITY(1,1) NOT NULL PRIMARY KEY, ParentType nvarchar(4) NOT NULL, ParentId int NOT NULL, ParentName nvarchar(200) NULL,
-    Title nvarchar(200) NULL, DocType nvarchar(10) NULL, FileName nvarchar(260) NULL, Filepath nvarchar(260) NULL, Document_Type nvarchar(50) NULL,
-    DocClass nvarchar(20) NULL, MailId int NULL, InOutbound nvarchar(1) NULL, CreatedBy nvarchar(50) NULL, CreatedOn datetime NOT NULL)
-GO
-CREATE TABLE ccrm.Links (FromId int NOT NULL, FromType nvarchar(4) NOT NULL, ToId int NOT NULL, ToType nvarchar(4) NOT NULL, RelationName nvarchar(50) NULL,
-    CreatedOn datetime NULL, CreatedBy nvarchar(50) NULL, Text nvarchar(max) NULL)
 GO
 CREATE TABLE ccrm.Pool (PoolId nvarchar(4) NOT NULL PRIMARY KEY, Description nvarchar(100) NULL)
 GO
@@ -161,12 +351,6 @@ CREATE TABLE ccrm.CampaignTarget (CampaignId int NOT NULL, ContactId int NOT NUL
 GO
 CREATE TABLE ccrm.CampaignTargetAction (CampaignId int NOT NULL, ContactId int NOT NULL, CompanyId int NOT NULL, ActionId int NOT NULL, PlannedDate datetime NULL,
     DoneDate datetime NULL, Comment nvarchar(200) NULL)
-GO
-CREATE TABLE ccrm.Activity (ActivityId int IDENTITY(1,1) NOT NULL PRIMARY KEY, CompanyId int NOT NULL, ContactId int NULL, ProjectId int NULL, PositionId int NULL,
-    CampaignId int NULL, TypeId int NOT NULL, Subject nvarchar(255) NULL, Text nvarchar(max) NULL, Category nvarchar(50) NULL, Location nvarchar(100) NULL,
-    Owner nvarchar(50) NULL, StartTime datetime NOT NULL, FinishTime datetime NOT NULL, Done bit NOT NULL DEFAULT 0, CreatedOn datetime NULL,
-    ChangedOn datetime NULL, CreatedBy nvarchar(50) NULL, ChangedBy nvarchar(50) NULL, WizGen bit NULL, MarkedStatus smallint NULL, HrProcessId int NULL,
-    NextActivityId int NULL, AllDay bit NULL, FreeBusyStatus smallint NULL, IsTimeTrack bit NULL, RowType int NULL)
 GO
 CREATE TABLE ccrm.ActivityContacts (ActivityId int NOT NULL, ContactId int NOT NULL)
 GO
