@@ -209,7 +209,7 @@ namespace Import.Tests
 
         [Theory]
         // Users and companies
-        [InlineData("simpleButton4", "SELECT UserId, FirstNames, LastNames, ManagerId, HasBudget, IsActive, Authority FROM ccrm.[User] ORDER BY UserId",
+        [InlineData("simpleButton4", "SELECT UserId, FirstName, LastName, ManagerId, HasBudget, IsActive, Authority FROM ccrm.[User] ORDER BY UserId",
             "asmith,Anna,Smith,,0,0,9;jdoe,John,Doe,asmith,1,1,1")]
         [InlineData("simpleButton5", "SELECT Name FROM ccrm.Country WHERE CountryCode IN ('DNK', 'ESP') ORDER BY Name", "Denmark;Spain")]
         [InlineData("simpleButton1", "SELECT PotentialId, Name FROM ccrm.Potential", "1,Prospect;2,Customer")]
