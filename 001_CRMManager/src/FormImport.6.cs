@@ -8,6 +8,13 @@ namespace CRMManager
 {
     public partial class FormImport
     {
+        // Under Mono, an MDI child that closes itself in Load (the file dialog cancelled) still gets
+        // LocationChanged once Load returns, and Mono's MDI code then fails on the closed form.
+        protected override void OnLocationChanged(EventArgs e)
+        {
+            if (!IsDisposed) base.OnLocationChanged(e);
+        }
+
         /// <summary>
         /// Rows that failed, counted over every step run since the form opened.
         /// </summary>
