@@ -118,20 +118,23 @@ namespace Import.Tests
 
         static object Field(object o, string name) => o.GetType().GetField(name, Any).GetValue(o);
 
-        // Opens the form as FMain does; the file dialog it shows is answered with the file, or cancelled for null.
+        // Opens the form in an MDI parent as FMain does; its file dialog is answered with the file, or cancelled for null.
         static FormImport Open(string file)
         {
             System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
             answer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !(f is FormImport));
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => !(f is FormImport) && !f.IsMdiContainer);
                 if (dialog == null) return;
                 answer.Stop();
                 if (file != null) All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
                 All(dialog).OfType<Button>().First(b => b.Text == (file == null ? "Cancel" : "Open")).PerformClick();
             };
             answer.Start();
-            FormImport form = new FormImport();
+            Form workbench = new Form { IsMdiContainer = true };
+            workbench.Show();
+            FormImport form = new FormImport { MdiParent = workbench };
+            form.FormClosed += (s, e) => workbench.Close();
             form.Show();
             return form;
         }
