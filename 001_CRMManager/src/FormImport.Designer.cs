@@ -181,68 +181,68 @@ namespace CRMManager
             this.xtraTabPageWelcome.Name = "xtraTabPageWelcome";
             this.xtraTabPageWelcome.Text = "Welcome";
             this.xtraTabPageWelcome.Paint += new System.Windows.Forms.PaintEventHandler(this.xtraTabPageWelcome_Paint);
-            this.simpleButtonRunAll = Button(this.xtraTabPageWelcome, "simpleButtonRunAll", "Make defaults (run all)", this.simpleButton1_Click_2);
+            this.simpleButtonRunAll = StepButton(this.xtraTabPageWelcome, "simpleButtonRunAll", "Make defaults (run all)", this.simpleButton1_Click_2);
             this.progressBarControlMain.Location = new System.Drawing.Point(252, 12);
             this.progressBarControlMain.Name = "progressBarControlMain";
             this.progressBarControlMain.Properties.Maximum = 10;
             this.progressBarControlMain.Size = new System.Drawing.Size(480, 26);
             this.xtraTabPageWelcome.Controls.Add(this.progressBarControlMain);
-            this.simpleButton50 = Button(this.xtraTabPageWelcome, "simpleButton50", "Test the log", this.simpleButton50_Click);
+            this.simpleButton50 = StepButton(this.xtraTabPageWelcome, "simpleButton50", "Test the log", this.simpleButton50_Click);
             this.xtraTabPageCompanies.Name = "xtraTabPageCompanies";
             this.xtraTabPageCompanies.Text = "Users and companies";
-            this.simpleButton4 = Button(this.xtraTabPageCompanies, "simpleButton4", "Users", this.simpleButton4_Click);
-            this.simpleButton5 = Button(this.xtraTabPageCompanies, "simpleButton5", "Countries", this.simpleButton5_Click);
-            this.simpleButton1 = Button(this.xtraTabPageCompanies, "simpleButton1", "Potentials (category 1)", this.simpleButton1_Click);
-            this.simpleButton2 = Button(this.xtraTabPageCompanies, "simpleButton2", "Primary relations (category 2)", this.simpleButton2_Click);
-            this.simpleButton3 = Button(this.xtraTabPageCompanies, "simpleButton3", "Companies", this.simpleButton3_Click);
-            this.simpleButton40 = Button(this.xtraTabPageCompanies, "simpleButton40", "Company URLs", this.simpleButton40_Click);
-            this.simpleButton26 = Button(this.xtraTabPageCompanies, "simpleButton26", "NACE codes", this.simpleButton26_Click);
-            this.simpleButton39 = Button(this.xtraTabPageCompanies, "simpleButton39", "Company organization", this.simpleButton39_Click);
-            this.simpleButtonUsers = Button(this.xtraTabPageCompanies, "simpleButtonUsers", "Users again", this.simpleButton4_Click_1);
+            this.simpleButton4 = StepButton(this.xtraTabPageCompanies, "simpleButton4", "Users", this.simpleButton4_Click);
+            this.simpleButton5 = StepButton(this.xtraTabPageCompanies, "simpleButton5", "Countries", this.simpleButton5_Click);
+            this.simpleButton1 = StepButton(this.xtraTabPageCompanies, "simpleButton1", "Potentials (category 1)", this.simpleButton1_Click);
+            this.simpleButton2 = StepButton(this.xtraTabPageCompanies, "simpleButton2", "Primary relations (category 2)", this.simpleButton2_Click);
+            this.simpleButton3 = StepButton(this.xtraTabPageCompanies, "simpleButton3", "Companies", this.simpleButton3_Click);
+            this.simpleButton40 = StepButton(this.xtraTabPageCompanies, "simpleButton40", "Company URLs", this.simpleButton40_Click);
+            this.simpleButton26 = StepButton(this.xtraTabPageCompanies, "simpleButton26", "NACE codes", this.simpleButton26_Click);
+            this.simpleButton39 = StepButton(this.xtraTabPageCompanies, "simpleButton39", "Company organization", this.simpleButton39_Click);
+            this.simpleButtonUsers = StepButton(this.xtraTabPageCompanies, "simpleButtonUsers", "Users again", this.simpleButton4_Click_1);
             this.xtraTabPageContacts.Name = "xtraTabPageContacts";
             this.xtraTabPageContacts.Text = "Contacts";
-            this.simpleButton14 = Button(this.xtraTabPageContacts, "simpleButton14", "Contact types", this.simpleButton14_Click);
-            this.simpleButton17 = Button(this.xtraTabPageContacts, "simpleButton17", "Contact functions", this.simpleButton17_Click);
-            this.simpleButton18 = Button(this.xtraTabPageContacts, "simpleButton18", "Contacts and occupations", this.simpleButton18_Click);
-            this.simpleButton10 = Button(this.xtraTabPageContacts, "simpleButton10", "Contact teams", this.simpleButton10_Click_1);
+            this.simpleButton14 = StepButton(this.xtraTabPageContacts, "simpleButton14", "Contact types", this.simpleButton14_Click);
+            this.simpleButton17 = StepButton(this.xtraTabPageContacts, "simpleButton17", "Contact functions", this.simpleButton17_Click);
+            this.simpleButton18 = StepButton(this.xtraTabPageContacts, "simpleButton18", "Contacts and occupations", this.simpleButton18_Click);
+            this.simpleButton10 = StepButton(this.xtraTabPageContacts, "simpleButton10", "Contact teams", this.simpleButton10_Click_1);
             this.xtraTabPageProjects.Name = "xtraTabPageProjects";
             this.xtraTabPageProjects.Text = "Projects";
-            this.simpleButton55 = Button(this.xtraTabPageProjects, "simpleButton55", "Project types", this.simpleButton55_Click);
-            this.simpleButton19 = Button(this.xtraTabPageProjects, "simpleButton19", "Projects", this.simpleButton19_Click);
-            this.simpleButton22 = Button(this.xtraTabPageProjects, "simpleButton22", "Project teams", this.simpleButton22_Click);
-            this.simpleButton34 = Button(this.xtraTabPageProjects, "simpleButton34", "Project relation names", this.simpleButton34_Click);
-            this.simpleButton37 = Button(this.xtraTabPageProjects, "simpleButton37", "Project relations", this.simpleButton37_Click);
-            this.simpleButton42 = Button(this.xtraTabPageProjects, "simpleButton42", "Project role parts", this.simpleButton42_Click);
-            this.simpleButton38 = Button(this.xtraTabPageProjects, "simpleButton38", "Project roles", this.simpleButton38_Click);
-            this.simpleButton41 = Button(this.xtraTabPageProjects, "simpleButton41", "Contracts", this.simpleButton41_Click);
+            this.simpleButton55 = StepButton(this.xtraTabPageProjects, "simpleButton55", "Project types", this.simpleButton55_Click);
+            this.simpleButton19 = StepButton(this.xtraTabPageProjects, "simpleButton19", "Projects", this.simpleButton19_Click);
+            this.simpleButton22 = StepButton(this.xtraTabPageProjects, "simpleButton22", "Project teams", this.simpleButton22_Click);
+            this.simpleButton34 = StepButton(this.xtraTabPageProjects, "simpleButton34", "Project relation names", this.simpleButton34_Click);
+            this.simpleButton37 = StepButton(this.xtraTabPageProjects, "simpleButton37", "Project relations", this.simpleButton37_Click);
+            this.simpleButton42 = StepButton(this.xtraTabPageProjects, "simpleButton42", "Project role parts", this.simpleButton42_Click);
+            this.simpleButton38 = StepButton(this.xtraTabPageProjects, "simpleButton38", "Project roles", this.simpleButton38_Click);
+            this.simpleButton41 = StepButton(this.xtraTabPageProjects, "simpleButton41", "Contracts", this.simpleButton41_Click);
             this.xtraTabPageSales.Name = "xtraTabPageSales";
             this.xtraTabPageSales.Text = "Sales";
-            this.simpleButton35 = Button(this.xtraTabPageSales, "simpleButton35", "Sales accounts", this.simpleButton35_Click);
-            this.simpleButton45 = Button(this.xtraTabPageSales, "simpleButton45", "Products", this.simpleButton45_Click);
-            this.simpleButton15 = Button(this.xtraTabPageSales, "simpleButton15", "Offer statuses", this.simpleButton15_Click);
-            this.simpleButton11 = Button(this.xtraTabPageSales, "simpleButton11", "Offers", this.simpleButton11_Click);
-            this.simpleButtonForecast = Button(this.xtraTabPageSales, "simpleButtonForecast", "Forecast", this.simpleButton1_Click_1);
+            this.simpleButton35 = StepButton(this.xtraTabPageSales, "simpleButton35", "Sales accounts", this.simpleButton35_Click);
+            this.simpleButton45 = StepButton(this.xtraTabPageSales, "simpleButton45", "Products", this.simpleButton45_Click);
+            this.simpleButton15 = StepButton(this.xtraTabPageSales, "simpleButton15", "Offer statuses", this.simpleButton15_Click);
+            this.simpleButton11 = StepButton(this.xtraTabPageSales, "simpleButton11", "Offers", this.simpleButton11_Click);
+            this.simpleButtonForecast = StepButton(this.xtraTabPageSales, "simpleButtonForecast", "Forecast", this.simpleButton1_Click_1);
             this.xtraTabPageDocuments.Name = "xtraTabPageDocuments";
             this.xtraTabPageDocuments.Text = "Documents";
-            this.simpleButton44 = Button(this.xtraTabPageDocuments, "simpleButton44", "Document types", this.simpleButton44_Click);
-            this.simpleButton43 = Button(this.xtraTabPageDocuments, "simpleButton43", "Documents", this.simpleButton43_Click);
+            this.simpleButton44 = StepButton(this.xtraTabPageDocuments, "simpleButton44", "Document types", this.simpleButton44_Click);
+            this.simpleButton43 = StepButton(this.xtraTabPageDocuments, "simpleButton43", "Documents", this.simpleButton43_Click);
             this.xtraTabPageCampaigns.Name = "xtraTabPageCampaigns";
             this.xtraTabPageCampaigns.Text = "Campaigns";
-            this.simpleButton20 = Button(this.xtraTabPageCampaigns, "simpleButton20", "Pools", this.simpleButton20_Click);
-            this.simpleButton57 = Button(this.xtraTabPageCampaigns, "simpleButton57", "Pool targets", this.simpleButton57_Click);
-            this.simpleButton27 = Button(this.xtraTabPageCampaigns, "simpleButton27", "Campaigns", this.simpleButton27_Click);
-            this.simpleButton28 = Button(this.xtraTabPageCampaigns, "simpleButton28", "Exposures", this.simpleButton28_Click);
+            this.simpleButton20 = StepButton(this.xtraTabPageCampaigns, "simpleButton20", "Pools", this.simpleButton20_Click);
+            this.simpleButton57 = StepButton(this.xtraTabPageCampaigns, "simpleButton57", "Pool targets", this.simpleButton57_Click);
+            this.simpleButton27 = StepButton(this.xtraTabPageCampaigns, "simpleButton27", "Campaigns", this.simpleButton27_Click);
+            this.simpleButton28 = StepButton(this.xtraTabPageCampaigns, "simpleButton28", "Exposures", this.simpleButton28_Click);
             this.xtraTabPageActivities.Name = "xtraTabPageActivities";
             this.xtraTabPageActivities.Text = "Activities";
-            this.simpleButton23 = Button(this.xtraTabPageActivities, "simpleButton23", "Activities", this.simpleButton23_Click);
-            this.simpleButton24 = Button(this.xtraTabPageActivities, "simpleButton24", "Activity contacts", this.simpleButton24_Click);
-            this.simpleButton25 = Button(this.xtraTabPageActivities, "simpleButton25", "Activity participants", this.simpleButton25_Click);
+            this.simpleButton23 = StepButton(this.xtraTabPageActivities, "simpleButton23", "Activities", this.simpleButton23_Click);
+            this.simpleButton24 = StepButton(this.xtraTabPageActivities, "simpleButton24", "Activity contacts", this.simpleButton24_Click);
+            this.simpleButton25 = StepButton(this.xtraTabPageActivities, "simpleButton25", "Activity participants", this.simpleButton25_Click);
             this.xtraTabPageHR.Name = "xtraTabPageHR";
             this.xtraTabPageHR.Text = "Human resources";
-            this.simpleButton32 = Button(this.xtraTabPageHR, "simpleButton32", "Positions", this.simpleButton32_Click);
-            this.simpleButton33 = Button(this.xtraTabPageHR, "simpleButton33", "Position info", this.simpleButton33_Click);
-            this.simpleButton30 = Button(this.xtraTabPageHR, "simpleButton30", "Applicants", this.simpleButton30_Click);
-            this.simpleButton31 = Button(this.xtraTabPageHR, "simpleButton31", "Applicant info", this.simpleButton31_Click);
+            this.simpleButton32 = StepButton(this.xtraTabPageHR, "simpleButton32", "Positions", this.simpleButton32_Click);
+            this.simpleButton33 = StepButton(this.xtraTabPageHR, "simpleButton33", "Position info", this.simpleButton33_Click);
+            this.simpleButton30 = StepButton(this.xtraTabPageHR, "simpleButton30", "Applicants", this.simpleButton30_Click);
+            this.simpleButton31 = StepButton(this.xtraTabPageHR, "simpleButton31", "Applicant info", this.simpleButton31_Click);
             //
             // progressBarControl1
             //
@@ -296,7 +296,7 @@ namespace CRMManager
         }
 
         // A step button in the page's next free place, in columns of eight.
-        private DevExpress.XtraEditors.SimpleButton Button(DevExpress.XtraTab.XtraTabPage page, string name, string text, System.EventHandler click)
+        private DevExpress.XtraEditors.SimpleButton StepButton(DevExpress.XtraTab.XtraTabPage page, string name, string text, System.EventHandler click)
         {
             DevExpress.XtraEditors.SimpleButton button = new DevExpress.XtraEditors.SimpleButton();
             int n = page.Controls.Count;
