@@ -174,6 +174,7 @@ namespace CRMManager.CASHNET2DataSetTableAdapters
 
     public class CampaignTableAdapter : CrmTableAdapter<CASHNET2DataSet.CampaignDataTable>
     {
+        public CampaignTableAdapter() { KeepsIdentity = true; }
         public int Insert(int CampaignId, string Name, DateTime CreatedOn, DateTime ChangedOn, string CreatedBy, string ChangedBy, bool Executed, bool Done, string Text,
             DateTime TargetDate, string Media, string Script, string Criteria, string TargetKind, bool OnReview, DateTime EventStart, DateTime EventEnd, string EventAddress1,
             string EventAddress2, string EventAddress3, string EventAddress4, string EventContact, bool Personal, string PoolId, string PoolPriority) =>
@@ -188,9 +189,9 @@ namespace CRMManager.CASHNET2DataSetTableAdapters
 
     public class CampaignTargetTableAdapter : CrmTableAdapter<CASHNET2DataSet.CampaignTargetDataTable>
     {
-        public int Insert(int CampaignId, int ContactId, int CompanyId, DateTime? LastCall, DateTime? NextCall, bool Killed, string Owner, bool AssignedToOwner, string Comments,
-            int? ActivityId, string LeadRating, bool Participating) =>
-            Ins(CampaignId, ContactId, CompanyId, LastCall, NextCall, Killed, Owner, AssignedToOwner, Comments, ActivityId, LeadRating, Participating);
+        public int Insert(int CampaignId, int ContactId, int CompanyId, DateTime? Touched, DateTime? FirstCall, bool Excluded, string ActionOwner, bool Assigned, string Comments,
+            int? ActivityId, int LeadRating, bool Participating) =>
+            Ins(CampaignId, ContactId, CompanyId, Touched, FirstCall, Excluded, ActionOwner, Assigned, Comments, ActivityId, LeadRating, Participating);
     }
 
     public class CampaignTargetActionTableAdapter : CrmTableAdapter<CASHNET2DataSet.CampaignTargetActionDataTable>

@@ -481,7 +481,7 @@ namespace CRMManager
             public string ASSIGNED_TO_OWNER => F<string>();
             public string COMMENTS => F<string>();
             public int ACTIVITY_ID => F<int>();
-            public string LEAD_RATING => F<string>();
+            public int LEAD_RATING => F<int>();
             public string PARTICIPATING => F<string>();
             public DateTime P1_DATE => F<DateTime>();
             public DateTime P2_DATE => F<DateTime>();

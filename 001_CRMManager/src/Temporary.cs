@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 
 namespace CRMManager.Wizards
 {
-    public class fMergeExternal : XtraForm { }
 }
 
 namespace CRMManager.ModuleManagement

@@ -33,6 +33,9 @@ static class Program
                 case 'Q': case 'q': query = v; break;
             }
         }
+        // Mono's Process.Start drops the backslash of ".\SQLEXPRESS" when it splits an argument string.
+        if (!server.Contains("\\") && server.Length > 10 && server.EndsWith("SQLEXPRESS", StringComparison.OrdinalIgnoreCase))
+            server = server.Substring(0, server.Length - 10) + "\\" + server.Substring(server.Length - 10);
         // SqlClient can't sign in with Windows authentication here, so without -U a SQL login is used.
         var csb = new SqlConnectionStringBuilder
         {
@@ -62,15 +65,14 @@ static class Program
                 {
                     var cmd = new SqlCommand(batch, c) { CommandTimeout = 0 };
                     // A result set's count arrives while its last row is read: it is written after the rows.
-                    string pending = null; bool reading = false;
-                    cmd.StatementCompleted += (s, e) => { var m = $"({e.RecordCount} rows affected)"; if (reading) pending = m; else w.WriteLine(m); };
+                    var pending = new List<string>(); bool reading = false;
+                    cmd.StatementCompleted += (s, e) => { var m = $"({e.RecordCount} rows affected)"; if (reading) pending.Add(m); else w.WriteLine(m); };
                     using (var r = cmd.ExecuteReader())
                         do
                         {
                             if (r.FieldCount == 0) continue;
                             reading = true; Print(r, w); reading = false;
-                            if (pending != null) w.WriteLine(pending);
-                            pending = null;
+                            pending.ForEach(w.WriteLine); pending.Clear();
                         } while (r.NextResult());
                     if (rc != 0 && abortOnError) break;
                 }

@@ -264,7 +264,8 @@ namespace Import.Tests
         [InlineData("simpleButton27", "SELECT CampaignId, Name, CreatedBy, Executed, PoolId FROM ccrm.Campaign", "1,Spring mailing,jdoe,1,P1;2,Fair 2006,asmith,0,P2")]
         [InlineData("simpleButton27", "SELECT CampaignId, COUNT(*), MIN(SlotNumber), MAX(SlotNumber) FROM ccrm.CampaignActionDefinition GROUP BY CampaignId",
             "1,10,1,10;2,10,1,10")]
-        [InlineData("simpleButton27 simpleButton28", "SELECT CampaignId, ContactId, Killed, Owner FROM ccrm.CampaignTarget", "1,1,0,jdoe;1,2,1,asmith;2,1,0,asmith")]
+        [InlineData("simpleButton27 simpleButton28", "SELECT CampaignId, ContactId, Excluded, ActionOwner, LeadRating FROM ccrm.CampaignTarget",
+            "1,1,0,jdoe,3;1,2,1,asmith,0;2,1,0,asmith,2")]
         [InlineData("simpleButton27 simpleButton28", "SELECT a.CampaignId, SlotNumber, PlannedDate FROM ccrm.CampaignTargetAction a JOIN ccrm.CampaignActionDefinition d " +
             "ON d.ActionId = a.ActionId", "1,1,2006-03-05;1,3,2006-03-20;1,10,2006-05-01;2,1,2006-05-15")]
         // Activities

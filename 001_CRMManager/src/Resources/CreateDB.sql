@@ -225,7 +225,135 @@ CREATE TABLE ccrm_hr.FreelanceStatus (
     Name nvarchar(50) NOT NULL
 )
 GO
+-- Migrator source tables
+CREATE TABLE ccrm.PrimRelation (
+    PrimRelationId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_PrimRelation PRIMARY KEY,
+    Name nvarchar(50) NOT NULL
+)
+GO
+CREATE TABLE ccrm.[Order] (
+    OrderId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_Order PRIMARY KEY,
+    CompanyId int NOT NULL DEFAULT 0
+)
+GO
+INSERT INTO ccrm.Defaults (UserId, Param, Val) VALUES (N'SYSTEM', N'DocumentFolder', N'')
+GO
+-- Merge procedures and tables
+CREATE TABLE ccrm.Campaign (
+    CampaignId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_Campaign PRIMARY KEY,
+    Name nvarchar(100) NOT NULL DEFAULT N'',
+    Text nvarchar(max) NULL,
+    TargetDate datetime NULL,
+    Done bit NOT NULL DEFAULT 0,
+    CreatedBy nvarchar(50) NULL,
+    CreatedOn datetime NOT NULL DEFAULT GETDATE()
+)
+GO
+CREATE TABLE ccrm.CampaignTarget (
+    CampaignTargetId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_CampaignTarget PRIMARY KEY,
+    CampaignId int NOT NULL,
+    ContactId int NOT NULL DEFAULT 0,
+    CompanyId int NOT NULL DEFAULT 0,
+    Touched datetime NULL,
+    FirstCall datetime NULL,
+    Excluded bit NOT NULL DEFAULT 0,
+    ActionOwner nvarchar(50) NULL,
+    Assigned bit NOT NULL DEFAULT 0,
+    Comments nvarchar(max) NULL,
+    ActivityId int NOT NULL DEFAULT 0,
+    LeadRating int NOT NULL DEFAULT 0,
+    Participating bit NOT NULL DEFAULT 0,
+    AcceptReasonId int NOT NULL DEFAULT 0,
+    RejectReasonId int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE ccrm.CompanyInfo (
+    CompanyInfoId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_CompanyInfo PRIMARY KEY,
+    CompanyId int NOT NULL,
+    Text nvarchar(100) NOT NULL,
+    ChangedOn datetime NOT NULL DEFAULT GETDATE(),
+    ChangedBy nvarchar(50) NOT NULL DEFAULT N'',
+    Value int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE ccrm.ContactInfo (
+    ContactInfoId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_ContactInfo PRIMARY KEY,
+    ContactId int NOT NULL,
+    CompanyId int NOT NULL DEFAULT 0,
+    Text nvarchar(100) NOT NULL,
+    ChangedOn datetime NOT NULL DEFAULT GETDATE(),
+    ChangedBy nvarchar(50) NOT NULL DEFAULT N'',
+    Value int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE ccrm.ProjectInfo (
+    ProjectInfoId int IDENTITY(1,1) NOT NULL CONSTRAINT PK_ProjectInfo PRIMARY KEY,
+    ProjectId int NOT NULL,
+    Text nvarchar(100) NOT NULL,
+    ChangedOn datetime NOT NULL DEFAULT GETDATE(),
+    ChangedBy nvarchar(50) NOT NULL DEFAULT N'',
+    Value int NOT NULL DEFAULT 0
+)
+GO
+CREATE PROCEDURE ccrm.spNewCompany @Name nvarchar(100), @CreatedBy nvarchar(50), @Owner nvarchar(50), @Country nvarchar(3)
+AS
+INSERT INTO ccrm.Company (Name, CreatedBy, Owner, Country) VALUES (@Name, @CreatedBy, @Owner, @Country)
+SELECT CAST(SCOPE_IDENTITY() AS int)
+GO
+CREATE PROCEDURE ccrm.spNewContactOnCompany @FirstNames nvarchar(100), @LastNames nvarchar(100), @CreatedBy nvarchar(50),
+    @Owner nvarchar(50), @CompanyId int, @Country nvarchar(3)
+AS
+DECLARE @ContactId int
+INSERT INTO ccrm.Contact (FirstNames, LastNames, CreatedBy, Owner, Country) VALUES (@FirstNames, @LastNames, @CreatedBy, @Owner, @Country)
+SET @ContactId = SCOPE_IDENTITY()
+IF @CompanyId <> 0
+    INSERT INTO ccrm.Occupation (CompanyId, ContactId) VALUES (@CompanyId, @ContactId)
+SELECT @ContactId
+GO
+CREATE PROCEDURE ccrm.spNewProjectOnCompany @Name nvarchar(100), @CreatedBy nvarchar(50), @Owner nvarchar(50), @CompanyId int
+AS
+INSERT INTO ccrm.Project (Name, CreatedBy, Owner, CompanyId) VALUES (@Name, @CreatedBy, @Owner, @CompanyId)
+SELECT CAST(SCOPE_IDENTITY() AS int)
+GO
+CREATE PROCEDURE ccrm.spNewCampaign @Name nvarchar(100), @CreatedBy nvarchar(50)
+AS
+INSERT INTO ccrm.Campaign (Name, CreatedBy) VALUES (@Name, @CreatedBy)
+SELECT CAST(SCOPE_IDENTITY() AS int)
+GO
+CREATE PROCEDURE ccrm.spNewActivity @CompanyId int, @ContactId int, @ProjectId int, @CampaignId int, @PositionId int, @TypeId int,
+    @Subject nvarchar(200), @StartTime datetime, @FinishTime datetime, @CreatedBy nvarchar(50), @Owner nvarchar(50)
+AS
+INSERT INTO ccrm.Activity (CompanyId, ContactId, ProjectId, CampaignId, PositionId, TypeId, Subject, StartTime, FinishTime, CreatedBy, Owner)
+VALUES (@CompanyId, @ContactId, @ProjectId, @CampaignId, @PositionId, @TypeId, @Subject, @StartTime, @FinishTime, @CreatedBy, @Owner)
+SELECT CAST(SCOPE_IDENTITY() AS int)
+GO
+CREATE PROCEDURE ccrm.InsertCompanyInfo @CompanyId int, @Text nvarchar(100), @ChangedOn datetime, @ChangedBy nvarchar(50), @Value int
+AS
+INSERT INTO ccrm.CompanyInfo (CompanyId, Text, ChangedOn, ChangedBy, Value) VALUES (@CompanyId, @Text, @ChangedOn, @ChangedBy, @Value)
+GO
+CREATE PROCEDURE ccrm.InsertContactInfo @ContactId int, @Text nvarchar(100), @ChangedOn datetime, @ChangedBy nvarchar(50), @Value int, @CompanyId int
+AS
+INSERT INTO ccrm.ContactInfo (ContactId, Text, ChangedOn, ChangedBy, Value, CompanyId) VALUES (@ContactId, @Text, @ChangedOn, @ChangedBy, @Value, @CompanyId)
+GO
+CREATE PROCEDURE ccrm.InsertProjectInfo @ProjectId int, @Text nvarchar(100), @ChangedOn datetime, @ChangedBy nvarchar(50), @Value int
+AS
+INSERT INTO ccrm.ProjectInfo (ProjectId, Text, ChangedOn, ChangedBy, Value) VALUES (@ProjectId, @Text, @ChangedOn, @ChangedBy, @Value)
+GO
 -- Old-CRM import target tables
+ALTER TABLE ccrm.PrimRelation ADD SortOrder int NULL
+GO
+ALTER TABLE ccrm.[Order] ADD ProjectId int NULL, ContactId int NULL, SalesStageId int NULL, PeriodId int NULL, OrderStatusId int NULL, Heading nvarchar(100) NULL,
+    DeliveryTermId int NULL, PaymentTermId int NULL, DeliveryTermOverride bit NULL, PaymentTermOverride bit NULL, Comments nvarchar(max) NULL,
+    CommentsInternal nvarchar(max) NULL, CreatedOn datetime NULL, ChangedOn datetime NULL, CreatedBy nvarchar(50) NULL, ChangedBy nvarchar(50) NULL,
+    Owner nvarchar(50) NULL, TemplateFile nvarchar(255) NULL, CampaignId int NULL, DateSuggestedLaunch datetime NULL, DateForecasted datetime NULL,
+    DateOffered datetime NULL, DateValidTo datetime NULL, DateOrdered datetime NULL, DateInvoiced datetime NULL, DatePaid datetime NULL,
+    InvoiceId nvarchar(50) NULL, StatusString nvarchar(50) NULL
+GO
+ALTER TABLE ccrm.Campaign ADD ChangedOn datetime NULL, ChangedBy nvarchar(50) NULL, Executed bit NULL, Media nvarchar(8) NULL, Script nvarchar(max) NULL,
+    Criteria nvarchar(max) NULL, TargetKind nvarchar(8) NULL, OnReview bit NULL, EventStart datetime NULL, EventEnd datetime NULL,
+    EventAddress1 nvarchar(80) NULL, EventAddress2 nvarchar(80) NULL, EventAddress3 nvarchar(80) NULL, EventAddress4 nvarchar(80) NULL,
+    EventContact nvarchar(50) NULL, Personal bit NULL, PoolId nvarchar(4) NULL, PoolPriority nvarchar(1) NULL
+GO
 ALTER TABLE ccrm.[User] ADD ManagerId nvarchar(50) NULL, HasBudget bit NULL, Assignable bit NULL, PhoneMobile nvarchar(30) NULL, PhoneHome nvarchar(30) NULL,
     PhoneDirect nvarchar(30) NULL, FaxDirect nvarchar(30) NULL, Address1 nvarchar(100) NULL, Address2 nvarchar(100) NULL, Zip nvarchar(20) NULL, City nvarchar(50) NULL,
     State nvarchar(20) NULL, Country nvarchar(3) NULL, PhoneCode nvarchar(10) NULL, TeamId int NULL, RolePart nvarchar(50) NULL, Authority int NULL
@@ -260,8 +388,6 @@ ALTER TABLE ccrm.OrderDetail ADD Account nvarchar(20) NULL, Owner nvarchar(50) N
 GO
 CREATE TABLE ccrm.Potential (PotentialId int NOT NULL PRIMARY KEY, Name nvarchar(50) NOT NULL, SortOrder int NULL)
 GO
-CREATE TABLE ccrm.PrimRelation (PrimRelationId int IDENTITY(1,1) NOT NULL PRIMARY KEY, Name nvarchar(50) NOT NULL, SortOrder int NULL)
-GO
 CREATE TABLE ccrm.CompanyInfoSource (Id int NOT NULL PRIMARY KEY, ParentId int NULL, Text nvarchar(100) NULL)
 GO
 CREATE TABLE ccrm.ContactInfoSource (Id int NOT NULL PRIMARY KEY, ParentId int NULL, Text nvarchar(100) NULL)
@@ -276,12 +402,7 @@ CREATE TABLE ccrm.ContactFunction (FunctionId int NOT NULL PRIMARY KEY, Name nva
 GO
 CREATE TABLE ccrm.ContactTeam (ContactId int NOT NULL, UserId nvarchar(50) NOT NULL, RolePart nvarchar(50) NULL)
 GO
-CREATE TABLE ccrm.ContactInfo (ContactInfoId int IDENTITY(1,1) NOT NULL PRIMARY KEY, ContactId int NOT NULL, CompanyId int NULL, Text nvarchar(max) NULL,
-    Value float NULL, ChangedOn datetime NULL, ChangedBy nvarchar(50) NULL)
-GO
 CREATE TABLE ccrm.ProjectType (ProjectTypeId nvarchar(10) NOT NULL PRIMARY KEY, Name nvarchar(50) NULL)
-GO
-CREATE TABLE ccrm.ProjectInfo (ProjectId int NOT NULL, Text nvarchar(max) NULL, ChangedOn datetime NULL, ChangedBy nvarchar(50) NULL, Value float NULL)
 GO
 CREATE TABLE ccrm.ProjectTeam (ProjectId int NOT NULL, UserId nvarchar(50) NOT NULL, RolePart nvarchar(50) NULL)
 GO
@@ -304,13 +425,6 @@ CREATE TABLE ccrm.Product (ProductId int IDENTITY(1,1) NOT NULL PRIMARY KEY, Nam
     ReferenceId nvarchar(50) NULL, Book nvarchar(50) NULL, Discontinued bit NULL)
 GO
 CREATE TABLE ccrm.OrderStatus (OrderStatusId int NOT NULL PRIMARY KEY, Name nvarchar(50) NULL, Weight float NULL)
-GO
-CREATE TABLE ccrm.[Order] (OrderId int IDENTITY(1,1) NOT NULL PRIMARY KEY, CompanyId int NOT NULL, ProjectId int NULL, ContactId int NULL, SalesStageId int NULL,
-    PeriodId int NULL, OrderStatusId int NULL, Heading nvarchar(100) NULL, DeliveryTermId int NULL, PaymentTermId int NULL, DeliveryTermOverride bit NULL,
-    PaymentTermOverride bit NULL, Comments nvarchar(max) NULL, CommentsInternal nvarchar(max) NULL, CreatedOn datetime NULL, ChangedOn datetime NULL,
-    CreatedBy nvarchar(50) NULL, ChangedBy nvarchar(50) NULL, Owner nvarchar(50) NULL, TemplateFile nvarchar(255) NULL, CampaignId int NULL,
-    DateSuggestedLaunch datetime NULL, DateForecasted datetime NULL, DateOffered datetime NULL, DateValidTo datetime NULL, DateOrdered datetime NULL,
-    DateInvoiced datetime NULL, DatePaid datetime NULL, InvoiceId nvarchar(50) NULL, StatusString nvarchar(50) NULL)
 GO
 CREATE PROCEDURE ccrm.spMigrateInsertOrder
     @CompanyId int, @ProjectId int, @ContactId int, @PeriodId int, @OrderStatusId int, @Heading nvarchar(100), @DeliveryTermId int,
@@ -336,18 +450,8 @@ GO
 CREATE TABLE ccrm.PoolTargets (PoolId nvarchar(4) NOT NULL, CompanyId int NOT NULL, LastCall datetime NULL, SignedOut bit NULL, SignedOutCampaignId int NULL,
     Rating int NULL)
 GO
-CREATE TABLE ccrm.Campaign (CampaignId int NOT NULL PRIMARY KEY, Name nvarchar(60) NULL, CreatedOn datetime NULL, ChangedOn datetime NULL, CreatedBy nvarchar(50) NULL,
-    ChangedBy nvarchar(50) NULL, Executed bit NULL, Done bit NULL, Text nvarchar(max) NULL, TargetDate datetime NULL, Media nvarchar(8) NULL,
-    Script nvarchar(max) NULL, Criteria nvarchar(max) NULL, TargetKind nvarchar(8) NULL, OnReview bit NULL, EventStart datetime NULL, EventEnd datetime NULL,
-    EventAddress1 nvarchar(80) NULL, EventAddress2 nvarchar(80) NULL, EventAddress3 nvarchar(80) NULL, EventAddress4 nvarchar(80) NULL,
-    EventContact nvarchar(50) NULL, Personal bit NULL, PoolId nvarchar(4) NULL, PoolPriority nvarchar(1) NULL)
-GO
 CREATE TABLE ccrm.CampaignActionDefinition (ActionId int IDENTITY(1,1) NOT NULL PRIMARY KEY, CampaignId int NOT NULL, SlotNumber int NOT NULL,
     Name nvarchar(50) NULL, Description nvarchar(100) NULL, ActionType int NULL)
-GO
-CREATE TABLE ccrm.CampaignTarget (CampaignId int NOT NULL, ContactId int NOT NULL, CompanyId int NOT NULL, LastCall datetime NULL, NextCall datetime NULL,
-    Killed bit NULL, Owner nvarchar(50) NULL, AssignedToOwner bit NULL, Comments nvarchar(max) NULL, ActivityId int NULL, LeadRating nvarchar(10) NULL,
-    Participating bit NULL)
 GO
 CREATE TABLE ccrm.CampaignTargetAction (CampaignId int NOT NULL, ContactId int NOT NULL, CompanyId int NOT NULL, ActionId int NOT NULL, PlannedDate datetime NULL,
     DoneDate datetime NULL, Comment nvarchar(200) NULL)
