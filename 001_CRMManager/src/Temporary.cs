@@ -2,11 +2,6 @@
 // Each goes when its real code comes in; the file is gone when the last issue closes.
 using DevExpress.XtraEditors;
 
-namespace CRMManager
-{
-    public class FormImport : XtraForm { }
-}
-
 namespace CRMManager.Wizards
 {
 }
