@@ -135,7 +135,7 @@ namespace C5.Tests
         {
             NewDb();
             DateTime ys = DateTime.Today.AddDays(-100);
-            T.Q($"INSERT INTO ccrm.Calendar (PeriodId, [Start], [End], IsYearStart) VALUES (1, '{ys:yyyy-MM-dd}', '{ys.AddYears(1):yyyy-MM-dd}', 1)\n"
+            T.Q($"INSERT INTO ccrm.Calendar (PeriodId, StartTime, EndTime, IsYearStart) VALUES (1, '{ys:yyyy-MM-dd}', '{ys.AddYears(1):yyyy-MM-dd}', 1)\n"
                 + "INSERT INTO ccrm.Company (Name, CustomerKey) VALUES ('Kpi', 'KPI1')\n"
                 + string.Concat(new[] { 1, -30, -300 }.Select((d, i) => $"INSERT INTO ccrm.FinC5Invoice (InvoiceId, DebtorId, [Date], NetAmount) VALUES ({9001 + i}, 'KPI1', '{ys.AddDays(d):yyyy-MM-dd}', {100 + 100 * i})\n")));
             C5File f = Open<C5File>();

@@ -60,11 +60,11 @@ namespace CRMManager.ModuleManagement
         protected override DataTable CreateInstance() { return (DataTable)Activator.CreateInstance(GetType()); }
     }
 
-    /// <summary>Base of the typed rows: a property reads and writes the column of its own name.</summary>
+    /// <summary>Base of the typed rows: a property reads and writes the column of its own name; a NULL text reads as "".</summary>
     public abstract class ModuleRow : DataRow
     {
         protected ModuleRow(DataRowBuilder builder) : base(builder) { }
-        protected T Get<T>([CallerMemberName] string column = null) { return (T)this[column]; }
+        protected T Get<T>([CallerMemberName] string column = null) { return this[column] is DBNull && typeof(T) == typeof(string) ? (T)(object)"" : (T)this[column]; }
         protected void Set(object value, [CallerMemberName] string column = null) { this[column] = value; }
     }
 

@@ -269,7 +269,7 @@ namespace CRMManager.ModuleManagement.C5File.FinC5AdminDSTableAdapters
     {
         public int Fill(FinC5AdminDS.YearStartDataTable t)
         {
-            return Fill(t, "SELECT MAX([Start]) AS StartTime FROM ccrm.Calendar WHERE IsYearStart = 1 AND [Start] <= @Now", "@Now", DateTime.Now);
+            return Fill(t, "SELECT MAX(StartTime) AS StartTime FROM ccrm.Calendar WHERE IsYearStart = 1 AND StartTime <= @Now", "@Now", DateTime.Now);
         }
     }
 
