@@ -95,8 +95,9 @@ namespace C5.Tests
             Assert.Equal("A-1|2|10.5", Row("SELECT ProductId, Quantity, UnitGrossPrice FROM ccrm.FinC5InvoiceLine WHERE InvoiceId = 7001"));
             Assert.Equal("11|False", Row("SELECT UnitPrice, Discontinued FROM ccrm.Product WHERE ReferenceId = 'P-1'"));
 
-            Write("debtors.txt", "Konto;Navn\nF1;Alpha Holding A/S\nF2;Beta ApS\n");
-            Write("invoices.txt", "Nr;Debitor;Dato;Netto\n7001;F1;16-01-2025;1300,00\n");
+            // new files: the imports leave their readers open (first-commit code), so the old ones stay locked
+            ds.DebtorConfig[0].SourceFile = Write("debtors2.txt", "Konto;Navn\nF1;Alpha Holding A/S\nF2;Beta ApS\n");
+            ds.InvoiceConfig[0].SourceFile = Write("invoices2.txt", "Nr;Debitor;Dato;Netto\n7001;F1;16-01-2025;1300,00\n");
             string log = Run(f, "simpleButton9_Click");
             Assert.Contains("0 inserted. 2 updated.", log);
             Assert.Contains("0 inserted. 1 updated.", log);
