@@ -52,7 +52,7 @@ namespace DevExpress.XtraGrid
             if (init || !(view is GridView v)) return;
             if (v.Columns.Count == 0 && DataSource != null)
                 foreach (PropertyDescriptor p in Bound.GetItemProperties())
-                    v.Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, Visible = true });
+                    v.Columns.Add(new GridColumn { FieldName = p.Name, Caption = (Bound.List as System.Data.DataView)?.Table.Columns[p.Name]?.Caption ?? p.DisplayName, Visible = true });
             Columns.Clear();
             foreach (var c in v.Columns.OrderBy(c => c.VisibleIndex < 0 ? int.MaxValue : c.VisibleIndex))
             {
