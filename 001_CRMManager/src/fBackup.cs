@@ -20,13 +20,18 @@ namespace CRMManager
             memoEdit1.Text += m + Environment.NewLine;
         }
 
+        private void ShowMessages(SqlErrorCollection errors)
+        {
+            foreach (SqlError error in errors) ShowMessage(error.Message);
+        }
+
         private void simpleButtonBackup_Click(object sender, EventArgs e)
         {
             saveFileDialog1.FileName = FMain.Alias + ".bak";
             if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
             using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.BRAREVAN2ConnectionString))
             {
-                conn.InfoMessage += (s, a) => ShowMessage(a.Message);
+                conn.InfoMessage += (s, a) => ShowMessages(a.Errors);
                 SqlCommand cmd = new SqlCommand("BACKUP DATABASE [" + FMain.Alias.Replace("]", "]]") + "] TO DISK = @file", conn);
                 cmd.Parameters.AddWithValue("@file", saveFileDialog1.FileName);
                 cmd.CommandTimeout = 0;
@@ -38,7 +43,7 @@ namespace CRMManager
                 }
                 catch (SqlException ex)
                 {
-                    ShowMessage(ex.Message);
+                    ShowMessages(ex.Errors);
                 }
             }
         }
