@@ -2,14 +2,8 @@
 // Each goes when its real code comes in; the file is gone when the last issue closes.
 using DevExpress.XtraEditors;
 
-namespace CRMManager
-{
-    public class FormImport : XtraForm { }
-}
-
 namespace CRMManager.Wizards
 {
-    public class fMergeExternal : XtraForm { }
 }
 
 namespace CRMManager.ModuleManagement
