@@ -2,10 +2,6 @@
 // Each goes when its real code comes in; the file is gone when the last issue closes.
 using DevExpress.XtraEditors;
 
-namespace CRMManager.Wizards
-{
-}
-
 namespace CRMManager.ModuleManagement
 {
     public class FullTextMgmtcs : XtraForm { }
