@@ -137,28 +137,36 @@ namespace Db.Tests
             foreach (Control x in c.Controls) { yield return x; foreach (Control y in All(x)) yield return y; }
         }
 
-        /// <summary>Runs the action on the next open form that matches, once it shows (a modal one too).</summary>
-        public static void WhenShown(Func<Form, bool> match, Action<Form> action)
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(match);
-                if (f == null) return;
-                t.Stop();
-                action(f);
-            };
-            t.Start();
-        }
+        static readonly Queue<string> paths = new Queue<string>();
+        static Timer dialogs;
+        static System.Threading.Thread owner;
 
-        /// <summary>Answers the next file dialog with the path, as a user typing it and pressing Save or Open.</summary>
+        /// <summary>Answers the next file dialog with the path, as a user typing it and pressing Save or Open once
+        /// the dialog has listed its folder (Mono's dialog hangs on an answer while it is still listing).</summary>
         public static void FileDialog(string path)
         {
-            WhenShown(f => f.GetType().FullName.Contains("DialogForm"), f =>
+            paths.Enqueue(path);
+            // a WinForms timer ticks in the message loop of the thread that made it
+            if (dialogs != null && owner == System.Threading.Thread.CurrentThread) return;
+            if (dialogs != null) dialogs.Stop();
+            owner = System.Threading.Thread.CurrentThread;
+            Form answered = null;
+            int seen = 0, count = -1;
+            dialogs = new Timer { Interval = 200 };
+            dialogs.Tick += (s, e) =>
             {
-                All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName.Contains("DialogForm"));
+                if (f == null || f == answered || paths.Count == 0) return;
+                int n = All(f).OfType<ListView>().First().Items.Count;
+                seen = n == count ? seen + 1 : 1;
+                count = n;
+                if (seen < 4) return;
+                answered = f;
+                seen = 0;
+                All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = paths.Dequeue();
                 All(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-            });
+            };
+            dialogs.Start();
         }
     }
 }
