@@ -56,7 +56,7 @@ namespace CRMManager
 
 namespace CRMManager.MainDSTableAdapters
 {
-    /// <summary>What the adapters share: a connection to the current database and an adapter over it.</summary>
+    /// <summary>What the adapters share: the connection to the current database, commands over its columns.</summary>
     public abstract class TableAdapterBase
     {
         protected static SqlConnection Connection()
@@ -64,9 +64,9 @@ namespace CRMManager.MainDSTableAdapters
             return new SqlConnection(Properties.Settings.Default.BRAREVAN2ConnectionString);
         }
 
-        protected static SqlCommand Command(SqlConnection conn, string sql, params string[] columns)
+        protected static SqlCommand Command(string sql, params string[] columns)
         {
-            SqlCommand cmd = new SqlCommand(sql, conn);
+            SqlCommand cmd = new SqlCommand(sql);
             foreach (string c in columns)
                 cmd.Parameters.Add("@" + c, c == "IsActive" ? SqlDbType.Bit : SqlDbType.NVarChar, 0, c);
             return cmd;
@@ -108,12 +108,12 @@ namespace CRMManager.MainDSTableAdapters
         public int Update(MainDS.UserDataTable dataTable)
         {
             SqlDataAdapter da = new SqlDataAdapter();
-            da.InsertCommand = Command(null, "INSERT INTO ccrm.[User] (UserId, FirstName, LastName, Mail, IsActive) VALUES (@UserId, @FirstName, @LastName, @Mail, @IsActive)",
+            da.InsertCommand = Command("INSERT INTO ccrm.[User] (UserId, FirstName, LastName, Mail, IsActive) VALUES (@UserId, @FirstName, @LastName, @Mail, @IsActive)",
                 "UserId", "FirstName", "LastName", "Mail", "IsActive");
-            da.UpdateCommand = Command(null, "UPDATE ccrm.[User] SET UserId = @UserId, FirstName = @FirstName, LastName = @LastName, Mail = @Mail, IsActive = @IsActive WHERE UserId = @Original_UserId",
+            da.UpdateCommand = Command("UPDATE ccrm.[User] SET UserId = @UserId, FirstName = @FirstName, LastName = @LastName, Mail = @Mail, IsActive = @IsActive WHERE UserId = @Original_UserId",
                 "UserId", "FirstName", "LastName", "Mail", "IsActive");
             da.UpdateCommand.Parameters.Add("@Original_UserId", SqlDbType.NVarChar, 0, "UserId").SourceVersion = DataRowVersion.Original;
-            da.DeleteCommand = Command(null, "DELETE FROM ccrm.[User] WHERE UserId = @Original_UserId");
+            da.DeleteCommand = Command("DELETE FROM ccrm.[User] WHERE UserId = @Original_UserId");
             da.DeleteCommand.Parameters.Add("@Original_UserId", SqlDbType.NVarChar, 0, "UserId").SourceVersion = DataRowVersion.Original;
             return Update(dataTable, da);
         }
@@ -129,7 +129,7 @@ namespace CRMManager.MainDSTableAdapters
         public int Update(MainDS.CountryDataTable dataTable)
         {
             SqlDataAdapter da = new SqlDataAdapter();
-            da.UpdateCommand = Command(null, "UPDATE ccrm.Country SET PhoneCode = @PhoneCode WHERE CountryCode = @CountryCode", "PhoneCode", "CountryCode");
+            da.UpdateCommand = Command("UPDATE ccrm.Country SET PhoneCode = @PhoneCode WHERE CountryCode = @CountryCode", "PhoneCode", "CountryCode");
             return Update(dataTable, da);
         }
     }
