@@ -91,7 +91,7 @@ namespace Db.Tests
             Assert.StartsWith("No need to upgrade", boxes.Single());
         }
 
-        [Fact(Skip = "Under Mono, a SaveFileDialog without a filter never returns from ShowDialog when a test answers it")]
+        [Fact]
         public void SaveCreateScriptAddsSqlToANameWithoutExtension()
         {
             string file = Path.Combine(Path.GetTempPath(), "create" + Guid.NewGuid().ToString("N"));
