@@ -9,6 +9,9 @@ namespace CRMManager
     /// </summary>
     public static partial class utilities
     {
+        /// <summary>Reads a CRM database's version; fails where the database isn't one.</summary>
+        private const string VersionQuery = "SELECT TOP 1 VersionNo FROM ccrm.DBVersion";
+
         /// <summary>
         /// Fills FMain.aliases with the databases on the server that hold ccrm.DBVersion.
         /// False when the server can't be reached.
@@ -30,7 +33,7 @@ namespace CRMManager
                         try
                         {
                             conn.ChangeDatabase(name);
-                            new SqlCommand("SELECT TOP 1 VersionNo FROM ccrm.DBVersion", conn).ExecuteScalar();
+                            new SqlCommand(VersionQuery, conn).ExecuteScalar();
                             FMain.aliases.Add(name);
                         }
                         catch (SqlException) { }
@@ -70,7 +73,7 @@ namespace CRMManager
                 using (SqlConnection conn = new SqlConnection(connectionString))
                 {
                     conn.Open();
-                    return new SqlCommand("SELECT TOP 1 VersionNo FROM ccrm.DBVersion", conn).ExecuteScalar();
+                    return new SqlCommand(VersionQuery, conn).ExecuteScalar();
                 }
             }
             catch (System.Exception)
