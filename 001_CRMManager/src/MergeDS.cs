@@ -10,7 +10,7 @@ namespace CRMManager
     /// Companies, contacts, occupations and users for the merge (Wizards.fMergeExternal). The ...Import
     /// tables hold rows of the database being merged in, the others rows of the current database. A Fill
     /// brings every column of the database table, since the merge copies rows column by column; the
-    /// typed members are the ones the merge reads.
+    /// typed members are the ones the merge reads; a text column the schema lets be NULL reads as null.
     /// </summary>
     public class MergeDS : DataSet
     {
@@ -45,9 +45,9 @@ namespace CRMManager
             internal CompanyImportRow(DataRowBuilder rb) : base(rb) { }
             public int CompanyId { get { return (int)this["CompanyId"]; } }
             public string Name { get { return (string)this["Name"]; } }
-            public string Country { get { return (string)this["Country"]; } }
-            public string Owner { get { return (string)this["Owner"]; } }
-            public string CreatedBy { get { return (string)this["CreatedBy"]; } }
+            public string Country { get { return this["Country"] as string; } }
+            public string Owner { get { return this["Owner"] as string; } }
+            public string CreatedBy { get { return this["CreatedBy"] as string; } }
         }
 
         public class CompanyDataTable : MergeTable<CompanyRow>
@@ -65,11 +65,11 @@ namespace CRMManager
         {
             internal ContactImportRow(DataRowBuilder rb) : base(rb) { }
             public int ContactId { get { return (int)this["ContactId"]; } }
-            public string FirstNames { get { return (string)this["FirstNames"]; } }
-            public string LastNames { get { return (string)this["LastNames"]; } }
-            public string Country { get { return (string)this["Country"]; } }
-            public string Owner { get { return (string)this["Owner"]; } }
-            public string CreatedBy { get { return (string)this["CreatedBy"]; } }
+            public string FirstNames { get { return this["FirstNames"] as string; } }
+            public string LastNames { get { return this["LastNames"] as string; } }
+            public string Country { get { return this["Country"] as string; } }
+            public string Owner { get { return this["Owner"] as string; } }
+            public string CreatedBy { get { return this["CreatedBy"] as string; } }
         }
 
         public class OccupationImportDataTable : MergeTable<DataRow>

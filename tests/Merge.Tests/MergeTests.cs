@@ -134,6 +134,23 @@ INSERT INTO ccrm.Activity (Subject) VALUES ('T'), ('T'), ('T'), ('T'), ('T');");
     }
 
     [Fact]
+    public void OptionalTextColumnsLeftNullInTheSourceMergeAsNull()
+    {
+        string source = NewDatabase(User + @"
+INSERT INTO ccrm.Company (Name) VALUES ('Acme');
+INSERT INTO ccrm.Contact (LastNames) VALUES ('Lee');
+INSERT INTO ccrm.Document (ParentType, ParentId) VALUES ('Comp', 1), ('Cont', 1);");
+        string target = NewDatabase(User);
+
+        string log = Merge(target, source);
+
+        Assert.Contains("  2 document links imported", log);
+        Assert.Equal("Acme,,", Rows(target, "SELECT Name, Owner, Country FROM ccrm.Company"));
+        Assert.Equal(",Lee", Rows(target, "SELECT FirstNames, LastNames FROM ccrm.Contact"));
+        Assert.Equal("Comp,1,,;Cont,1,,", Rows(target, "SELECT ParentType, ParentId, FileName, DocClass FROM ccrm.Document ORDER BY DocumentId"));
+    }
+
+    [Fact]
     public void SourceUserMissingInTargetAbortsBeforeAnythingIsCopied()
     {
         string source = NewDatabase(User + "INSERT INTO ccrm.[User] (UserId) VALUES ('ghost'); INSERT INTO ccrm.Company (Name) VALUES ('Acme');");

@@ -21,8 +21,8 @@ namespace CRMManager.Merge
             public int ProjectId { get { return (int)this["ProjectId"]; } }
             public int CompanyId { get { return (int)this["CompanyId"]; } }
             public string Name { get { return (string)this["Name"]; } }
-            public string Owner { get { return (string)this["Owner"]; } }
-            public string CreatedBy { get { return (string)this["CreatedBy"]; } }
+            public string Owner { get { return this["Owner"] as string; } }
+            public string CreatedBy { get { return this["CreatedBy"] as string; } }
         }
 
         public class ProjectDataTable : MergeDS.MergeTable<ProjectRow>
@@ -40,7 +40,7 @@ namespace CRMManager.Merge
             internal CampaignImportRow(DataRowBuilder rb) : base(rb) { }
             public int CampaignId { get { return (int)this["CampaignId"]; } }
             public string Name { get { return (string)this["Name"]; } }
-            public string CreatedBy { get { return (string)this["CreatedBy"]; } }
+            public string CreatedBy { get { return this["CreatedBy"] as string; } }
         }
 
         public class CampaignDataTable : MergeDS.MergeTable<CampaignRow>
@@ -64,11 +64,11 @@ namespace CRMManager.Merge
             public int ProjectId { get { return (int)this["ProjectId"]; } }
             public int CampaignId { get { return (int)this["CampaignId"]; } }
             public int TypeId { get { return (int)this["TypeId"]; } }
-            public string Subject { get { return (string)this["Subject"]; } }
+            public string Subject { get { return this["Subject"] as string; } }
             public DateTime StartTime { get { return (DateTime)this["StartTime"]; } }
             public DateTime FinishTime { get { return (DateTime)this["FinishTime"]; } }
-            public string Owner { get { return (string)this["Owner"]; } }
-            public string CreatedBy { get { return (string)this["CreatedBy"]; } }
+            public string Owner { get { return this["Owner"] as string; } }
+            public string CreatedBy { get { return this["CreatedBy"] as string; } }
         }
 
         public class ActivityDataTable : MergeDS.MergeTable<ActivityRow>
@@ -93,7 +93,7 @@ namespace CRMManager.Merge
             public DateTime Touched { get { return (DateTime)this["Touched"]; } }
             public DateTime FirstCall { get { return (DateTime)this["FirstCall"]; } }
             public bool Excluded { get { return (bool)this["Excluded"]; } }
-            public string ActionOwner { get { return (string)this["ActionOwner"]; } }
+            public string ActionOwner { get { return this["ActionOwner"] as string; } }
             public bool Assigned { get { return (bool)this["Assigned"]; } }
             public string Comments { get { return (string)this["Comments"]; } }
             public int ActivityId { get { return (int)this["ActivityId"]; } }

@@ -68,18 +68,18 @@ namespace CRMManager.Merge
         {
             internal DocumentImportRow(DataRowBuilder rb) : base(rb) { }
             public DateTime CreatedOn { get { return (DateTime)this["CreatedOn"]; } }
-            public string CreatedBy { get { return (string)this["CreatedBy"]; } }
+            public string CreatedBy { get { return this["CreatedBy"] as string; } }
             public int ParentId { get { return (int)this["ParentId"]; } }
             public string ParentType { get { return (string)this["ParentType"]; } }
-            public string DocType { get { return (string)this["DocType"]; } }
-            public string ParentName { get { return (string)this["ParentName"]; } }
-            public string FileName { get { return (string)this["FileName"]; } }
-            public string Title { get { return (string)this["Title"]; } }
-            public string Filepath { get { return (string)this["Filepath"]; } }
-            public string DocClass { get { return (string)this["DocClass"]; } }
-            public string MailId { get { return (string)this["MailId"]; } }
-            public string Document_Type { get { return (string)this["Document_Type"]; } }
-            public string InOutbound { get { return (string)this["InOutbound"]; } }
+            public string DocType { get { return this["DocType"] as string; } }
+            public string ParentName { get { return this["ParentName"] as string; } }
+            public string FileName { get { return this["FileName"] as string; } }
+            public string Title { get { return this["Title"] as string; } }
+            public string Filepath { get { return this["Filepath"] as string; } }
+            public string DocClass { get { return this["DocClass"] as string; } }
+            public string MailId { get { return this["MailId"] as string; } }
+            public string Document_Type { get { return this["Document_Type"] as string; } }
+            public string InOutbound { get { return this["InOutbound"] as string; } }
         }
 
         /// <summary>New document links only: the columns are the ccrm.Document columns the merge writes.</summary>
