@@ -28,10 +28,11 @@ namespace C5.Tests
             for (int i = 0; i < 4; i++) Assert.Contains(rows[i] + " inserted. 0 updated.", Run(f, "simpleButton" + (i + 5) + "_Click"));
             // zip and city split, phone code and local number split, 2-letter country to 3, owner checked against the users
             Assert.Equal("1058|København K|DNK|45|33123456|JD", Row("SELECT Zip, City, Country, PhoneCode, Phone, Owner FROM ccrm.Company WHERE CustomerKey = '10001'"));
+            Assert.Equal("DK12345678", Row("SELECT CVR FROM ccrm.Company WHERE CustomerKey = '10001'"));
             Assert.Equal("41103|Göteborg|SWE|46|3112345|IMPORT", Row("SELECT Zip, City, Country, PhoneCode, Phone, Owner FROM ccrm.Company WHERE CustomerKey = '10002'"));
             Assert.Equal("45|66112233|IMPORT|1|0", Row("SELECT PhoneCode, Phone, Owner, PotentialId, Priority FROM ccrm.Company WHERE CustomerKey = '10003'"));
             Assert.Equal("1250|2025-02-14", Row("SELECT NetAmount, DueDate FROM ccrm.FinC5Invoice WHERE InvoiceId = 5001"));
-            Assert.Equal("B-200|5|645", Row("SELECT ProductId, Quantity, TotalNetAmount FROM ccrm.FinC5InvoiceLine WHERE InvoiceId = 5003 AND InvoiceLineId = 1"));
+            Assert.Equal("B-200|5|645|Hammer", Row("SELECT ProductId, Quantity, TotalNetAmount, Description FROM ccrm.FinC5InvoiceLine WHERE InvoiceId = 5003 AND InvoiceLineId = 1"));
             Assert.Equal("49.95|BESLAG|False", Row("SELECT UnitPrice, Book, Discontinued FROM ccrm.Product WHERE ReferenceId = 'A-100' AND ProductGroup = 'ENGROS'"));
             for (int i = 0; i < 4; i++) Assert.Contains("0 inserted. " + rows[i] + " updated.", Run(f, "simpleButton" + (i + 5) + "_Click"));
             f.Close();
