@@ -92,11 +92,13 @@ namespace Db.Tests
         }
 
         [Fact]
-        public void SaveCreateScriptAddsSqlToANameWithoutExtension()
+        public void SaveCreateScriptShowsItsCaptionAndAddsSqlToANameWithoutExtension()
         {
             string file = Path.Combine(Path.GetTempPath(), "create" + Guid.NewGuid().ToString("N"));
             T.FileDialog(file);
-            T.Call(T.Main(), "barButtonItem6_ItemClick_2");
+            FMain f = T.Main();
+            Assert.Equal("Save create database script", ((DevExpress.XtraBars.BarItem)T.Get(f, "barButtonItem6")).Caption);
+            T.Call(f, "barButtonItem6_ItemClick_2");
             Assert.Contains("CREATE TABLE ccrm.DBVersion", File.ReadAllText(file + ".sql"));
         }
 
