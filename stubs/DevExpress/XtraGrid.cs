@@ -46,6 +46,28 @@ namespace DevExpress.XtraGrid
                 (view as GridView)?.RaiseCellValueChanged(e.RowIndex, c, this[e.ColumnIndex, e.RowIndex].Value);
         }
 
+        // Mono's own new row adds to the bound list twice, and a click on it lands on the last row (the list's
+        // position is clamped there). So the list's position moves to its end first, and an edit started in
+        // the new row adds one row to the bound table (GridView.AddNewRow) and edits that one instead.
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e) { }
+
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (rowIndex >= 0 && rowIndex == NewRowIndex && Bound.Count > 0) Bound.Position = Bound.Count - 1;
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex != NewRowIndex || !(view is GridView v)) { base.OnCellBeginEdit(e); return; }
+            e.Cancel = true;
+            AllowUserToAddRows = false;
+            v.AddNewRow();
+            AllowUserToAddRows = true;
+            CurrentCell = this[e.ColumnIndex, v.FocusedRowHandle];
+            BeginEdit(true);
+        }
+
         // Makes the grid's columns from the view's.
         internal void Build()
         {
@@ -66,6 +88,8 @@ namespace DevExpress.XtraGrid
                 d.Tag = c;
                 Columns.Add(d);
             }
+            // A view with a new-item row lets the user add rows there (DataGridView's own is at the bottom) and delete them.
+            AllowUserToAddRows = AllowUserToDeleteRows = v.OptionsView.NewItemRowPosition != NewItemRowPosition.None;
             RowHeadersVisible = v.OptionsView.ShowIndicator;
             AutoSizeColumnsMode = v.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
         }
@@ -108,8 +132,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    public enum NewItemRowPosition { None, Top, Bottom }
+
     public class GridOptionsView
     {
+        public NewItemRowPosition NewItemRowPosition { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CRMManager;
@@ -109,6 +110,46 @@ namespace C5.Tests
             ds.InvoiceConfig[0].SourceFile = Path.Combine(dir, "missing.txt");
             Assert.Contains("missing.txt", Run(f, "simpleButton6_Click"));
             Assert.Equal("1", Row("SELECT COUNT(*) FROM ccrm.FinC5Invoice WHERE InvoiceId = 7001"));
+            f.Close();
+        }
+
+        /// <summary>Types the values into the grid's new-item row, cell by cell, as a user would.</summary>
+        static void Type(DataGridView grid, params string[] values)
+        {
+            grid.CurrentCell = grid[0, grid.NewRowIndex];
+            for (int i = 0; i < values.Length; i++)
+            {
+                grid.CurrentCell = grid[i, grid.CurrentCell.RowIndex];
+                grid.BeginEdit(false);
+                grid.EditingControl.Text = values[i];
+                grid.EndEdit();
+            }
+        }
+
+        [Fact]
+        public void MappingRowsAddedAndRemovedOnTheSetupPageAreWhatTheDebtorTestAndImportUse()
+        {
+            NewDb();
+            C5File f = Open<C5File>();
+            C5DS ds = (C5DS)T.Get(f, "c5DS");
+            ds.Formats[0].FieldDelimiter = ";"; ds.Formats[0].Encoding = "UTF8";
+            ds.DebtorConfig[0].SourceFile = Write("mapped.txt", "M1;Gamma A/S;;Aarhus\n");
+            DataGridView grid = (DataGridView)T.Get(f, "gridControl1");
+            Type(grid, "0", "CustomerKey");
+            Type(grid, "3", "City");
+            Type(grid, "1", "Name");
+            Type(grid, "2", "Owner", "ADM");
+            Type(grid, "2", "Country", "SWE");
+            // the City row selected and removed with the Delete key
+            grid.CurrentCell = grid[0, 1];
+            grid.Rows[1].Selected = true;
+            typeof(DataGridView).GetMethod("ProcessDeleteKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Delete });
+
+            Assert.Contains("1 records and 4 columns", Run(f, "simpleButton1_Click"));
+            DataGridView shown = Application.OpenForms.Cast<Form>().Last(x => x.Text.EndsWith("mapped.txt")).Controls.OfType<DataGridView>().Single();
+            Assert.Equal("CustomerKey|Name|Country|Column4", string.Join("|", shown.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)));
+            Assert.Contains("1 inserted. 0 updated.", Run(f, "simpleButton5_Click"));
+            Assert.Equal("Gamma A/S||ADM|SWE", Row("SELECT Name, City, Owner, Country FROM ccrm.Company WHERE CustomerKey = 'M1'"));
             f.Close();
         }
 

@@ -363,6 +363,7 @@ namespace CRMManager.ModuleManagement.C5File
             this.gridView1.GridControl = this.gridControl1;
             this.gridView1.Name = "gridView1";
             this.gridView1.OptionsView.ShowGroupPanel = false;
+            this.gridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.colSourceColumnIndex.Caption = "Source column";
             this.colSourceColumnIndex.FieldName = "SourceColumnIndex";
             this.colSourceColumnIndex.Name = "colSourceColumnIndex";
@@ -388,6 +389,7 @@ namespace CRMManager.ModuleManagement.C5File
             this.gridView2.GridControl = this.gridControl2;
             this.gridView2.Name = "gridView2";
             this.gridView2.OptionsView.ShowGroupPanel = false;
+            this.gridView2.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.colSourceColumnIndex1.Caption = "Source column";
             this.colSourceColumnIndex1.FieldName = "SourceColumnIndex";
             this.colSourceColumnIndex1.Name = "colSourceColumnIndex1";
@@ -413,6 +415,7 @@ namespace CRMManager.ModuleManagement.C5File
             this.gridView3.GridControl = this.gridControl3;
             this.gridView3.Name = "gridView3";
             this.gridView3.OptionsView.ShowGroupPanel = false;
+            this.gridView3.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.colSourceColumnIndex2.Caption = "Source column";
             this.colSourceColumnIndex2.FieldName = "SourceColumnIndex";
             this.colSourceColumnIndex2.Name = "colSourceColumnIndex2";
@@ -438,6 +441,7 @@ namespace CRMManager.ModuleManagement.C5File
             this.gridView4.GridControl = this.gridControl4;
             this.gridView4.Name = "gridView4";
             this.gridView4.OptionsView.ShowGroupPanel = false;
+            this.gridView4.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.colSourceColumnIndex3.Caption = "Source column";
             this.colSourceColumnIndex3.FieldName = "SourceColumnIndex";
             this.colSourceColumnIndex3.Name = "colSourceColumnIndex3";
@@ -463,6 +467,7 @@ namespace CRMManager.ModuleManagement.C5File
             this.gridView5.GridControl = this.gridControl5;
             this.gridView5.Name = "gridView5";
             this.gridView5.OptionsView.ShowGroupPanel = false;
+            this.gridView5.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.gridColumn1.Caption = "Source column";
             this.gridColumn1.FieldName = "SourceColumnIndex";
             this.gridColumn1.Name = "gridColumn1";
