@@ -95,6 +95,7 @@ namespace CRMManager.Merge
             public bool Excluded { get { return (bool)this["Excluded"]; } }
             public string ActionOwner { get { return this["ActionOwner"] as string; } }
             public bool Assigned { get { return (bool)this["Assigned"]; } }
+            // NULL throws here: the merge catches that and writes its default "" instead.
             public string Comments { get { return (string)this["Comments"]; } }
             public int ActivityId { get { return (int)this["ActivityId"]; } }
             public int LeadRating { get { return (int)this["LeadRating"]; } }
