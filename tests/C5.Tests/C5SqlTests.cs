@@ -1,5 +1,8 @@
 using CRMManager;
 using CRMManager.ModuleManagement.C5SQL;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using System.Windows.Forms;
 using Db.Tests;
 using Xunit;
 using static C5.Tests.C5FileTests;
@@ -34,7 +37,12 @@ namespace C5.Tests
             Assert.Equal("1250|2025-02-14", Row("SELECT NetAmount, DueDate FROM ccrm.FinC5Invoice WHERE InvoiceId = 5001"));
             Assert.Equal("B-200|5|645|Hammer", Row("SELECT ProductId, Quantity, TotalNetAmount, Description FROM ccrm.FinC5InvoiceLine WHERE InvoiceId = 5003 AND InvoiceLineId = 1"));
             Assert.Equal("49.95|BESLAG|False", Row("SELECT UnitPrice, Book, Discontinued FROM ccrm.Product WHERE ReferenceId = 'A-100' AND ProductGroup = 'ENGROS'"));
-            for (int i = 0; i < 4; i++) Assert.Contains("0 inserted. " + rows[i] + " updated.", Run(f, "simpleButton" + (i + 5) + "_Click"));
+            // "Import all" on the Run manual page runs the four imports in turn
+            ((TabbedControlGroup)T.Get(f, "tabbedControlGroupMain")).SelectedTabPage = (LayoutControlGroup)T.Get(f, "layoutControlGroupRunManual");
+            TextBoxBase log = (TextBoxBase)T.Get(f, "memoEdit1");
+            log.Text = "";
+            ((SimpleButton)T.Get(f, "simpleButton9")).PerformClick();
+            for (int i = 0; i < 4; i++) Assert.Contains("0 inserted. " + rows[i] + " updated.", log.Text);
             f.Close();
 
             f = Open<C5SQL>();

@@ -254,6 +254,7 @@ namespace CRMManager.ModuleManagement.C5SQL {
             resources.ApplyResources(this.simpleButton9, "simpleButton9");
             this.simpleButton9.Name = "simpleButton9";
             this.simpleButton9.StyleController = this.layoutControl1;
+            this.simpleButton9.Click += new System.EventHandler(this.simpleButton9_Click);
             // 
             // simpleButton8
             // 

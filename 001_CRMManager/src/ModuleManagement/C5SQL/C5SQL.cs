@@ -1063,6 +1063,13 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
             RunImportPricebook();
         }
 
+        private void simpleButton9_Click(object sender, EventArgs e) {
+            RunImportDebtors();
+            RunImportHeaders();
+            RunImportLines();
+            RunImportPricebook();
+        }
+
 
 
         #region "Helper methods"
