@@ -50,8 +50,8 @@ namespace CRMManager
 
                 progressBarControl1.Increment(1);
                 // Lets the form repaint the bar and handle input while the loop runs on the UI
-                // thread. Clicks are processed here too, so another migration button can start
-                // before this one finishes.
+                // thread. Clicks are processed here too; a step button clicked now does nothing
+                // until this step is through (StepButton).
                 System.Windows.Forms.Application.DoEvents();
             }
 
@@ -391,8 +391,8 @@ namespace CRMManager
         }
 
         /// <summary>
-        /// Copies contact info rows. Any insert failure is swallowed without touching ExCount or
-        /// the log, so failed rows leave no trace.
+        /// Copies contact info rows. Each failed insert adds one to ExCount and is logged, and the
+        /// loop carries on.
         /// </summary>
         private void MigrateContactInfo()
         {
@@ -420,7 +420,7 @@ namespace CRMManager
                 try {
                     c2c.Insert(CL.CONTACT_ID, CL.TEXT, CL.CHANGED, GetNewUserId(CL.CHANGED_BY), CL.VALUE01,CL.COMPANY_ID);
                 }
-                catch { }
+                catch (System.Exception ex) { ExCount++; LogError(ex); }
                 progressBarControl1.Increment(1);
                 System.Windows.Forms.Application.DoEvents();
             }
@@ -509,15 +509,15 @@ namespace CRMManager
         }
 
         /// <summary>
-        /// Returns the text after ", " in a "Last, First" name. For example, "Smith, John" has its
-        /// comma at index 5, and Substring(7) gives "John". Without a comma, or with fewer than two
-        /// characters after the comma, the whole input is returned.
+        /// Returns the trimmed text after the comma in a "Last, First" name. For example, "Smith, John"
+        /// has its comma at index 5, and Substring(6) trimmed gives "John", as "Smith,John" does.
+        /// Without a comma, or with nothing after it, the whole input is returned.
         /// </summary>
         private string GetFirstName(string p)
         {
-            if (p.IndexOf(",") != -1 && p.Length > p.IndexOf(",")+2)
+            if (p.IndexOf(",") != -1 && p.Length > p.IndexOf(",")+1)
             {
-                return p.Substring(p.IndexOf(",") +2).Trim();
+                return p.Substring(p.IndexOf(",") +1).Trim();
             }
             else return p;
         }
@@ -543,7 +543,7 @@ namespace CRMManager
         /// <summary>
         /// Copies industry codes per company. A PRIMARY_CODE of exactly 1 becomes "Y", and anything
         /// else, or a value that fails to convert, becomes "N". Rows with COMPANY_ID 0 are skipped,
-        /// and insert failures are swallowed without logging.
+        /// and insert failures are counted and logged.
         /// </summary>
         private void MigrateNace()
         { 
@@ -594,7 +594,7 @@ namespace CRMManager
                     {
                         c2c.Insert(CL.COMPANY_ID, CL.NACE_CODE, CL.NACE_TEXT, ToBool(_PRIMARY_CODE));
                     }
-                    catch { }
+                    catch (System.Exception ex) { ExCount++; LogError(ex); }
 
                 }
                 progressBarControl1.Increment(1);
@@ -665,7 +665,7 @@ namespace CRMManager
         }
 
         /// <summary>
-        /// Copies project types. Only SqlException is swallowed, silently; any other exception
+        /// Copies project types. Only SqlException is caught, counted and logged; any other exception
         /// leaves the method and stops the copy.
         /// </summary>
         private void MigrateProjectTypes()
@@ -696,7 +696,7 @@ namespace CRMManager
                 {
                     c2a.Insert(CL.TYPE_ID, CL.NAME);
                 }
-                catch (System.Data.SqlClient.SqlException) { }
+                catch (System.Data.SqlClient.SqlException ex) { ExCount++; LogError(ex); }
 
                 progressBarControl1.Increment(1);
                 System.Windows.Forms.Application.DoEvents();
@@ -805,11 +805,10 @@ namespace CRMManager
                 
                 try {
             // Columns without an Is...Null check are read through typed getters. A null there
-            // throws into the empty catch below, and the project is dropped without being counted
-            // or logged.
+            // throws into the catch below, and the project is counted and logged.
             c2a.Insert(CL.CASE_ID, CL.NAME, CL.COMPANY_ID, CL.PRIORITY_ID, CONTRACT_DATE, CL.PERIOD_ID, CL.CREATED, CL.CHANGED, GetNewUserId(CL.CREATED_BY), GetNewUserId(CL.CHANGED_BY), GetNewUserId(CL.OWNER), CL.GOAL, Convert.ToDecimal(CL.BUDGET), Convert.ToDecimal(CL.FORECAST), Convert.ToDecimal(CL.REALISED), Convert.ToDecimal(CL.WEIGHT), ToBool(CL.CLOSED), CL.PROJECT_KEY, CL.LOCATION_CODE, ToBool(CL.CONFIDENTIAL), CL.CAMPAIGN_ID, CL.LEAD_RATING, CL.WON_LOST, CL.WL_REASON, CL.PROJECT_TYPE_ID, T1_DATE, ToBool(CL.T1), GetNewUserId(CL.T1_USER), T2_DATE, ToBool(CL.T2), GetNewUserId(CL.T2_USER), T3_DATE, ToBool(CL.T3), GetNewUserId(CL.T3_USER), T4_DATE, ToBool(CL.T4), GetNewUserId(CL.T4_USER), T5_DATE, ToBool(CL.T5), GetNewUserId(CL.T5_USER));
             
-                 } catch { }
+                 } catch (System.Exception ex) { ExCount++; LogError(ex); }
 
 
                 progressBarControl1.Increment(1);

@@ -56,7 +56,7 @@ namespace CRMManager
                 }
 
                 // DoEvents keeps the form responsive and the progress bar drawn during the long
-                // loop. It also lets queued clicks on the form run before this method returns.
+                // loop. It also handles queued clicks; a step button does nothing until this step is through.
                 System.Windows.Forms.Application.DoEvents();
 
                 // Ten action definitions, slots 1 to 10, are written for every source row,
@@ -285,8 +285,8 @@ namespace CRMManager
                     {
                         // The action id comes from the definition that MigrateCampaigns wrote for
                         // this campaign and slot, so campaigns must be migrated first. If no
-                        // definition is found, Rows[0] throws and the empty catch below skips this
-                        // slot without logging it or adding to ExCount.
+                        // definition is found, Rows[0] throws and the catch below counts and logs
+                        // this slot.
                         CampaignActionDefinitionAdapter.FillByCampaignId(CampaignActionDefinitionTable, row.CAMPAIGN_ID, 1);
 
                         try
@@ -296,8 +296,10 @@ namespace CRMManager
                             CampaignTargetActionTableAdapter.Insert(row.CAMPAIGN_ID, row.CONTACT_ID, row.COMPANY_ID, actdef.ActionId, row.P1_DATE, row.P1_DATE, "");
 
                         }
-                        catch
+                        catch(System.Exception exc)
                         {
+                            ExCount++;
+                            LogError(exc);
                         }
 
                     }
@@ -313,8 +315,10 @@ namespace CRMManager
                             CampaignTargetActionTableAdapter.Insert(row.CAMPAIGN_ID, row.CONTACT_ID, row.COMPANY_ID, actdef.ActionId, row.P2_DATE, row.P2_DATE, "");
 
                         }
-                        catch
+                        catch(System.Exception exc)
                         {
+                            ExCount++;
+                            LogError(exc);
                         }
 
                     }
@@ -330,8 +334,10 @@ namespace CRMManager
                             CampaignTargetActionTableAdapter.Insert(row.CAMPAIGN_ID, row.CONTACT_ID, row.COMPANY_ID, actdef.ActionId, row.P3_DATE, row.P3_DATE, "");
 
                         }
-                        catch
+                        catch(System.Exception exc)
                         {
+                            ExCount++;
+                            LogError(exc);
                         }
 
                     }
@@ -347,8 +353,10 @@ namespace CRMManager
                             CampaignTargetActionTableAdapter.Insert(row.CAMPAIGN_ID, row.CONTACT_ID, row.COMPANY_ID, actdef.ActionId, row.P4_DATE, row.P4_DATE, "");
 
                         }
-                        catch
+                        catch(System.Exception exc)
                         {
+                            ExCount++;
+                            LogError(exc);
                         }
 
                     }
@@ -364,8 +372,10 @@ namespace CRMManager
                             CampaignTargetActionTableAdapter.Insert(row.CAMPAIGN_ID, row.CONTACT_ID, row.COMPANY_ID, actdef.ActionId, row.P5_DATE, row.P5_DATE, "");
 
                         }
-                        catch
+                        catch(System.Exception exc)
                         {
+                            ExCount++;
+                            LogError(exc);
                         }
 
                     }
@@ -381,8 +391,10 @@ namespace CRMManager
                             CampaignTargetActionTableAdapter.Insert(row.CAMPAIGN_ID, row.CONTACT_ID, row.COMPANY_ID, actdef.ActionId, row.P6_DATE, row.P6_DATE, "");
 
                         }
-                        catch
+                        catch(System.Exception exc)
                         {
+                            ExCount++;
+                            LogError(exc);
                         }
 
                     }
@@ -398,8 +410,10 @@ namespace CRMManager
                             CampaignTargetActionTableAdapter.Insert(row.CAMPAIGN_ID, row.CONTACT_ID, row.COMPANY_ID, actdef.ActionId, row.P7_DATE, row.P7_DATE, "");
 
                         }
-                        catch
+                        catch(System.Exception exc)
                         {
+                            ExCount++;
+                            LogError(exc);
                         }
 
                     }
@@ -415,8 +429,10 @@ namespace CRMManager
                             CampaignTargetActionTableAdapter.Insert(row.CAMPAIGN_ID, row.CONTACT_ID, row.COMPANY_ID, actdef.ActionId, row.P8_DATE, row.P8_DATE, "");
 
                         }
-                        catch
+                        catch(System.Exception exc)
                         {
+                            ExCount++;
+                            LogError(exc);
                         }
 
                     }
@@ -432,8 +448,10 @@ namespace CRMManager
                             CampaignTargetActionTableAdapter.Insert(row.CAMPAIGN_ID, row.CONTACT_ID, row.COMPANY_ID, actdef.ActionId, row.P9_DATE, row.P9_DATE, "");
 
                         }
-                        catch
+                        catch(System.Exception exc)
                         {
+                            ExCount++;
+                            LogError(exc);
                         }
 
                     }
@@ -448,9 +466,10 @@ namespace CRMManager
                             CampaignTargetActionTableAdapter.Insert(row.CAMPAIGN_ID, row.CONTACT_ID, row.COMPANY_ID, actdef.ActionId, row.P10_DATE, row.P10_DATE, "");
 
                         }
-                        catch
+                        catch(System.Exception exc)
                         {
-
+                            ExCount++;
+                            LogError(exc);
                         }
 
                     }
@@ -729,13 +748,11 @@ namespace CRMManager
                 if(row.APPLICANT_ID > 0)
                 {
                     // When APPLICANT_ID is positive, the contact found for that applicant replaces
-                    // CONTACT_ID. A null lookup result becomes 0 below, because Convert.ToInt32
-                    // maps a null object to 0. Such an activity then gets contact 0 rather than
-                    // its original CONTACT_ID.
+                    // CONTACT_ID. A null lookup result keeps the original CONTACT_ID.
                     int? dummycontactid = DataLookups.GetContactIdByApplicantId(row.APPLICANT_ID);
                     try
                     {
-                        ContactId = Convert.ToInt32(dummycontactid);
+                        ContactId = Convert.ToInt32(dummycontactid ?? ContactId);
                     }
                     catch
                     {
@@ -836,9 +853,9 @@ namespace CRMManager
                     }
 
 
-                    // A first line of 300 characters keeps its first 254, while one of exactly 255
+                    // A first line of 300 characters keeps its first 255, while one of exactly 255
                     // characters is kept unchanged.
-                    if(newKind.Length > 255) newKind = newKind.Substring(0, 254);
+                    if(newKind.Length > 255) newKind = newKind.Substring(0, 255);
 
                 }
 
@@ -961,12 +978,12 @@ namespace CRMManager
 
                 try
                 {
-                    // Every SqlException from this insert is logged as non-critical and is not
+                    // A duplicate key from this insert is logged as non-critical and is not
                     // added to ExCount. Any other exception is counted and logged. The
                     // SqlException clause has to stay before the general one.
                     ActivityParticipantAdapter.Insert(row.ACTIVITY_ID, GetNewUserId(row.USER_ID), row.ROLEPART);
                 }
-                catch(System.Data.SqlClient.SqlException)
+                catch(System.Data.SqlClient.SqlException exc) when (exc.Number == 2627 || exc.Number == 2601)
                 {
                     LogMessage("Non Critical: Owner is already participating");
                 }

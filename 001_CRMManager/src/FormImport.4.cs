@@ -32,13 +32,20 @@ namespace CRMManager
             for (Int32 i = 0; i < tabAccountOld.Rows.Count; i++)
             {
                 CCRMDataSet.ACCOUNTSRow selRow = (CCRMDataSet.ACCOUNTSRow)tabAccountOld.Rows[i];
-                // This insert has no try/catch. The first row that throws, including a typed
-                // column read on a NULL value, ends the whole import. Later rows are skipped and
-                // the progress bar is not reset.
-                adapAccountNew.Insert(selRow.ACCOUNT, selRow.DESCRIPTION, selRow.ACCOUNT_NO);
+                // A row that throws, including a typed column read on a NULL value, is counted
+                // and logged, and the later rows are still copied.
+                try
+                {
+                    adapAccountNew.Insert(selRow.ACCOUNT, selRow.DESCRIPTION, selRow.ACCOUNT_NO);
+                }
+                catch (Exception Ex)
+                {
+                    ExCount++;
+                    LogError(Ex);
+                }
                 progressBarControl1.Increment(1);
                 // DoEvents lets the form repaint the progress bar between rows. It also handles
-                // clicks, so other import buttons can start while this loop is still running.
+                // clicks; an import button does nothing while this loop is still running.
                 Application.DoEvents();
             }
             // Existing sales accounts
@@ -56,8 +63,6 @@ namespace CRMManager
             // only holds the rows read by Fill before the loop, and the migrated rows are never
             // added to it.
             adapAccountNew.Update(tabAccountNew);
-            // The bar is reset to 0 only when the loop finishes. An exception thrown out of the
-            // loop leaves it at the last row reached.
             progressBarControl1.Position = 0;
             CheckText();
         }
@@ -92,8 +97,10 @@ namespace CRMManager
                 {
                     adapAccountNew.Insert(selRow.RELATION_NAMES, selRow.DESCRIPTION);
                 }
-                catch 
+                catch (Exception Ex)
                 {
+                    ExCount++;
+                    LogError(Ex);
                 }
                 progressBarControl1.Increment(1);
                 Application.DoEvents();
@@ -151,8 +158,10 @@ namespace CRMManager
                     }
                     adapAccountNew.Insert(selRow.CASE_ID, selRow.COMPANY_ID, tempPersonId, selRow.RELATION_NAME, selRow.DESCRIPTION);
                 }
-                catch
+                catch (Exception Ex)
                 {
+                    ExCount++;
+                    LogError(Ex);
                 }
                 progressBarControl1.Increment(1);
                 Application.DoEvents();
@@ -657,7 +666,7 @@ namespace CRMManager
                 string tmpAccount;
                 // If the account lookup throws, the product is still inserted, with an empty
                 // account. A failure in the insert itself, such as a NULL price read by the typed
-                // row, is not caught and ends the import.
+                // row, is counted and logged, and the later products are still copied.
                 try
                 {
                     tmpAccount = DataLookups.GetAccountIdByOldId(selRow.ACCOUNT);
@@ -666,9 +675,17 @@ namespace CRMManager
                 {
                     tmpAccount = "";
                 }
-                adapAccountNew.Insert(selRow.ITEMNAME, selRow.DESCRIPTION, Convert.ToDecimal(selRow.UNITPRICE), Convert.ToDecimal(selRow.COST1),
-                    Convert.ToDecimal(selRow.COST2), Convert.ToDecimal(selRow.COMM1), Convert.ToDecimal(selRow.COMM2), tmpAccount, selRow.REFERENCE_ID,
-                    selRow.BOOK, false);
+                try
+                {
+                    adapAccountNew.Insert(selRow.ITEMNAME, selRow.DESCRIPTION, Convert.ToDecimal(selRow.UNITPRICE), Convert.ToDecimal(selRow.COST1),
+                        Convert.ToDecimal(selRow.COST2), Convert.ToDecimal(selRow.COMM1), Convert.ToDecimal(selRow.COMM2), tmpAccount, selRow.REFERENCE_ID,
+                        selRow.BOOK, false);
+                }
+                catch (Exception Ex)
+                {
+                    ExCount++;
+                    LogError(Ex);
+                }
                 progressBarControl1.Increment(1);
                 Application.DoEvents();
             }

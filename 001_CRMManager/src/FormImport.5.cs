@@ -387,8 +387,7 @@ namespace CRMManager
                     try
                     {
                         // chng counts only updates that touched at least one row. Failures are
-                        // swallowed and show up only as the gap between the two numbers in the
-                        // message.
+                        // counted and logged.
                         if (q.UpdateOccupation(from, to, false, row.CONTACT_ID, row.COMPANY_ID) > 0)
                         {
                             chng++;
@@ -397,9 +396,10 @@ namespace CRMManager
                         tot++;
 
                     }
-                    catch
+                    catch (Exception exc)
                     {
-                        
+                        ExCount++;
+                        LogError(exc);
                     }
                 }
             }
@@ -450,6 +450,7 @@ namespace CRMManager
 
             System.Windows.Forms.BindingSource clinksbs = new System.Windows.Forms.BindingSource();
 
+            this.progressBarControl1.Properties.Maximum = linksdt.Rows.Count;
             for (int i = 0; i < linksdt.Rows.Count; i++)
             {
                 CCRMDataSet.LINKSRow temprow = (CCRMDataSet.LINKSRow)linksdt.Rows[i];

@@ -295,6 +295,9 @@ namespace CRMManager
             this.ResumeLayout(false);
         }
 
+        // True while a step runs: its loop calls Application.DoEvents, which would run another step's click inside it.
+        private bool stepRunning;
+
         // A step button in the page's next free place, in columns of eight.
         private DevExpress.XtraEditors.SimpleButton StepButton(DevExpress.XtraTab.XtraTabPage page, string name, string text, System.EventHandler click)
         {
@@ -305,7 +308,7 @@ namespace CRMManager
             button.Size = new System.Drawing.Size(228, 26);
             button.TabIndex = n;
             button.Text = text;
-            button.Click += click;
+            button.Click += (s, e) => { if (stepRunning) return; stepRunning = true; try { click(s, e); } finally { stepRunning = false; } };
             page.Controls.Add(button);
             return button;
         }

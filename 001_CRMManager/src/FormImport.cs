@@ -164,8 +164,10 @@ namespace CRMManager
                         // every row.
                         daProjInfo.Insert(rInfo.CASE_ID, rInfo.TEXT, rInfo.CHANGED, GetNewUserId(rInfo.CHANGED_BY), 0);
                     }
-                    catch
+                    catch (Exception e)
                     {
+                        ExCount += 1;
+                        LogError(e);
                     }
                 }
                 progressBarControl1.Increment(1);
@@ -181,8 +183,7 @@ namespace CRMManager
             LogText("Matrikel");
             progressBarControl1.Position = 0;
 
-            // One try wraps the whole loop, so the first failing row ends the copy of all rows
-            // after it. The progress bar is still reset below.
+            // A failing row is counted and logged, and the rows after it are still copied.
             try
             {
                 MATRIKELTableAdapter daOld = new MATRIKELTableAdapter();
@@ -212,21 +213,30 @@ namespace CRMManager
                         isPrimary = false;
                     }
                     // EJERLAV is converted to int before insert. A value that does not convert
-                    // throws and ends the loop through the outer catch.
-                    int ejerlav = Convert.ToInt32(rOld.EJERLAV);
-                    daNew.Insert(rOld.PROJECT_ID, ejerlav, rOld.MATRIKEL,
-                        0, 0,
-                        rOld.ADDRESS, rOld.ZIP, rOld.CITY,
-                        rOld.OWNER_NAME, rOld.OWNER_ADDRESS, rOld.OWNER_ZIP, rOld.OWNER_CITY, rOld.OWNER_STATE, rOld.OWNER_COUNTRY, rOld.OWNER_PHONE, rOld.OWNER_EMAIL, isPrimary,
-                        rOld.KOMMUNENAVN, rOld.REGIONSNAVN, rOld.RETSKREDS, rOld.INDLEVERINGSNR);
+                    // throws, and the row is counted and logged.
+                    try
+                    {
+                        int ejerlav = Convert.ToInt32(rOld.EJERLAV);
+                        daNew.Insert(rOld.PROJECT_ID, ejerlav, rOld.MATRIKEL,
+                            0, 0,
+                            rOld.ADDRESS, rOld.ZIP, rOld.CITY,
+                            rOld.OWNER_NAME, rOld.OWNER_ADDRESS, rOld.OWNER_ZIP, rOld.OWNER_CITY, rOld.OWNER_STATE, rOld.OWNER_COUNTRY, rOld.OWNER_PHONE, rOld.OWNER_EMAIL, isPrimary,
+                            rOld.KOMMUNENAVN, rOld.REGIONSNAVN, rOld.RETSKREDS, rOld.INDLEVERINGSNR);
+                    }
+                    catch (Exception e)
+                    {
+                        ExCount += 1;
+                        LogError(e);
+                    }
                     progressBarControl1.Increment(1);
                     Application.DoEvents();
                 }
                 daNew.Update(dtNew);
             }
-            catch
+            catch (Exception e)
             {
-                
+                ExCount += 1;
+                LogError(e);
             }
             progressBarControl1.Position = 0;
             CheckText();
@@ -237,7 +247,7 @@ namespace CRMManager
             LogText("Ejerlav");
             progressBarControl1.Position = 0;
 
-            // As with Matrikel, an exception anywhere stops the remaining rows.
+            // As with Matrikel, a failing row is counted and logged, and the rest are still copied.
             try
             {
                 EJERLAVTableAdapter daOld = new EJERLAVTableAdapter();
@@ -255,15 +265,24 @@ namespace CRMManager
                 for (int r = 0; r < dtOld.Rows.Count; r++)
                 {
                     CCRMDataSet.EJERLAVRow rOld = (CCRMDataSet.EJERLAVRow)dtOld.Rows[r];
-                    daNew.Insert(rOld.KODE, rOld.BETEGNELSE, rOld.REGIONSKODE, rOld.REGIONSNAVN, rOld.KOMMUNEKODE, rOld.KOMMUNENAVN, rOld.INDLEVERINGSNR, rOld.RETSKREDS);
+                    try
+                    {
+                        daNew.Insert(rOld.KODE, rOld.BETEGNELSE, rOld.REGIONSKODE, rOld.REGIONSNAVN, rOld.KOMMUNEKODE, rOld.KOMMUNENAVN, rOld.INDLEVERINGSNR, rOld.RETSKREDS);
+                    }
+                    catch (Exception e)
+                    {
+                        ExCount += 1;
+                        LogError(e);
+                    }
                     progressBarControl1.Increment(1);
                     Application.DoEvents();
                 }
                 daNew.Update(dtNew);
             }
-            catch
+            catch (Exception e)
             {
-
+                ExCount += 1;
+                LogError(e);
             }
             progressBarControl1.Position = 0;
             CheckText();
@@ -387,11 +406,13 @@ namespace CRMManager
                     try
                     {
                         // Names are trimmed of padding. A null NAME throws here and the row is
-                        // skipped, as is any insert failure.
+                        // counted and logged, as is any insert failure.
                         daCont.Insert(rCont.CATEGORY1_ID, rCont.NAME.Trim(), 0);
                     }
-                    catch
+                    catch (Exception e)
                     {
+                        ExCount += 1;
+                        LogError(e);
                     }
                 }
                 catch
@@ -437,8 +458,10 @@ namespace CRMManager
                 {
                     daCont.Insert(rCont.CATEGORY2_ID, rCont.NAME.Trim(), 0);
                 }
-                catch
+                catch (Exception e)
                 {
+                    ExCount += 1;
+                    LogError(e);
                 }
                 progressBarControl1.Increment(1);
                 Application.DoEvents();

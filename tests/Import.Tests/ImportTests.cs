@@ -164,6 +164,7 @@ namespace Import.Tests
         [InlineData("GetNewUserId", "JD", "jdoe")]
         [InlineData("GetNewUserId", "XX", "XX")]
         [InlineData("GetFirstName", "Doe, John", "John")]
+        [InlineData("GetFirstName", "Doe,John", "John")]
         [InlineData("GetFirstName", "Cher", "Cher")]
         [InlineData("GetLastName", "Doe, John", "Doe")]
         [InlineData("GetLastName", "Cher", "")]
@@ -208,6 +209,54 @@ namespace Import.Tests
                 "ccrm_hr.HR_StageType ccrm_hr.HR_PersonOnPosition ccrm.Occupation ccrm.Links ccrm.ContactInfo";
             Assert.Equal("3 3 2 2 2 1 1 1 2 2 4 3 1", string.Join(" ", tables.Split(' ').Select(t => Crm.Query("SELECT COUNT(*) FROM " + t))));
             form.Close();
+        });
+
+        // A row that fails is counted and logged, and the rows after it are still migrated. The form runs on a copy of the
+        // old-CRM file with the statements run on it.
+        [Theory]
+        [InlineData("MigrateContactInfo", "CREATE TABLE CONTACT_INFO (CONTACT_ID INTEGER, TEXT VARCHAR(100), CHANGED DATETIME, CHANGED_BY VARCHAR(8), " +
+            "VALUE01 DOUBLE, COMPANY_ID INTEGER); INSERT INTO CONTACT_INFO VALUES (1, NULL, '2006-01-01', 'JD', 0, 1), (2, 'Likes golf', '2006-01-01', 'JD', 0, 2)",
+            "SELECT ContactId, Text FROM ccrm.ContactInfo", "2,Likes golf", 1)]
+        [InlineData("simpleButton34", "INSERT INTO CASE_RELATIONS_NAMES VALUES ('Architect', 'Again'), ('Owner', 'Owns it')",
+            "SELECT * FROM ccrm.ProjectRelationName", "Architect,Draws the building;Builder,Builds it;Owner,Owns it", 1)]
+        [InlineData("simpleButton26", "INSERT INTO COMPANY_NACE VALUES (1, '62.01', 'Again', 0), (2, '46.51', 'Wholesale', 1)",
+            "SELECT CompanyId, NaceCode FROM ccrm.CompanyNace", "1,62.01;1,62.02;2,46.51", 1)]
+        [InlineData("simpleButton37", "INSERT INTO CASE_RELATIONS VALUES (NULL, 1, 1, 'Builder', 'No project'), (101, 1, 1, 'Builder', 'Repairs')",
+            "SELECT ProjectId, Description FROM ccrm.ProjectRelation", "100,Lead architect;100,Main contractor;101,Repairs", 1)]
+        [InlineData("MigrateMatrikel", "INSERT INTO MATRIKEL SELECT 101, 'x', '1', ADDRESS, ZIP, CITY, OWNER_NAME, OWNER_ADDRESS, OWNER_ZIP, OWNER_CITY, OWNER_STATE, " +
+            "OWNER_COUNTRY, OWNER_PHONE, OWNER_EMAIL, 'N', KOMMUNENAVN, REGIONSNAVN, RETSKREDS, INDLEVERINGSNR FROM MATRIKEL; INSERT INTO MATRIKEL SELECT 101, " +
+            "'2000151', '7b', ADDRESS, ZIP, CITY, OWNER_NAME, OWNER_ADDRESS, OWNER_ZIP, OWNER_CITY, OWNER_STATE, OWNER_COUNTRY, OWNER_PHONE, OWNER_EMAIL, 'N', " +
+            "KOMMUNENAVN, REGIONSNAVN, RETSKREDS, INDLEVERINGSNR FROM MATRIKEL WHERE PROJECT_ID = 100",
+            "SELECT ProjectId, Ejerlav, MatrikelNr FROM ccrm.Matrikel", "100,2000151,123a;101,2000151,7b", 1)]
+        [InlineData("MigrateEjerlav", "INSERT INTO EJERLAV VALUES (2000151, 'Again', 1084, 'Hovedstaden', 101, 'København', '12', 'Københavns Byret'), " +
+            "(2000152, 'Øster Kvarter', 1084, 'Hovedstaden', 101, 'København', '13', 'Københavns Byret')",
+            "SELECT Kode, Betegnelse FROM ccrm.Ejerlav", "2000151,Vester Kvarter;2000152,Øster Kvarter", 1)]
+        [InlineData("simpleButton19", "INSERT INTO \"CASE\" (CASE_ID, COMPANY_ID) VALUES (102, 1)",
+            "SELECT ProjectId FROM ccrm.Project WHERE ProjectId > 0 ORDER BY ProjectId", "100;101", 1)]
+        [InlineData("simpleButton28", "", "SELECT COUNT(*) FROM ccrm.CampaignTargetAction", "0", 4)]
+        public void AFailedRowIsCountedAndLogged(string clicks, string sql, string query, string expected, int errors) => Ui(() =>
+        {
+            string original = FormImport.DataFileName;
+            string file = Path.Combine(Path.GetDirectoryName(original), Guid.NewGuid().ToString("N") + ".mdb");
+            File.Copy(original, file);
+            using (OdbcConnection c = new OdbcConnection("Driver={Microsoft Access Driver (*.mdb)};Database=" + file))
+            {
+                c.Open();
+                foreach (string s in sql.Split(';').Where(s => s.Trim() != "")) new OdbcCommand(s, c).ExecuteNonQuery();
+            }
+            try
+            {
+                FormImport form = Open(file);
+                foreach (string name in clicks.Split(' ')) Click(form, name);
+                Assert.Equal(expected, Crm.Query(query));
+                Assert.Equal(errors, (int)Field(form, "ExCount"));
+                Assert.Contains(errors + " ", ((Control)Field(form, "memoEdit1")).Text);
+                form.Close();
+            }
+            finally
+            {
+                FormImport.DataFileName = original;
+            }
         });
 
         [Theory]
