@@ -26,6 +26,7 @@ namespace CRMManager.ModuleManagement.C5File
                 TextReader tr = new StreamReader((c5DS.InvoiceLineConfig.Rows[0] as C5DS.InvoiceLineConfigRow).SourceFile, GetEncoding());
                 FileParser.FileParser.FieldDelimiter = (c5DS.Formats.Rows[0] as C5DS.FormatsRow).FieldDelimiter[0];
                 DataTable dt = FileParser.FileParser.Parse(tr.ReadToEnd());
+                tr.Close();
                 foreach (C5DS.InvoiceLinesColumnsRow c in c5DS.InvoiceLinesColumns.Rows)
                 {
                     if (c.TargetColumn != "")
@@ -59,6 +60,7 @@ namespace CRMManager.ModuleManagement.C5File
                 TextReader tr = new StreamReader((c5DS.ProductConfig.Rows[0] as C5DS.ProductConfigRow).SourceFile, GetEncoding());
                 FileParser.FileParser.FieldDelimiter = (c5DS.Formats.Rows[0] as C5DS.FormatsRow).FieldDelimiter[0];
                 DataTable dt = FileParser.FileParser.Parse(tr.ReadToEnd());
+                tr.Close();
                 foreach (C5DS.ProductColumnsRow c in c5DS.ProductColumns.Rows)
                 {
                     if (c.TargetColumn != "")
@@ -96,6 +98,7 @@ namespace CRMManager.ModuleManagement.C5File
 
         private void RunImportHeaders()
         {
+            if (_Importing) return;
             int Changed = 0;
             int Inserted = 0;
 
@@ -113,27 +116,18 @@ namespace CRMManager.ModuleManagement.C5File
             }
             try
             {
+                _Importing = true;
                 LogMessage("Trying to open " + (c5DS.InvoiceConfig.Rows[0] as C5DS.InvoiceConfigRow).SourceFile);
                 TextReader tr = new StreamReader((c5DS.InvoiceConfig.Rows[0] as C5DS.InvoiceConfigRow).SourceFile, GetEncoding());
                 FileParser.FileParser.FieldDelimiter = (c5DS.Formats.Rows[0] as C5DS.FormatsRow).FieldDelimiter[0];
                 DataTable dt = FileParser.FileParser.Parse(tr.ReadToEnd());
+                tr.Close();
                 // Delete only marks the header row as deleted; it stays in dt.Rows and is still
-                // visited by the loop below. Reading its fields throws, and the per-field catches
-                // turn that into each field's fallback value.
+                // visited by the loop below. Reading its fields throws, so the InvoiceId catch
+                // skips it.
                 if ((c5DS.InvoiceConfig.Rows[0] as C5DS.InvoiceConfigRow).HasHeader)
                     dt.Rows[0].Delete();
 
-                // The flush runs before the existing rows are loaded, so Fill sees an empty table
-                // and every file row takes the insert path. Anything that fails after this point
-                // leaves the target already emptied.
-                if ((c5DS.InvoiceConfig.Rows[0] as C5DS.InvoiceConfigRow).FlushTarget)
-                {
-                    using (CRMManager.ModuleManagement.C5File.FinC5AdminDSTableAdapters.QueriesTableAdapter a =
-                         new CRMManager.ModuleManagement.C5File.FinC5AdminDSTableAdapters.QueriesTableAdapter())
-                    {
-                        a.DeleteInvoiceHeaders();
-                    }
-                }
 
 
                 CRMManager.ModuleManagement.C5File.FinC5AdminDSTableAdapters.FinC5InvoiceTableAdapter FinC5InvoiceTableAdapter =
@@ -142,7 +136,11 @@ namespace CRMManager.ModuleManagement.C5File
                 // This adapter is pointed at the configured connection string before Fill, so
                 // reads and the final Update use it.
                 FinC5InvoiceTableAdapter.Connection.ConnectionString = global::CRMManager.Properties.Settings.Default.BRAREVAN2ConnectionString;
-                FinC5InvoiceTableAdapter.Fill(FinC5InvoiceTable);
+                // With FlushTarget set the existing rows are not loaded, so every file row takes
+                // the insert path; the target is emptied only right before the final Update, so
+                // anything that fails before then leaves it as it was.
+                if (!(c5DS.InvoiceConfig.Rows[0] as C5DS.InvoiceConfigRow).FlushTarget)
+                    FinC5InvoiceTableAdapter.Fill(FinC5InvoiceTable);
 
                 System.Collections.Hashtable ht = new System.Collections.Hashtable();
                 foreach (C5DS.InvoiceColumnsRow c5 in c5DS.InvoiceColumns.Rows)
@@ -176,8 +174,9 @@ namespace CRMManager.ModuleManagement.C5File
                     // A target with no mapping row gives null from ht, so reading SourceIndex
                     // throws and the catch supplies the fallback. The same happens for a DBNull or
                     // non-string cell, or an index past the row's columns. Unmapped, empty and
-                    // malformed fields are therefore not told apart.
-                    try { InvoiceId = Convert.ToInt32(dr[(ht["InvoiceId"] as HashIndexData).SourceIndex]); } catch { InvoiceId = 0; }
+                    // malformed fields are therefore not told apart. A row whose InvoiceId can't be
+                    // read is skipped.
+                    try { InvoiceId = Convert.ToInt32(dr[(ht["InvoiceId"] as HashIndexData).SourceIndex]); } catch { continue; }
                     try { Attention = (string)dr[(ht["Attention"] as HashIndexData).SourceIndex]; } catch { Attention = ""; }
                     try { Currency = (string)dr[(ht["Currency"] as HashIndexData).SourceIndex]; } catch { Currency = ""; }
                     // The fallback text reads the same in day-month and month-day order, so it
@@ -195,8 +194,7 @@ namespace CRMManager.ModuleManagement.C5File
                     try { C5InvoiceAux2 = (string)dr[(ht["C5InvoiceAux2"] as HashIndexData).SourceIndex]; } catch { C5InvoiceAux2 = ""; }
                     try { C5InvoiceAux3 = (string)dr[(ht["C5InvoiceAux3"] as HashIndexData).SourceIndex]; } catch { C5InvoiceAux3 = ""; }
 
-                    // InvoiceId is the match key. Rows whose id fell back to 0 all match the same
-                    // key.
+                    // InvoiceId is the match key.
                     FinC5AdminDS.FinC5InvoiceRow FinC5InvoiceRow = FinC5InvoiceTable.FindByInvoiceId(InvoiceId);
 
                     if (FinC5InvoiceRow != null)
@@ -245,12 +243,21 @@ namespace CRMManager.ModuleManagement.C5File
                 // All inserts and updates are written in this single call after the loop. An
                 // exception in the loop skips it, so nothing from this run is saved, but the
                 // counters already report the rows handled before the failure.
+                if ((c5DS.InvoiceConfig.Rows[0] as C5DS.InvoiceConfigRow).FlushTarget)
+                {
+                    using (CRMManager.ModuleManagement.C5File.FinC5AdminDSTableAdapters.QueriesTableAdapter a =
+                         new CRMManager.ModuleManagement.C5File.FinC5AdminDSTableAdapters.QueriesTableAdapter())
+                    {
+                        a.DeleteInvoiceHeaders();
+                    }
+                }
                 FinC5InvoiceTableAdapter.Update(FinC5InvoiceTable);
             }
             catch (Exception e)
             {
                 LogMessage(e.Message);
             }
+            _Importing = false;
             // This runs after a failure too, so the counts can be non-zero even though nothing was
             // written.
             LogMessage("Import finished. " + Inserted.ToString() + " inserted. " + Changed.ToString() + " updated.");
@@ -263,6 +270,7 @@ namespace CRMManager.ModuleManagement.C5File
 
         private void RunImportLines()
         {
+            if (_Importing) return;
             int Updated = 0;
             int Inserted = 0;
             SaveSettings();
@@ -277,30 +285,23 @@ namespace CRMManager.ModuleManagement.C5File
 
             try
             {
+                _Importing = true;
                 LogMessage("Trying to open " + (c5DS.InvoiceLineConfig.Rows[0] as C5DS.InvoiceLineConfigRow).SourceFile);
                 TextReader tr = new StreamReader((c5DS.InvoiceLineConfig.Rows[0] as C5DS.InvoiceLineConfigRow).SourceFile, GetEncoding());
                 FileParser.FileParser.FieldDelimiter = (c5DS.Formats.Rows[0] as C5DS.FormatsRow).FieldDelimiter[0];
                 DataTable dt = FileParser.FileParser.Parse(tr.ReadToEnd());
+                tr.Close();
                 if ((c5DS.InvoiceLineConfig.Rows[0] as C5DS.InvoiceLineConfigRow).HasHeader)
                     dt.Rows[0].Delete();
-
-                // The flush runs before the existing lines are loaded, so Fill sees an empty table
-                // and every file row takes the insert path. Anything that fails after this point
-                // leaves the target already emptied.
-                if ((c5DS.InvoiceLineConfig.Rows[0] as C5DS.InvoiceLineConfigRow).FlushTarget)
-                {
-                    using (CRMManager.ModuleManagement.C5File.FinC5AdminDSTableAdapters.QueriesTableAdapter a =
-                           new CRMManager.ModuleManagement.C5File.FinC5AdminDSTableAdapters.QueriesTableAdapter())
-                    {
-                        a.DeleteInvoiceLines();
-                    }
-
-                }
 
                 CRMManager.ModuleManagement.C5File.FinC5AdminDSTableAdapters.FinC5InvoiceLineTableAdapter FinC5InvoiceLineTableAdapter =
                     new CRMManager.ModuleManagement.C5File.FinC5AdminDSTableAdapters.FinC5InvoiceLineTableAdapter();
                 FinC5AdminDS.FinC5InvoiceLineDataTable FinC5InvoiceLineTable = new FinC5AdminDS.FinC5InvoiceLineDataTable();
-                FinC5InvoiceLineTableAdapter.Fill(FinC5InvoiceLineTable);
+                // With FlushTarget set the existing lines are not loaded, so every file row takes
+                // the insert path; the target is emptied only right before the final Update, so
+                // anything that fails before then leaves it as it was.
+                if (!(c5DS.InvoiceLineConfig.Rows[0] as C5DS.InvoiceLineConfigRow).FlushTarget)
+                    FinC5InvoiceLineTableAdapter.Fill(FinC5InvoiceLineTable);
 
                 System.Collections.Hashtable ht = new System.Collections.Hashtable();
                 foreach (C5DS.InvoiceLinesColumnsRow c5 in c5DS.InvoiceLinesColumns.Rows)
@@ -329,8 +330,9 @@ namespace CRMManager.ModuleManagement.C5File
                     string C5LineAux3;
                     decimal UnitCostPrice;
 
-                    try { InvoiceId = Convert.ToInt32(dr[(ht["InvoiceId"] as HashIndexData).SourceIndex]); } catch { InvoiceId = 0; }
-                    try { InvoiceLineId = Convert.ToInt32(dr[(ht["InvoiceLineId"] as HashIndexData).SourceIndex]); } catch { InvoiceLineId = 0; }
+                    // A row whose InvoiceId or InvoiceLineId can't be read is skipped.
+                    try { InvoiceId = Convert.ToInt32(dr[(ht["InvoiceId"] as HashIndexData).SourceIndex]); } catch { continue; }
+                    try { InvoiceLineId = Convert.ToInt32(dr[(ht["InvoiceLineId"] as HashIndexData).SourceIndex]); } catch { continue; }
                     try { DeliveryDate = Convert.ToDateTime(dr[(ht["DeliveryDate"] as HashIndexData).SourceIndex], dprovider); } catch { DeliveryDate = Convert.ToDateTime("1-1-1900"); }
                     try { ProductId = (string)dr[(ht["ProductId"] as HashIndexData).SourceIndex]; } catch { ProductId = ""; }
                     try { ProductGroup = (string)dr[(ht["ProductGroup"] as HashIndexData).SourceIndex]; } catch { ProductGroup = ""; }
@@ -392,6 +394,15 @@ namespace CRMManager.ModuleManagement.C5File
                 // All inserts and updates are written in this single call after the loop. An
                 // exception in the loop skips it, so nothing from this run is saved, but the
                 // counters already report the rows handled before the failure.
+                if ((c5DS.InvoiceLineConfig.Rows[0] as C5DS.InvoiceLineConfigRow).FlushTarget)
+                {
+                    using (CRMManager.ModuleManagement.C5File.FinC5AdminDSTableAdapters.QueriesTableAdapter a =
+                           new CRMManager.ModuleManagement.C5File.FinC5AdminDSTableAdapters.QueriesTableAdapter())
+                    {
+                        a.DeleteInvoiceLines();
+                    }
+
+                }
                 FinC5InvoiceLineTableAdapter.Update(FinC5InvoiceLineTable);
 
             }
@@ -399,6 +410,7 @@ namespace CRMManager.ModuleManagement.C5File
             {
                 LogMessage(e.Message);
             }
+            _Importing = false;
 
 
             LogMessage("Import finished. " + Inserted.ToString() + " inserted. " + Updated.ToString() + " updated.");
@@ -426,9 +438,9 @@ namespace CRMManager.ModuleManagement.C5File
             if (s == null) return "";
             if (s.Length > MaxLength)
             {
-                // Remove(MaxLength - 1) keeps MaxLength - 1 characters before trimming. With
-                // MaxLength 80, a 90-character name comes back 79 characters long or shorter.
-                return s.Remove(MaxLength - 1).Trim();
+                // Remove(MaxLength) keeps MaxLength characters before trimming. With MaxLength
+                // 80, a 90-character name comes back 80 characters long or shorter.
+                return s.Remove(MaxLength).Trim();
             }
             else return s.Trim();
         }
@@ -477,6 +489,7 @@ namespace CRMManager.ModuleManagement.C5File
 
         private void RunImportDebtors()
         {
+            if (_Importing) return;
             int Updated = 0;
             int Inserted = 0;
             SaveSettings();
@@ -491,6 +504,7 @@ namespace CRMManager.ModuleManagement.C5File
             }
             try
             {
+                _Importing = true;
                 LogMessage("Trying to open " + (c5DS.DebtorConfig.Rows[0] as C5DS.DebtorConfigRow).SourceFile);
                 TextReader tr = new StreamReader((c5DS.DebtorConfig.Rows[0] as C5DS.DebtorConfigRow).SourceFile, GetEncoding());
                 // The parser's delimiter is a static shared by every import and preview, so it is
@@ -498,6 +512,7 @@ namespace CRMManager.ModuleManagement.C5File
                 // delimiter is used, and an empty setting throws here, which the outer catch logs.
                 FileParser.FileParser.FieldDelimiter = (c5DS.Formats.Rows[0] as C5DS.FormatsRow).FieldDelimiter[0];
                 DataTable dt = FileParser.FileParser.Parse(tr.ReadToEnd());
+                tr.Close();
                 // Delete only marks the header row as deleted; it stays in dt.Rows. Its field
                 // reads throw and fall back to "", so with CustomerKey empty the row is skipped by
                 // the CustomerKey check below.
@@ -535,7 +550,7 @@ namespace CRMManager.ModuleManagement.C5File
                     try { State = (string)dr[(ht["State"] as HashIndexData).SourceIndex]; } catch { State = ""; }
                     try { Country = (string)dr[(ht["Country"] as HashIndexData).SourceIndex]; } catch { Country = ""; }
                     // A two-letter value is converted before the 3-character truncation below. A
-                    // value of any other length is only truncated, so "DENMARK" becomes "DE".
+                    // value of any other length is only truncated, so "DENMARK" becomes "DEN".
                     if (Country.Length == 2) Country = GetCountry3From2(Country);
                     try { Phone = (string)dr[(ht["Phone"] as HashIndexData).SourceIndex]; } catch { Phone = ""; }
                     try { Fax = (string)dr[(ht["Fax"] as HashIndexData).SourceIndex]; } catch { Fax = ""; }
@@ -638,16 +653,14 @@ namespace CRMManager.ModuleManagement.C5File
                             {
                                 m = " on insert of " + CustomerKey + " " + Name + " " + Owner;
 
-                                // This reads the Owner mapping's DefaultValue with no null check,
-                                // so inserting a company with an empty Owner needs an Owner
-                                // mapping row; without one the whole import stops. PhoneCode below
-                                // is checked first instead.
-                                if (Owner == "") Owner = (ht["Owner"] as HashIndexData).DefaultValue;
+                                // An empty Owner takes the Owner mapping's DefaultValue when there
+                                // is a mapping row, as PhoneCode below does.
+                                if ((Owner == "") && (ht["Owner"] != null)) Owner = (ht["Owner"] as HashIndexData).DefaultValue;
                                 if (Owner == "") Owner = "IMPORT";
-                                // Like Owner, an empty Country needs a Country mapping row here.
-                                // Its DefaultValue is not passed through the two-letter conversion
-                                // or the truncation above.
-                                if (Country == "") Country = (ht["Country"] as HashIndexData).DefaultValue;
+                                // Like Owner, an empty Country takes the Country mapping's
+                                // DefaultValue when there is one. It is not passed through the
+                                // two-letter conversion or the truncation above.
+                                if ((Country == "") && (ht["Country"] != null)) Country = (ht["Country"] as HashIndexData).DefaultValue;
                                 if (Country == "") Country = "DNK";
                                 if (ht["PhoneCode"] != null)
                                 {
@@ -686,6 +699,7 @@ namespace CRMManager.ModuleManagement.C5File
             {
                 LogMessage(e.Message + m);
             }
+            _Importing = false;
 
             LogMessage("Import finished. " + Inserted.ToString() + " inserted. " + Updated.ToString() + " updated.");
         }

@@ -27,6 +27,7 @@ namespace CRMManager.ModuleManagement.C5File
 
         private void RunImportPricebook()
         {
+            if (_Importing) return;
             int updates, inserts;
             updates = 0;
             inserts = 0;
@@ -45,6 +46,7 @@ namespace CRMManager.ModuleManagement.C5File
 
             try
             {
+                _Importing = true;
                 LogMessage("Trying to open " + ((C5DS.ProductConfigRow)c5DS.ProductConfig.Rows[0]).SourceFile);
                 TextReader tr = new StreamReader(((C5DS.ProductConfigRow)c5DS.ProductConfig.Rows[0]).SourceFile,
                     GetEncoding());
@@ -54,6 +56,7 @@ namespace CRMManager.ModuleManagement.C5File
                 FileParser.FileParser.FieldDelimiter = ((C5DS.FormatsRow)c5DS.Formats.Rows[0]).FieldDelimiter[0];
 
                 DataTable p = FileParser.FileParser.Parse(tr.ReadToEnd());
+                tr.Close();
 
                 DataTable pr = null;
 
@@ -70,6 +73,7 @@ namespace CRMManager.ModuleManagement.C5File
                     FileParser.FileParser.FieldDelimiter = ((C5DS.FormatsRow)c5DS.Formats.Rows[0]).FieldDelimiter[0];
 
                     pr = FileParser.FileParser.Parse(tr.ReadToEnd());
+                    tr.Close();
                 }
                 /////////////////////////////
                 ///// Load product groups
@@ -162,8 +166,9 @@ namespace CRMManager.ModuleManagement.C5File
                 // This runs against the database before the loop, and every product the loop
                 // matches is given Discontinued = false. Products missing from the source file
                 // therefore stay discontinued. If this ran after the final pta.Update, it would
-                // discontinue the products that were just reactivated.
-                qta.SetDiscontinued();
+                // discontinue the products that were just reactivated. With AllowUpdate off no
+                // existing product is changed, this included.
+                if (((C5DS.ProductConfigRow)c5DS.ProductConfig.Rows[0]).AllowUpdate) qta.SetDiscontinued();
 
                 // These flags are computed once. An unmapped field keeps "" for text and 0 for the
                 // unit price.
@@ -238,11 +243,12 @@ namespace CRMManager.ModuleManagement.C5File
                             if (productrow != null)
                             {
                                 // Update existing
+                                if (!((C5DS.ProductConfigRow)c5DS.ProductConfig.Rows[0]).AllowUpdate) continue;
                                 productrow.Name = name;
                                 productrow.Description = description;
                                 productrow.Account = account;
                                 productrow.Discontinued = discontinued;
-                                productrow.ProductGroup = "";
+                                productrow.ProductGroup = productgroup;
                                 productrow.FloatingPrice = floating;
                                 // The price is overwritten only when it is mapped. An insert
                                 // without a mapping gets 0.
@@ -253,8 +259,9 @@ namespace CRMManager.ModuleManagement.C5File
                             else
                             {
                                 // Insert new
+                                if (!((C5DS.ProductConfigRow)c5DS.ProductConfig.Rows[0]).AllowInsert) continue;
                                 ptt.AddProductRow(name, description, unitprice, 0, 0, 0, 0, account,
-                                    head, "", false, "", false);
+                                    head, "", false, productgroup, false);
                                 inserts ++;
                             }
                             // The check follows every counted row, so a batch goes to the database
@@ -278,6 +285,7 @@ namespace CRMManager.ModuleManagement.C5File
                                     productrow = null;
                                 if (productrow != null)
                                 {
+                                    if (!((C5DS.ProductConfigRow)c5DS.ProductConfig.Rows[0]).AllowUpdate) continue;
                                     productrow.Name = name;
                                     productrow.Description = description;
                                     productrow.Account = account;
@@ -290,6 +298,7 @@ namespace CRMManager.ModuleManagement.C5File
                                 }
                                 else
                                 {
+                                    if (!((C5DS.ProductConfigRow)c5DS.ProductConfig.Rows[0]).AllowInsert) continue;
                                     ptt.AddProductRow(name, description, unitprice, 0, 0, 0, 0, account,
                                         head, "", false, pgr.productgroup, false);
                                     inserts ++;
@@ -428,6 +437,7 @@ namespace CRMManager.ModuleManagement.C5File
                 // sent with pta.Update stay in the database, and SetDiscontinued is not undone.
                 LogMessage(E.Message);
             }
+            _Importing = false;
         }
 
         private void simpleButton8_Click(object sender, EventArgs e)

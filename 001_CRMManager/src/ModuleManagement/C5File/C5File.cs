@@ -204,6 +204,12 @@ namespace CRMManager.ModuleManagement.C5File
         /// </summary>
         private bool _ScheduleHasChanged = false;
 
+        /// <summary>
+        /// Set while an import runs. The imports pump the message queue, so a click on an import
+        /// button meanwhile would otherwise start a second import inside the first.
+        /// </summary>
+        private bool _Importing = false;
+
         void ucServiceSchedulePriceBook_InfoChanged(object sender, EventArgs e)
         {
             _ScheduleHasChanged = true;
@@ -603,6 +609,7 @@ namespace CRMManager.ModuleManagement.C5File
                 // the parser, so it must be set before every Parse.
                 FileParser.FileParser.FieldDelimiter = (c5DS.Formats.Rows[0] as C5DS.FormatsRow).FieldDelimiter[0];
                 DataTable dt = FileParser.FileParser.Parse(tr.ReadToEnd());
+                tr.Close();
 
                 // organize headers
                 foreach (C5DS.DebtorColumnsRow dr in c5DS.DebtorColumns.Rows)
@@ -646,6 +653,7 @@ namespace CRMManager.ModuleManagement.C5File
                 System.IO.TextReader tr = new System.IO.StreamReader((c5DS.InvoiceConfig.Rows[0] as C5DS.InvoiceConfigRow).SourceFile, GetEncoding());
                 FileParser.FileParser.FieldDelimiter = (c5DS.Formats.Rows[0] as C5DS.FormatsRow).FieldDelimiter[0];
                 DataTable dt = FileParser.FileParser.Parse(tr.ReadToEnd());
+                tr.Close();
 
                 // organize headers
                 foreach (C5DS.InvoiceColumnsRow dr in c5DS.InvoiceColumns.Rows)

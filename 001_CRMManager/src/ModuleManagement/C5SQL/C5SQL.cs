@@ -496,7 +496,7 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
         /// </summary>
         public static string TruncateString(string s, int MaxLength) {
             if (s==null) return ""; else if (s.Length > MaxLength) {
-                return s.Remove(MaxLength - 1).Trim();
+                return s.Remove(MaxLength).Trim();
             } else {
                 return s.Trim();
             }
@@ -979,8 +979,9 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
                     // Every product is marked discontinued here, before the loop. Each product the
                     // source still returns is switched back on as it is updated (Discontinued =
                     // false) or inserted with false. So after a complete run, only products no
-                    // longer in the source stay discontinued.
-                    myAdapter.SetDiscontinued();
+                    // longer in the source stay discontinued. With AllowUpdate off no existing
+                    // product is changed, this included.
+                    if (AllowUpdate) myAdapter.SetDiscontinued();
 
                     //Then do rest of data
                     LogMessage("Starting import Pricelist data");
@@ -1018,6 +1019,7 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
                                 row = null;
                             }
                             if (row != null) {
+                                if (!AllowUpdate) continue;
                                 row.Name = C5Name;
                                 row.Description = C5Description;
                                 row.Account = C5Account;
@@ -1028,6 +1030,7 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
                                 row.Book = C5Book;
                                 cnt++;
                             } else {
+                                if (!AllowInsert) continue;
                                 differentDataTable.AddProductRow(C5Name, C5Description, C5UnitPrice, 0.0M, 0.0M, 0.0M, 0.0M, C5Account, C5ReferenceId, C5Book, false, C5ProductGroup, false);
                                 cntInsert++;
                             }
