@@ -96,7 +96,7 @@ namespace C5.Tests
             Assert.Equal("A-1|2|10.5", Row("SELECT ProductId, Quantity, UnitGrossPrice FROM ccrm.FinC5InvoiceLine WHERE InvoiceId = 7001"));
             Assert.Equal("11|False", Row("SELECT UnitPrice, Discontinued FROM ccrm.Product WHERE ReferenceId = 'P-1'"));
 
-            // new files: the imports leave their readers open (first-commit code), so the old ones stay locked
+            // new files
             ds.DebtorConfig[0].SourceFile = Write("debtors2.txt", "Konto;Navn\nF1;Alpha Holding A/S\nF2;Beta ApS\n");
             ds.InvoiceConfig[0].SourceFile = Write("invoices2.txt", "Nr;Debitor;Dato;Netto\n7001;F1;16-01-2025;1300,00\n");
             string log = Run(f, "simpleButton9_Click");
@@ -110,6 +110,90 @@ namespace C5.Tests
             ds.InvoiceConfig[0].SourceFile = Path.Combine(dir, "missing.txt");
             Assert.Contains("missing.txt", Run(f, "simpleButton6_Click"));
             Assert.Equal("1", Row("SELECT COUNT(*) FROM ccrm.FinC5Invoice WHERE InvoiceId = 7001"));
+            f.Close();
+        }
+
+        static C5DS Setup(C5File f)
+        {
+            C5DS ds = (C5DS)T.Get(f, "c5DS");
+            ds.Formats[0].FieldDelimiter = ";"; ds.Formats[0].DecimalSymbol = ","; ds.Formats[0].DateTimeFormat = "dd-MM-yyyy"; ds.Formats[0].DateSeparator = "-"; ds.Formats[0].Encoding = "UTF8";
+            return ds;
+        }
+
+        [Fact]
+        public void InvoiceImportsSkipRowsWithoutIdAndAFailedFlushKeepsTheTargets()
+        {
+            NewDb();
+            C5File f = Open<C5File>();
+            C5DS ds = Setup(f);
+            // a totals row without an invoice id is not an invoice
+            ds.InvoiceConfig[0].SourceFile = Write("inv.txt", "7001;F1;15-01-2025;1250,50\n;;;99,00\n;;;1349,50\n");
+            Map(ds.InvoiceColumns, "InvoiceId", "DebtorId", "Date", "NetAmount");
+            ds.InvoiceLineConfig[0].SourceFile = Write("lines.txt", "7001;1;A-1\n7001;2;B-2\n");
+            Map(ds.InvoiceLinesColumns, "InvoiceId", "InvoiceLineId", "ProductId");
+            Assert.Contains("1 inserted. 0 updated.", Run(f, "simpleButton6_Click"));
+            Assert.Contains("2 inserted. 0 updated.", Run(f, "simpleButton7_Click"));
+            Assert.Equal("1", Row("SELECT COUNT(*) FROM ccrm.FinC5Invoice"));
+
+            // a column mapped twice stops a flushing import: what was there stays
+            ds.InvoiceConfig[0].FlushTarget = true;
+            ds.InvoiceLineConfig[0].FlushTarget = true;
+            Map(ds.InvoiceColumns, "InvoiceId", "DebtorId", "Date", "NetAmount", "NetAmount");
+            Map(ds.InvoiceLinesColumns, "InvoiceId", "InvoiceLineId", "ProductId", "ProductId");
+            Assert.Contains("0 inserted. 0 updated.", Run(f, "simpleButton6_Click"));
+            Assert.Contains("0 inserted. 0 updated.", Run(f, "simpleButton7_Click"));
+            Assert.Equal("1|2", Row("SELECT (SELECT COUNT(*) FROM ccrm.FinC5Invoice), (SELECT COUNT(*) FROM ccrm.FinC5InvoiceLine)"));
+
+            // a flushing import that runs through replaces them
+            Map(ds.InvoiceColumns, "InvoiceId", "DebtorId", "Date", "NetAmount");
+            Map(ds.InvoiceLinesColumns, "InvoiceId", "InvoiceLineId", "ProductId");
+            ds.InvoiceConfig[0].SourceFile = Write("inv2.txt", "7001;F1;15-01-2025;1250,50\n7002;F2;16-01-2025;80,00\n");
+            ds.InvoiceLineConfig[0].SourceFile = Write("lines2.txt", "7002;1;C-3\n");
+            Assert.Contains("2 inserted. 0 updated.", Run(f, "simpleButton6_Click"));
+            Assert.Contains("1 inserted. 0 updated.", Run(f, "simpleButton7_Click"));
+            Assert.Equal("2|1|C-3", Row("SELECT (SELECT COUNT(*) FROM ccrm.FinC5Invoice), (SELECT COUNT(*) FROM ccrm.FinC5InvoiceLine), (SELECT ProductId FROM ccrm.FinC5InvoiceLine)"));
+            f.Close();
+        }
+
+        [Fact]
+        public void DebtorsWithoutOwnerOrCountryMappingAreInsertedWithTheBuiltInDefaults()
+        {
+            NewDb();
+            C5File f = Open<C5File>();
+            C5DS ds = Setup(f);
+            ds.DebtorConfig[0].SourceFile = Write("deb.txt", "K1;Delta A/S\n");
+            Map(ds.DebtorColumns, "CustomerKey", "Name");
+            Assert.Contains("1 inserted. 0 updated.", Run(f, "simpleButton5_Click"));
+            Assert.Equal("Delta A/S|IMPORT|DNK", Row("SELECT Name, Owner, Country FROM ccrm.Company WHERE CustomerKey = 'K1'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void PriceBookReimportedFromTheSameFilesUpdatesByGroupOnceAndHonoursAllowInsert()
+        {
+            NewDb();
+            C5File f = Open<C5File>();
+            C5DS ds = Setup(f);
+            ds.ProductConfig[0].SourceFile = Write("products.txt", "P-1;Skrue;BOLT\nP-2;Hammer;TOOL\n");
+            Map(ds.ProductColumns, "ReferenceId", "Name", "ProductGroup");
+            ds.PriceConfig[0].SourceFile = Write("prices.txt", "P-1;11,00;BOLT\n");
+            Map(ds.PriceColumns, "ReferenceId", "UnitPrice", "ProductGroup");
+            // the user clicks the import button again while the import runs
+            f.BeginInvoke(new Action(() => T.Call(f, "simpleButton8_Click")));
+            Assert.Contains("Product import finished. 2 inserted. 0 updated.", Run(f, "simpleButton8_Click"));
+            Application.DoEvents();
+            Assert.Equal("2", Row("SELECT COUNT(*) FROM ccrm.Product"));
+
+            // the same files exported again from C5
+            Write("products.txt", "P-1;Skrue M6;BOLT\nP-2;Hammer;TOOL\n");
+            Write("prices.txt", "P-1;12,00;BOLT\n");
+            Assert.Contains("Product import finished. 0 inserted. 2 updated.", Run(f, "simpleButton8_Click"));
+            Assert.Equal("2|Skrue M6|12|BOLT", Row("SELECT (SELECT COUNT(*) FROM ccrm.Product), Name, UnitPrice, ProductGroup FROM ccrm.Product WHERE ReferenceId = 'P-1'"));
+
+            ds.ProductConfig[0].AllowInsert = false;
+            Write("products.txt", "P-1;Skrue M6;BOLT\nP-3;Tang;TOOL\n");
+            Assert.Contains("Product import finished. 0 inserted. 1 updated.", Run(f, "simpleButton8_Click"));
+            Assert.Equal("0", Row("SELECT COUNT(*) FROM ccrm.Product WHERE ReferenceId = 'P-3'"));
             f.Close();
         }
 

@@ -27,6 +27,11 @@ namespace C5.Tests
             c.Alias = "C5DEMO";
             ds.InvoiceConfig[0].FlushTarget = false;
             ds.InvoiceLineConfig[0].FlushTarget = false;
+            // with AllowInsert off the price book adds no product
+            ds.ProductConfig[0].AllowInsert = false;
+            Assert.Contains("0 inserted. 0 updated.", Run(f, "simpleButton8_Click"));
+            Assert.Equal(0, T.Q("SELECT COUNT(*) FROM ccrm.Product"));
+            ds.ProductConfig[0].AllowInsert = true;
             int[] rows = { 3, 3, 5, 4 };
             for (int i = 0; i < 4; i++) Assert.Contains(rows[i] + " inserted. 0 updated.", Run(f, "simpleButton" + (i + 5) + "_Click"));
             // zip and city split, phone code and local number split, 2-letter country to 3, owner checked against the users
