@@ -19,6 +19,12 @@ namespace CRMManager.ModuleManagement.C5SQL {
         /// are written only while it is set.
         /// </summary>
         private bool _ScheduleHasChanged = false;
+
+        /// <summary>
+        /// Set while an import runs. The imports pump the message queue, so a click on an import
+        /// button meanwhile would otherwise start a second import inside the first.
+        /// </summary>
+        private bool _Importing = false;
         private void ucServiceSchedulePriceBook_InfoChanged(object sender, EventArgs e) {
             _ScheduleHasChanged = true;
         }
@@ -508,6 +514,7 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
         /// AllowInsert and AllowUpdate are off.
         /// </summary>
         private void RunImportDebtors() {
+            if (_Importing) return;
             int cnt = 0;
             int cntInsert = 0;
             SaveSettings();
@@ -519,6 +526,7 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
             }
             else {
                 try {
+                    _Importing = true;
                     LogMessage("Trying to open CUSTTABLE in C5");
                     System.Data.DataTable dt = GetC5Data(((C5DS.DebtorConfigRow)c5DS.DebtorConfig.Rows[0]).SQLSelect);
 
@@ -655,6 +663,7 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
                 catch (Exception ex) {
                     LogMessage(ex.Message);
                 }
+                _Importing = false;
                 // Logged even after an exception, with the counts reached up to that point.
                 LogMessage("Import finished. " + cntInsert.ToString() + " inserted. " + cnt.ToString() + " updated.");
 
@@ -671,6 +680,7 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
         /// target table.
         /// </summary>
         private void RunImportHeaders() {
+            if (_Importing) return;
             int cnt = 0;
             int cntInsert = 0;
             SaveSettings();
@@ -682,6 +692,7 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
             }
             else {
                 try {
+                    _Importing = true;
                     LogMessage("Trying to open SALESTABLE in C5");
                     System.Data.DataTable dt = GetC5Data(((C5DS.InvoiceConfigRow)c5DS.InvoiceConfig.Rows[0]).SQLSelect);
                     // With FlushTarget on, every invoice header is deleted before the table is
@@ -796,6 +807,7 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
                 catch (Exception ex) {
                     LogMessage(ex.Message);
                 }
+                _Importing = false;
                 LogMessage("Import finished. " + cntInsert.ToString() + " inserted. " + cnt.ToString() + " updated.");
 
             }
@@ -812,6 +824,7 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
         /// target table.
         /// </summary>
         private void RunImportLines() {
+            if (_Importing) return;
             int cnt = 0;
             int cntInsert = 0;
             SaveSettings();
@@ -823,6 +836,7 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
             }
             else {
                 try {
+                    _Importing = true;
                     LogMessage("Trying to open SALESLINETABLE in C5");
                     System.Data.DataTable dt = GetC5Data(((C5DS.InvoiceLineConfigRow)c5DS.InvoiceLineConfig.Rows[0]).SQLSelect);
                     // Same flush as for the headers, on the invoice line table. It runs after the
@@ -920,6 +934,7 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
                 catch (Exception ex) {
                     LogMessage(ex.Message);
                 }
+                _Importing = false;
                 LogMessage("Import finished. " + cntInsert.ToString() + " inserted. " + cnt.ToString() + " updated.");
 
             }
@@ -931,6 +946,7 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
         /// returned as discontinued.
         /// </summary>
         private void RunImportPricebook() {
+            if (_Importing) return;
             int cnt = 0;
             int cntInsert = 0;
             SaveSettings();
@@ -942,6 +958,7 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
             }
             else {
                 try {
+                    _Importing = true;
                     LogMessage("Trying to open INVENTABLE and INVENPRICE in C5");
                     System.Data.DataTable dt = GetC5Data(((C5DS.ProductConfigRow)c5DS.ProductConfig.Rows[0]).SQLSelect);
                     CRMManager.ModuleManagement.C5File.FinC5AdminDSTableAdapters.ProductTableAdapter myAdapter2
@@ -1054,6 +1071,7 @@ if (c5DS.ProductConfig.Rows.Count == 0) c5DS.ProductConfig.AddProductConfigRow(t
                 catch (Exception ex) {
                     LogMessage(ex.Message);
                 }
+                _Importing = false;
 
             }
 
