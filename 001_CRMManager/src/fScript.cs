@@ -19,6 +19,8 @@ namespace CRMManager
         }
 
         private bool _UseSqlCmd;
+        // Set when a batch of the last run failed, so RunScriptWithCheck records no version.
+        private bool _BatchFailed;
 
         public bool UseSqlCmd
         {
@@ -86,15 +88,17 @@ namespace CRMManager
 
             StringCollection cmds = new StringCollection();
 
-            // Batches are split only on an uppercase GO that stands alone on its own line between
-            // CRLF line breaks, so "A\r\nGO\r\nB" gives two batches, "A" and "B". A lowercase
-            // "go", or a GO with other text on its line, stays inside the batch.
-            // RemoveEmptyEntries drops empty batches, so a script with no text runs nothing.
-            cmds.AddRange(memoEdit1.Text.Split(new string[] { Environment.NewLine + "GO" + Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+            // Batches are split only on an uppercase GO that stands alone on its own line, ended by
+            // a CRLF line break or the end of the script, so "A\r\nGO\r\nB" gives two batches,
+            // "A\r\n" and "B", and GO lines in a row or a last GO leave no GO in a batch. A
+            // lowercase "go", or a GO with other text on its line, stays inside the batch.
+            // Empty batches are dropped, so a script with no text runs nothing.
+            cmds.AddRange(Array.FindAll(System.Text.RegularExpressions.Regex.Split(memoEdit1.Text, "(?<=^|" + Environment.NewLine + ")GO(?:" + Environment.NewLine + "|$)"), b => b.Trim() != ""));
             SqlCommand cmd = conn.CreateCommand();
             // The grid is bound to fScriptDS.Messages, so clearing the table empties the visible
             // message list before this run.
             fScriptDS.Messages.Rows.Clear();
+            _BatchFailed = false;
             conn.Open();
             // From here on, server PRINT output and other informational messages become rows in
             // the message grid.
@@ -110,6 +114,7 @@ namespace CRMManager
                 }
                 catch (Exception ex)
                 {
+                    _BatchFailed = true;
                     // AddNewRow makes the new row the focused one, so the message is written to
                     // that row through FocusedRowHandle.
                     gvErrors.AddNewRow();
@@ -195,8 +200,8 @@ namespace CRMManager
                     return false;
                 }
             }
-            // The check below runs whatever the script reported. Batch errors only appear in the
-            // grid, and the structure check alone decides the result.
+            // A failed batch shows in the grid and stops the upgrade here, so a half-applied
+            // script is never recorded as the new version. Otherwise the structure check decides.
             memoEdit1.Text = p;
             Application.DoEvents();
             if (barCheckItem1.Checked)
@@ -206,6 +211,11 @@ namespace CRMManager
             else
             {
                 DoExecute();
+            }
+            if (_BatchFailed)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("The database does not seem to have been updated to version " + Version.ToString() + ".", "Upgrade error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
 
             // Each upgrade version needs a case here. Any other value falls through to false even
@@ -612,6 +622,7 @@ namespace CRMManager
         private void DoExecuteSqlCmd()
         {
             fScriptDS.Messages.Rows.Clear();
+            _BatchFailed = false;
             
             // To execute using SqlCmd we must write the script to a temporary file.
             // We also capture output to a temporary file
@@ -645,6 +656,8 @@ namespace CRMManager
             string s;
             while ((s = sr.ReadLine()) != null)
             {
+                // sqlcmd heads each error with "Msg <number>, Level <level>, ..."
+                if (s.StartsWith("Msg ")) _BatchFailed = true;
                 gvErrors.AddNewRow();
                 gvErrors.SetRowCellValue(gvErrors.FocusedRowHandle, colMessage, s);
             }

@@ -82,6 +82,37 @@ namespace Db.Tests
         }
 
         [Fact]
+        public void UpgradeWithAFailedBatchRecordsNoVersion()
+        {
+            foreach (bool withSqlCmd in new[] { false, true })
+            {
+                T.NewDb();
+                FMain f = T.Main(withSqlCmd);
+                // DDL6013 creates HR_CvItem, then its second batch fails on the missing Defaults table
+                T.Q("DROP TABLE ccrm_hr.HR_CvItem; DROP TABLE ccrm.Defaults; UPDATE ccrm.DBVersion SET VersionNo = 6012");
+                var boxes = T.Boxes(DialogResult.Yes);
+                T.Call(f, "navBarItem2_LinkClicked");
+                Assert.Equal("The database does not seem to have been updated to version 6013.", boxes.Last());
+                Assert.Equal(6012, T.Q("SELECT VersionNo FROM ccrm.DBVersion"));
+                Assert.Single(f.MdiChildren);
+            }
+        }
+
+        [Fact]
+        public void EditorScriptSendsNoLeftoverGoLines()
+        {
+            T.NewDb();
+            var f = new fScript();
+            f.Show();
+            f.UseSqlCmd = false;
+            string nl = Environment.NewLine;
+            ((Control)T.Get(f, "memoEdit1")).Text = "CREATE TABLE ccrm.GoTest (Id int)" + nl + "GO" + nl + "GO" + nl + "INSERT INTO ccrm.GoTest (Id) VALUES (1)" + nl + "GO";
+            T.Call(f, "barLargeButtonItem3_ItemClick");
+            Assert.Empty(((fScriptDS)T.Get(f, "fScriptDS")).Messages.Rows);
+            Assert.Equal(1, T.Q("SELECT COUNT(*) FROM ccrm.GoTest"));
+        }
+
+        [Fact]
         public void UpgradeReadsTheFirstVersionRow()
         {
             T.NewDb();
