@@ -76,15 +76,18 @@ public class MergeTests : IClassFixture<MergeTests.Server>
         return m != null ? m.Invoke(o, args) : o.GetType().GetField(name, f).GetValue(o);
     }
 
-    /// <summary>The user's steps: open the wizard on the target, pick the source in the box, Execute; gives back the log.</summary>
-    static string Merge(string target, string source)
+    /// <summary>The user's steps: open the wizard on the target, pick each source in the box in turn and Execute; gives back the log.</summary>
+    static string Merge(string target, params string[] sources)
     {
         FMain.Alias = target; // the box's EditValueChanged reloads the settings
         using (fMergeExternal f = new fMergeExternal())
         {
             Member(f, "fMergeExternal_Load", f, EventArgs.Empty);
-            ((DevExpress.XtraBars.BarEditItem)Member(f, "barEditItemAlias")).EditValue = source;
-            try { Member(f, "barButtonItem1_ItemClick", null, null); } catch (TargetInvocationException) { }
+            foreach (string source in sources)
+            {
+                ((DevExpress.XtraBars.BarEditItem)Member(f, "barEditItemAlias")).EditValue = source;
+                try { Member(f, "barButtonItem1_ItemClick", null, null); } catch (TargetInvocationException) { }
+            }
             return ((DevExpress.XtraEditors.MemoEdit)Member(f, "memoEdit1")).Text;
         }
     }
@@ -148,6 +151,25 @@ INSERT INTO ccrm.Document (ParentType, ParentId) VALUES ('Comp', 1), ('Cont', 1)
         Assert.Equal("Acme,,", Rows(target, "SELECT Name, Owner, Country FROM ccrm.Company"));
         Assert.Equal(",Lee", Rows(target, "SELECT FirstNames, LastNames FROM ccrm.Contact"));
         Assert.Equal("Comp,1,,;Cont,1,,", Rows(target, "SELECT ParentType, ParentId, FileName, DocClass FROM ccrm.Document ORDER BY DocumentId"));
+    }
+
+    [Fact]
+    public void SecondImportOnTheSameWizardMapsItsOwnIds()
+    {
+        string first = NewDatabase(User + @"
+INSERT INTO ccrm.Company (Name) VALUES ('Acme');
+INSERT INTO ccrm.Contact (LastNames) VALUES ('Lee');
+INSERT INTO ccrm.Occupation (CompanyId, ContactId) VALUES (1, 1);");
+        string second = NewDatabase(User + @"
+INSERT INTO ccrm.Company (Name) VALUES ('Beta');
+INSERT INTO ccrm.Contact (LastNames) VALUES ('Kim');
+INSERT INTO ccrm.Occupation (CompanyId, ContactId) VALUES (1, 1);");
+        string target = NewDatabase(User);
+
+        string log = Merge(target, first, second);
+
+        Assert.Equal(2, log.Split('\n').Count(l => l.Contains(" project info tags imported")));
+        Assert.Equal("Acme,Lee;Beta,Kim", Rows(target, "SELECT c.Name, p.LastNames FROM ccrm.Occupation o JOIN ccrm.Company c ON c.CompanyId = o.CompanyId JOIN ccrm.Contact p ON p.ContactId = o.ContactId ORDER BY o.CompanyId"));
     }
 
     [Fact]

@@ -14,8 +14,8 @@ namespace CRMManager.Wizards
         bool _Abort = false;
         /// <summary>
         /// These map old record ids from the merged database to the ids created in the current one.
-        /// They live for the life of the form and are filled one entity type at a time during the
-        /// import.
+        /// They are made afresh for each import and are filled one entity type at a time during
+        /// it.
         /// </summary>
         private CRMManager.Merge.TransDS.CompanyTransDataTable TransCompany;
         private CRMManager.Merge.TransDS.ContactTransDataTable TransContact;
@@ -87,6 +87,8 @@ namespace CRMManager.Wizards
             {
                 return;
             }
+            // Old ids mapped by an earlier import on this form belong to another source.
+            fMergeExternal_Load(sender, e);
             // The order matters because each step reads the translation tables filled by the
             // earlier ones. Contacts need companies, projects need companies, and activities need
             // companies, contacts, projects and campaigns. Campaign targets and documents also
