@@ -126,6 +126,7 @@ class Tr
                 if (k.O("("))
                 {
                     int j = Match(i);
+                    if (j == i + 1 && i > 0 && t[i - 1].Is("IN")) throw Syntax(j); // SQL Server has no empty IN list
                     sb.Append(" (").Append(i + 1 < j && t[i + 1].Is("SELECT", "WITH") ? Query(i + 1, j) : X(i + 1, j)).Append(')');
                     return j + 1;
                 }
