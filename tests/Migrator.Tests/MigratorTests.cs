@@ -198,6 +198,16 @@ UPDATE ccrm.Defaults SET Val = '" + DocFolder + "' WHERE UserId = 'SYSTEM' AND P
         }
 
         [Fact]
+        public void StartWithNoRelationCheckedMigratesNothing()
+        {
+            Connect();
+            Page("xtraTabPageSelect");
+            Click("simpleButtonStart_Click");
+            Assert.Empty(All("account"));
+            Assert.Contains("Company migration finished. Inserted=0  Updated=0", ((MemoEdit)Field(form, "memoEdit1")).Text);
+        }
+
+        [Fact]
         public void UserMappingMatchesDomainNamesElseTheSignedInUser()
         {
             Connect();

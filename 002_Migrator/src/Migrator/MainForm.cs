@@ -292,7 +292,8 @@ namespace Migrator
             sb.AppendLine(SelectPart);
             sb.AppendLine("FROM ccrm.Company ");
             sb.AppendLine("JOIN ccrm.PrimRelation ON ccrm.Company.PrimRelationId = ccrm.PrimRelation.PrimRelationId");
-            sb.AppendLine("AND ccrm.PrimRelation.Name IN (" + SelectedPrimList + ") ");
+            // With nothing checked the list is NULL, which matches no relation.
+            sb.AppendLine("AND ccrm.PrimRelation.Name IN (" + (SelectedPrimList == "" ? "NULL" : SelectedPrimList) + ") ");
             // The count form leaves out ORDER BY because SQL Server rejects ordering by a column
             // that is neither aggregated nor grouped.
             if (!Count)
@@ -319,8 +320,7 @@ namespace Migrator
 
         /// <summary>
         /// Counts the companies selected by the checked relations. Any failure yields 0 instead of
-        /// an error, including the invalid statement produced when nothing is checked and a lost
-        /// connection.
+        /// an error, such as a lost connection.
         /// </summary>
         int CalculateCount()
         {
