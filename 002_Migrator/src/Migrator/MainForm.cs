@@ -1467,7 +1467,18 @@ namespace Migrator
 
         private void simpleButtonStart_Click(object sender, EventArgs e)
         {
-            StartMigration();
+            // The loops pump clicks through DoEvents, so Start and the purge stay off meanwhile.
+            simpleButtonStart.Enabled = false;
+            simpleButtonDeleteTarget.Enabled = false;
+            try
+            {
+                StartMigration();
+            }
+            finally
+            {
+                simpleButtonStart.Enabled = true;
+                simpleButtonDeleteTarget.Enabled = true;
+            }
         }
 
         /// <summary>
