@@ -625,7 +625,7 @@ namespace CRMManager
                     Environment.NewLine +
                     "PRINT N'Links converted'" +
                     Environment.NewLine +
-                    "GO", !(bool)barEditItemUseSqlCmd.EditValue);
+                    "GO", (bool)barEditItemUseSqlCmd.EditValue);
         }
 
         private void barButtonItem7_ItemClick(object sender, ItemClickEventArgs e)
@@ -727,11 +727,13 @@ namespace CRMManager
                     FileParser.FileParser.FieldDelimiter = ';';
                     TextReader tr = new StreamReader(cFile,System.Text.Encoding.UTF7);
                     System.Data.DataTable dt =  FileParser.FileParser.Parse(tr.ReadToEnd());
+                    tr.Close();
 
                     //Delete first row that indicates from where data are coming
                     dt.Rows[0].Delete();
 
                     int i = 0;
+                    int failed = 0;
 
                     MainDSTableAdapters.QueriesTableAdapter qta = new MainDSTableAdapters.QueriesTableAdapter();
                     foreach(DataRow r in dt.Rows)
@@ -748,10 +750,10 @@ namespace CRMManager
                         // the running count between rows.
                         Application.DoEvents();
                       }
-                      catch { }
+                      catch { if (r.RowState != DataRowState.Deleted) failed++; }
                      
                     }
-                    XtraMessageBox.Show("Finished!");
+                    XtraMessageBox.Show(failed == 0 ? "Finished!" : "Finished! " + failed.ToString() + " rows were not imported.");
                     
                     
                 }
@@ -773,6 +775,7 @@ namespace CRMManager
                     FileParser.FileParser.FieldDelimiter = ';';
                     TextReader tr = new StreamReader(cFile, System.Text.Encoding.UTF7);
                     System.Data.DataTable dt = FileParser.FileParser.Parse(tr.ReadToEnd());
+                    tr.Close();
 
                     //Delete first row that indicates from where data are coming
                     dt.Rows[0].Delete();
@@ -780,6 +783,7 @@ namespace CRMManager
 
                     MainDSTableAdapters.QueriesTableAdapter qta = new MainDSTableAdapters.QueriesTableAdapter();
                     int i = 0;
+                    int failed = 0;
                     foreach (DataRow r in dt.Rows)
                     {
                     try{
@@ -793,11 +797,11 @@ namespace CRMManager
                         barStaticItem1.Caption = i.ToString();
                         Application.DoEvents();
                     }
-                    catch { }
+                    catch { if (r.RowState != DataRowState.Deleted) failed++; }
                     
                     }
 
-                    XtraMessageBox.Show("Finished!");
+                    XtraMessageBox.Show(failed == 0 ? "Finished!" : "Finished! " + failed.ToString() + " rows were not imported.");
                     
 
 
