@@ -435,19 +435,6 @@ namespace CRMManager
                 DevExpress.XtraEditors.XtraMessageBox.Show("The database does not seem to have been updated to version 6013.", "Upgrade error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            // The version is recorded before the two OrderDetail updates below. If either of them
-            // fails, DBVersion already reads 6013 while the method returns false.
-            cmd.CommandText = "UPDATE [ccrm].DBVersion SET VersionNo = 6013 WHERE Id = 1";
-            try
-            {
-                cmd.ExecuteNonQuery();
-            }
-            catch (Exception ex)
-            {
-                conn.Close();
-                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message + (ex.InnerException != null ? " " + ex.InnerException.Message : ""), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return false;
-            }
             // Also set OrderDetail where Lost = 1 to Completed = 0
             cmd.CommandText = "update ccrm.OrderDetail set Completed = 0 where Lost = 1";
             try
@@ -465,6 +452,20 @@ namespace CRMManager
             // expects to find data in all OrderDetail rows in the forecast periods
             // This is not necessarily the case for 6012 and before
             cmd.CommandText = "update ccrm.OrderDetail set PeriodId = PeriodId";
+            try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                conn.Close();
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message + (ex.InnerException != null ? " " + ex.InnerException.Message : ""), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
+            // The version is recorded after the two OrderDetail updates above. If either of them
+            // fails, DBVersion still reads 6012, so the next upgrade runs 6013 again.
+            cmd.CommandText = "UPDATE [ccrm].DBVersion SET VersionNo = 6013 WHERE Id = 1";
             try
             {
                 cmd.ExecuteNonQuery();
@@ -638,18 +639,24 @@ namespace CRMManager
             // in with Windows authentication. Example: "-SSRV\INST -dCRM -i"<temp>" -o"<temp2>"".
             string asString = "-S" + FMain.ServerAndInstance + " -d" + FMain.Alias + " -i\"" + tempPath + "\" -o\"" + tempOutputPath + "\"";
 
-            // "sqlcmd" must be resolvable on the PATH for Process.Start to launch it.
-            Process SQLC = Process.Start("sqlcmd", asString);
-
-            // This polls once a second on the UI thread with no time limit, so the form stays
-            // unresponsive until sqlcmd exits.
-            while (!SQLC.HasExited)
+            try
             {
-                Thread.Sleep(1000);
+                // "sqlcmd" must be resolvable on the PATH for Process.Start to launch it.
+                using (Process SQLC = Process.Start("sqlcmd", asString))
+                {
+                    // This polls once a second on the UI thread with no time limit, so the form
+                    // stays unresponsive until sqlcmd exits.
+                    while (!SQLC.HasExited)
+                    {
+                        Thread.Sleep(1000);
+                    }
+                }
             }
-
-            // Script is executed, remove the file
-            File.Delete(tempPath);
+            finally
+            {
+                // Script is executed (or sqlcmd could not be started), remove the file
+                File.Delete(tempPath);
+            }
 
             // Check for output
             StreamReader sr = new StreamReader(tempOutputPath);
