@@ -19,6 +19,8 @@ namespace CRMManager
         }
 
         private bool _UseSqlCmd;
+        // Set when a batch of the last run failed, so RunScriptWithCheck records no version.
+        private bool _BatchFailed;
 
         public bool UseSqlCmd
         {
@@ -86,15 +88,17 @@ namespace CRMManager
 
             StringCollection cmds = new StringCollection();
 
-            // Batches are split only on an uppercase GO that stands alone on its own line between
-            // CRLF line breaks, so "A\r\nGO\r\nB" gives two batches, "A" and "B". A lowercase
-            // "go", or a GO with other text on its line, stays inside the batch.
-            // RemoveEmptyEntries drops empty batches, so a script with no text runs nothing.
-            cmds.AddRange(memoEdit1.Text.Split(new string[] { Environment.NewLine + "GO" + Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+            // Batches are split only on an uppercase GO that stands alone on its own line, ended by
+            // a CRLF line break or the end of the script, so "A\r\nGO\r\nB" gives two batches,
+            // "A\r\n" and "B", and GO lines in a row or a last GO leave no GO in a batch. A
+            // lowercase "go", or a GO with other text on its line, stays inside the batch.
+            // Empty batches are dropped, so a script with no text runs nothing.
+            cmds.AddRange(Array.FindAll(System.Text.RegularExpressions.Regex.Split(memoEdit1.Text, "(?<=^|" + Environment.NewLine + ")GO(?:" + Environment.NewLine + "|$)"), b => b.Trim() != ""));
             SqlCommand cmd = conn.CreateCommand();
             // The grid is bound to fScriptDS.Messages, so clearing the table empties the visible
             // message list before this run.
             fScriptDS.Messages.Rows.Clear();
+            _BatchFailed = false;
             conn.Open();
             // From here on, server PRINT output and other informational messages become rows in
             // the message grid.
@@ -110,6 +114,7 @@ namespace CRMManager
                 }
                 catch (Exception ex)
                 {
+                    _BatchFailed = true;
                     // AddNewRow makes the new row the focused one, so the message is written to
                     // that row through FocusedRowHandle.
                     gvErrors.AddNewRow();
@@ -195,8 +200,8 @@ namespace CRMManager
                     return false;
                 }
             }
-            // The check below runs whatever the script reported. Batch errors only appear in the
-            // grid, and the structure check alone decides the result.
+            // A failed batch shows in the grid and stops the upgrade here, so a half-applied
+            // script is never recorded as the new version. Otherwise the structure check decides.
             memoEdit1.Text = p;
             Application.DoEvents();
             if (barCheckItem1.Checked)
@@ -206,6 +211,11 @@ namespace CRMManager
             else
             {
                 DoExecute();
+            }
+            if (_BatchFailed)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("The database does not seem to have been updated to version " + Version.ToString() + ".", "Upgrade error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
 
             // Each upgrade version needs a case here. Any other value falls through to false even
@@ -425,19 +435,6 @@ namespace CRMManager
                 DevExpress.XtraEditors.XtraMessageBox.Show("The database does not seem to have been updated to version 6013.", "Upgrade error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            // The version is recorded before the two OrderDetail updates below. If either of them
-            // fails, DBVersion already reads 6013 while the method returns false.
-            cmd.CommandText = "UPDATE [ccrm].DBVersion SET VersionNo = 6013 WHERE Id = 1";
-            try
-            {
-                cmd.ExecuteNonQuery();
-            }
-            catch (Exception ex)
-            {
-                conn.Close();
-                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message + (ex.InnerException != null ? " " + ex.InnerException.Message : ""), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return false;
-            }
             // Also set OrderDetail where Lost = 1 to Completed = 0
             cmd.CommandText = "update ccrm.OrderDetail set Completed = 0 where Lost = 1";
             try
@@ -455,6 +452,20 @@ namespace CRMManager
             // expects to find data in all OrderDetail rows in the forecast periods
             // This is not necessarily the case for 6012 and before
             cmd.CommandText = "update ccrm.OrderDetail set PeriodId = PeriodId";
+            try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                conn.Close();
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message + (ex.InnerException != null ? " " + ex.InnerException.Message : ""), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
+            // The version is recorded after the two OrderDetail updates above. If either of them
+            // fails, DBVersion still reads 6012, so the next upgrade runs 6013 again.
+            cmd.CommandText = "UPDATE [ccrm].DBVersion SET VersionNo = 6013 WHERE Id = 1";
             try
             {
                 cmd.ExecuteNonQuery();
@@ -612,6 +623,7 @@ namespace CRMManager
         private void DoExecuteSqlCmd()
         {
             fScriptDS.Messages.Rows.Clear();
+            _BatchFailed = false;
             
             // To execute using SqlCmd we must write the script to a temporary file.
             // We also capture output to a temporary file
@@ -627,24 +639,32 @@ namespace CRMManager
             // in with Windows authentication. Example: "-SSRV\INST -dCRM -i"<temp>" -o"<temp2>"".
             string asString = "-S" + FMain.ServerAndInstance + " -d" + FMain.Alias + " -i\"" + tempPath + "\" -o\"" + tempOutputPath + "\"";
 
-            // "sqlcmd" must be resolvable on the PATH for Process.Start to launch it.
-            Process SQLC = Process.Start("sqlcmd", asString);
-
-            // This polls once a second on the UI thread with no time limit, so the form stays
-            // unresponsive until sqlcmd exits.
-            while (!SQLC.HasExited)
+            try
             {
-                Thread.Sleep(1000);
+                // "sqlcmd" must be resolvable on the PATH for Process.Start to launch it.
+                using (Process SQLC = Process.Start("sqlcmd", asString))
+                {
+                    // This polls once a second on the UI thread with no time limit, so the form
+                    // stays unresponsive until sqlcmd exits.
+                    while (!SQLC.HasExited)
+                    {
+                        Thread.Sleep(1000);
+                    }
+                }
             }
-
-            // Script is executed, remove the file
-            File.Delete(tempPath);
+            finally
+            {
+                // Script is executed (or sqlcmd could not be started), remove the file
+                File.Delete(tempPath);
+            }
 
             // Check for output
             StreamReader sr = new StreamReader(tempOutputPath);
             string s;
             while ((s = sr.ReadLine()) != null)
             {
+                // sqlcmd heads each error with "Msg <number>, Level <level>, ..."
+                if (s.StartsWith("Msg ")) _BatchFailed = true;
                 gvErrors.AddNewRow();
                 gvErrors.SetRowCellValue(gvErrors.FocusedRowHandle, colMessage, s);
             }
