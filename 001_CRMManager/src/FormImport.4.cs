@@ -621,9 +621,17 @@ namespace CRMManager
             {
                 CCRMDataSet.OFFER_STATUSRow selRow = (CCRMDataSet.OFFER_STATUSRow)tabAccountOld.Rows[i];
                 // STATUS_ID is copied as it is, not renumbered. MigrateOffers passes selRow.STATUS
-                // through unchanged, so offers keep pointing at the same status ids. There is no
-                // try/catch, so one failing status stops the rest.
-                adapAccountNew.Insert(selRow.STATUS_ID, selRow.NAME, selRow.WEIGHT);
+                // through unchanged, so offers keep pointing at the same status ids. A failing
+                // status is counted and logged, and the rest are still copied.
+                try
+                {
+                    adapAccountNew.Insert(selRow.STATUS_ID, selRow.NAME, selRow.WEIGHT);
+                }
+                catch (Exception Ex)
+                {
+                    ExCount++;
+                    LogError(Ex);
+                }
                 progressBarControl1.Increment(1);
                 Application.DoEvents();
             }

@@ -325,7 +325,15 @@ namespace CRMManager
                 CCRMDataSet.CALENDARRow rOld = (CCRMDataSet.CALENDARRow)dtOld.Rows[r];
                 // Is_yearstart is stored as "Y"/other text in the old table and becomes a bool
                 // here.
-                daNew.Insert(rOld.Period_id, rOld.Start, rOld.End, rOld.Month_label, rOld.Quarter, rOld.Quarter_label, rOld.Year_label, rOld.Period_label, ToBool(rOld.Is_yearstart));
+                try
+                {
+                    daNew.Insert(rOld.Period_id, rOld.Start, rOld.End, rOld.Month_label, rOld.Quarter, rOld.Quarter_label, rOld.Year_label, rOld.Period_label, ToBool(rOld.Is_yearstart));
+                }
+                catch (Exception e)
+                {
+                    ExCount += 1;
+                    LogError(e);
+                }
                 progressBarControl1.Increment(1);
                 Application.DoEvents();
             }

@@ -234,6 +234,8 @@ namespace Import.Tests
         [InlineData("simpleButton19", "INSERT INTO \"CASE\" (CASE_ID, COMPANY_ID) VALUES (102, 1)",
             "SELECT ProjectId FROM ccrm.Project WHERE ProjectId > 0 ORDER BY ProjectId", "100;101", 1)]
         [InlineData("simpleButton28", "", "SELECT COUNT(*) FROM ccrm.CampaignTargetAction", "0", 4)]
+        [InlineData("simpleButton15", "INSERT INTO OFFER_STATUS VALUES (1, 'Again', 0.1), (3, 'Lost', 0)",
+            "SELECT * FROM ccrm.OrderStatus", "1,Open,0.5;2,Won,1;3,Lost,0", 1)]
         public void AFailedRowIsCountedAndLogged(string clicks, string sql, string query, string expected, int errors) => Ui(() =>
         {
             string original = FormImport.DataFileName;
