@@ -68,9 +68,7 @@ namespace C5.Tests
         {
             NewDb();
             C5File f = Open<C5File>();
-            C5DS ds = ((C5DS)T.Get(f, "c5DS"));
-            C5DS.FormatsRow fmt = ds.Formats[0];
-            fmt.FieldDelimiter = ";"; fmt.DecimalSymbol = ","; fmt.DateTimeFormat = "dd-MM-yyyy"; fmt.DateSeparator = "-"; fmt.Encoding = "UTF8";
+            C5DS ds = Setup(f);
             ds.DebtorConfig[0].HasHeader = true;
             ds.DebtorConfig[0].SourceFile = Write("debtors.txt", "Konto;Navn;Post;By;Land;Telefon\nF1;Alpha A/S;1000;København;DK;12 34 56 78\nF2;Beta ApS;2000;Frederiksberg;;\n");
             Map(ds.DebtorColumns, "CustomerKey", "Name", "Zip", "City", "Country=SWE", "Phone", "Owner=ADM");
